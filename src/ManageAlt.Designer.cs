@@ -1,6 +1,6 @@
 namespace Sto_Move_Belletra
 {
-    partial class Manage
+    partial class ManageAlt
     {
         private System.ComponentModel.IContainer components = null;
 

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace Sto_Move_Belletra
 {
-    public partial class Manage : FormPlugin
+    public partial class ManageAlt : FormPlugin
     {
         public DataSet Data = new DataSet();
         public string full_id = string.Empty, tMainTable = "warehousereceiptlines";
@@ -21,7 +21,7 @@ namespace Sto_Move_Belletra
         DateTime systemDate;
         bool confirmed = false;
 
-        public Manage()
+        public ManageAlt()
         {
             InitializeComponent();
 
@@ -460,7 +460,6 @@ namespace Sto_Move_Belletra
             f.systemdate = this.systemDate;
             f.isEditable = isEditable;
             f.Conn = this.Conn;
-            f.parent_form = this;
             f.move_date = deDate.DateTime;
             f.CreatedUserID = CreatedUserID;
             f.ShowDialog();
@@ -488,7 +487,7 @@ namespace Sto_Move_Belletra
             f.i_ID = id;
             f.full_id = this.full_id;
             f.Conn = this.Conn;
-            f.isEditable = isEditable && !is_confirmed; f.move_date = deDate.DateTime; f.parent_form = this;
+            f.isEditable = isEditable && !is_confirmed; f.move_date = deDate.DateTime;
             f.CreatedUserID = CreatedUserID;
             if (f.ShowDialog() == DialogResult.OK)
             {
