@@ -43,11 +43,11 @@ namespace Sto_Move_Belletra
         /// Serves both as the DataSet table name for the lines and as the SQL table name in
         /// Manage_Load's header query, so renaming it changes both.
         /// </summary>
-        public string tMainTable = "Sto_MoveOrder";
+        public string tMainTable = "Stock_Doto";
         /// <summary>
         /// Compared with UserID in every ownership check: unless is_can_repair_others is set, a
-        /// saved order created by another user cannot be changed. This class never assigns it; it
-        /// stays -1 unless a caller sets it, and it is passed on to ManageLine.
+        /// saved order created by another user cannot be changed. A new order is the user's own;
+        /// otherwise it stays -1 unless a caller sets it, and it is passed on to ManageLine.
         /// </summary>
         public int CreatedUserID = -1;
         /// <summary>
@@ -399,7 +399,7 @@ namespace Sto_Move_Belletra
         {
             for (int i = 0; i < gvGridLines.Columns.Count; i++)
             {
-                if (gvGridLines.Columns[i].FieldName.Length > 9 && gvGridLines.Columns[i].FieldName.Substring(0, 9) == "f_NumQty")
+                if (gvGridLines.Columns[i].FieldName.Length > 8 && gvGridLines.Columns[i].FieldName.Substring(0, 8) == "f_NumQty")
                 {
                     gvGridLines.Columns[i].Visible = false;
                 }
@@ -472,6 +472,7 @@ namespace Sto_Move_Belletra
                 this.Text = "Phiếu điều chuyển";
                 deDate.EditValue = System.DateTime.Now;
                 IsAddNew = true;
+                CreatedUserID = UserID;
                 this.is_confirmed = false;
                 // The destination becomes the first row in the destination picker's list whose
                 // i_ID differs from the source, so the two never start out equal.
@@ -707,8 +708,8 @@ namespace Sto_Move_Belletra
             }
 
             if (
-                (!NULL.Contains(bteFromWH._GetColumnValue("VirtualWH")) && !Convert.ToBoolean(bteFromWH._GetColumnValue("VirtualWH")))
-                || (!NULL.Contains(bteToWH._GetColumnValue("VirtualWH")) && !Convert.ToBoolean(bteToWH._GetColumnValue("VirtualWH")))
+                (!NULL.Contains(bteFromWH._GetColumnValue("VirtualWH")) && Convert.ToBoolean(bteFromWH._GetColumnValue("VirtualWH")))
+                || (!NULL.Contains(bteToWH._GetColumnValue("VirtualWH")) && Convert.ToBoolean(bteToWH._GetColumnValue("VirtualWH")))
                )
             {
                 tErrMsg += "Kho phải là kho thật.\n";
@@ -790,6 +791,7 @@ namespace Sto_Move_Belletra
             cmd.CommandTimeout = 600;
 
             cmd.CommandText = "Stock_Move_c";
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@ck_c_No", SqlDbType.NVarChar, 50).Value = full_id;
 
             cmd.Parameters.Add("@cus_user_id", SqlDbType.Int).Value = UserID;
@@ -830,6 +832,7 @@ namespace Sto_Move_Belletra
             // the voucher deletion first, in the same transaction, so both take effect together or
             // not at all.
             SqlCommand cmd = new SqlCommand("Bo_Duyet_Stock_Doto", Conn);
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Transaction = tran;
             cmd.CommandTimeout = 600;
             cmd.Parameters.Add("@ck_c_No", SqlDbType.NVarChar, 50).Value = full_id;
@@ -889,6 +892,7 @@ namespace Sto_Move_Belletra
             cmd.CommandTimeout = 600;
 
             cmd.CommandText = "ACP_Sto_Move_Doto_u";
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@ck_c_No", SqlDbType.NVarChar, 50).Value = full_id;
 
             cmd.Parameters.Add("@cus_user_id", SqlDbType.Int).Value = UserID;
@@ -943,6 +947,7 @@ namespace Sto_Move_Belletra
                 isNestedTran = true;
             }
             SqlCommand cmd = new SqlCommand("AccGj_Sto_MoveOrder_X", Conn);
+            cmd.CommandType = CommandType.StoredProcedure;
             if (!isNestedTran)
             {
                 tran = Conn.BeginTransaction();
@@ -1152,6 +1157,7 @@ namespace Sto_Move_Belletra
             manageLine.isEditable = this.isEditable;
             manageLine.Conn = Conn;
             manageLine.parent_form = this;
+            manageLine.move_date = deDate.DateTime;
             manageLine.CreatedUserID = CreatedUserID;
             manageLine.ShowDialog();
             manageLine.Dispose();
@@ -1186,6 +1192,7 @@ namespace Sto_Move_Belletra
             // A confirmed order's lines open read-only even for users who may edit.
             manageLine.isEditable = this.isEditable && !this.is_confirmed;
             manageLine.parent_form = this;
+            manageLine.move_date = deDate.DateTime;
             manageLine.CreatedUserID = CreatedUserID;
             manageLine.is_can_repair_others = is_can_repair_others;
             manageLine.ShowDialog();
@@ -1228,6 +1235,7 @@ namespace Sto_Move_Belletra
             // On success the form is marked changed and the grid reloaded. LoadTable then keeps
             // the focus on the same index, or on the last row if the grid got shorter.
             SqlCommand cmd = new SqlCommand("Stock_DotoLine_d", Conn);
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@ck_c_No", SqlDbType.NVarChar, 50).Value = full_id;
             cmd.Parameters.Add("@cked_i_ID", SqlDbType.Int).Value = tDetailID;
 
@@ -1521,6 +1529,7 @@ namespace Sto_Move_Belletra
                 // The procedure receives the bag code, order number, user and source warehouse. On
                 // success the form is marked changed and the grid reloaded.
                 cmd = new SqlCommand("Stock_Doto_From_BagCode", Conn);
+                cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add("@c_Code", SqlDbType.NVarChar, 100).Value = bagCode;
                 cmd.Parameters.Add("@ck_c_No", SqlDbType.NVarChar, 50).Value = full_id;
                 cmd.Parameters.Add("@cus_user_id", SqlDbType.Int).Value = UserID; //Mã người nhập phiếu

@@ -64,7 +64,7 @@ namespace Sto_Move_Belletra
                 }
                 _lueProductCode._moduleName = "Sto_Product";
                 _lueProductCode._sSQL = "exec dbo.Sto_Move_Products @FromWarehouseID = " + parent_form.bteFromWH._choosed_id.ToString()
-                                      + ", @ToWarehouseID = " + parent_form.ToWarehouseEdit._choosed_id.ToString()
+                                      + ", @ToWarehouseID = " + parent_form.bteToWH._choosed_id.ToString()
                                       + ", @Date = " + string.Format("'{0:yyyyMMdd}'", parent_form.deDate.EditValue)
                                       + ", @FullNumber = N'" + full_id.Replace("'", "''")
                                       + "'";
@@ -90,7 +90,7 @@ namespace Sto_Move_Belletra
 
                 _lueProductCode._moduleName = "Sto_Product";
                 _lueProductCode._sSQL = "exec dbo.Sto_Move_Products @FromWarehouseID = " + parent_form.bteFromWH._choosed_id.ToString()
-                                      + ", @ToWarehouseID = " + parent_form.ToWarehouseEdit._choosed_id.ToString()
+                                      + ", @ToWarehouseID = " + parent_form.bteToWH._choosed_id.ToString()
                                       + ", @DocumentID = " + ds.Tables["LineTable"].Rows[0]["DocumentID"].ToString();
                 _lueProductCode._sViewValue = "case when @fields_type = 0 then Code  when @fields_type = 1 then Name else '' end as Field";
                 _lueProductCode._topmost += new _btnEdit.topmost(lueProductName_Marked);
@@ -156,10 +156,10 @@ namespace Sto_Move_Belletra
                     {
                         warehouse_id = parent_form.bteFromWH._choosed_id;
                     }
-                    else if ((!NULL.Contains(parent_form.ToWarehouseEdit._GetColumnValue("IsBySeries")) && Convert.ToBoolean(parent_form.ToWarehouseEdit._GetColumnValue("IsBySeries")))
-                        || (!NULL.Contains(parent_form.ToWarehouseEdit._GetColumnValue("IsByDeliveryDate")) && Convert.ToBoolean(parent_form.ToWarehouseEdit._GetColumnValue("IsByDeliveryDate"))))
+                    else if ((!NULL.Contains(parent_form.bteToWH._GetColumnValue("IsBySeries")) && Convert.ToBoolean(parent_form.bteToWH._GetColumnValue("IsBySeries")))
+                        || (!NULL.Contains(parent_form.bteToWH._GetColumnValue("IsByDeliveryDate")) && Convert.ToBoolean(parent_form.bteToWH._GetColumnValue("IsByDeliveryDate"))))
                     {
-                        warehouse_id = parent_form.ToWarehouseEdit._choosed_id;
+                        warehouse_id = parent_form.bteToWH._choosed_id;
                     }
                     if (warehouse_id != -1)
                     {
@@ -369,7 +369,7 @@ namespace Sto_Move_Belletra
                         }
                     }
                     decimal quantity_in_document = decimal.Zero;
-                    foreach (DataRow row in parent_form.Data.Tables[parent_form.tMainTable].Rows)
+                    foreach (DataRow row in parent_form.ds.Tables[parent_form.tMainTable].Rows)
                     {
                         if (row["Code"].ToString().Trim() == _lueProductName._GetColumnValue("Code").ToString().Trim() && System.Convert.ToInt32(row["ID"]) != i_ID)
                         {
@@ -384,7 +384,7 @@ namespace Sto_Move_Belletra
                 else if (i_ID == -1)
                 {
                     decimal quantity_in_document = decimal.Zero;
-                    foreach (DataRow row in parent_form.Data.Tables[parent_form.tMainTable].Rows)
+                    foreach (DataRow row in parent_form.ds.Tables[parent_form.tMainTable].Rows)
                     {
                         decimal delivery_price = decimal.Zero;
                         if (!NULL.Contains(row["PurchasePrice"]))
@@ -496,7 +496,7 @@ namespace Sto_Move_Belletra
                 if (parent_form != null)
                 {
                     parent_form.LoadTable();
-                    SetFocusNewRow_OnGrid(parent_form.gvGridLines, parent_form.Data.Tables[parent_form.tMainTable], i_ID, "ID");
+                    SetFocusNewRow_OnGrid(parent_form.gvGridLines, parent_form.ds.Tables[parent_form.tMainTable], i_ID, "ID");
                     parent_form.IsDBChanged = true;
                 }
                 i_ID = -1;
@@ -833,10 +833,10 @@ namespace Sto_Move_Belletra
                 {
                     warehouse_id = parent_form.bteFromWH._choosed_id;
                 }
-                else if ((!NULL.Contains(parent_form.ToWarehouseEdit._GetColumnValue("IsBySeries")) && Convert.ToBoolean(parent_form.ToWarehouseEdit._GetColumnValue("IsBySeries")))
-                    || (!NULL.Contains(parent_form.ToWarehouseEdit._GetColumnValue("IsByDeliveryDate")) && Convert.ToBoolean(parent_form.ToWarehouseEdit._GetColumnValue("IsByDeliveryDate"))))
+                else if ((!NULL.Contains(parent_form.bteToWH._GetColumnValue("IsBySeries")) && Convert.ToBoolean(parent_form.bteToWH._GetColumnValue("IsBySeries")))
+                    || (!NULL.Contains(parent_form.bteToWH._GetColumnValue("IsByDeliveryDate")) && Convert.ToBoolean(parent_form.bteToWH._GetColumnValue("IsByDeliveryDate"))))
                 {
-                    warehouse_id = parent_form.ToWarehouseEdit._choosed_id;
+                    warehouse_id = parent_form.bteToWH._choosed_id;
                 }
                 if (warehouse_id != -1)
                 {
@@ -941,10 +941,10 @@ namespace Sto_Move_Belletra
             {
                 warehouse_id = parent_form.bteFromWH._choosed_id;
             }
-            else if ((!NULL.Contains(parent_form.ToWarehouseEdit._GetColumnValue("IsBySeries")) && Convert.ToBoolean(parent_form.ToWarehouseEdit._GetColumnValue("IsBySeries")))
-                || (!NULL.Contains(parent_form.ToWarehouseEdit._GetColumnValue("IsByDeliveryDate")) && Convert.ToBoolean(parent_form.ToWarehouseEdit._GetColumnValue("IsByDeliveryDate"))))
+            else if ((!NULL.Contains(parent_form.bteToWH._GetColumnValue("IsBySeries")) && Convert.ToBoolean(parent_form.bteToWH._GetColumnValue("IsBySeries")))
+                || (!NULL.Contains(parent_form.bteToWH._GetColumnValue("IsByDeliveryDate")) && Convert.ToBoolean(parent_form.bteToWH._GetColumnValue("IsByDeliveryDate"))))
             {
-                warehouse_id = parent_form.ToWarehouseEdit._choosed_id;
+                warehouse_id = parent_form.bteToWH._choosed_id;
             }
             if (warehouse_id == -1)
             {

@@ -849,7 +849,7 @@ namespace Sto_Move_Belletra
 
         private void OnLoadRowsClick(object sender, ItemClickEventArgs e)
         {
-            if (NULL.Contains(fromStoreItem.EditValue) || Convert.ToInt32(fromStoreItem.EditValue) < 0)
+            if (NULL.Contains(extendedFromStoreItem.EditValue) || Convert.ToInt32(extendedFromStoreItem.EditValue) < 0)
             {
                 SetOrShowErrMsg(StringLookup.bu(1194143354));
                 return;

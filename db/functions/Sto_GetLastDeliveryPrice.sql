@@ -1,0 +1,1 @@
+SELECT (SELECT DeliveryPrice FROM StockLedger WHERE Code = ?1 AND WarehouseID = ?2 AND Quantity > 0 AND date(d_Date) <= date(coalesce(?3, '9999-12-31')) AND coalesce(DocNo, '') <> coalesce(?4, '') ORDER BY d_Date DESC LIMIT 1)

@@ -1,0 +1,1 @@
+DELETE FROM AccMove WHERE c_IdDoc = @ck_c_No AND c_Type = 'AccMoveOrder'
