@@ -15,6 +15,8 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Sto_Move_Belletra.Tests
 {
     public sealed class Server : IDisposable
@@ -73,6 +75,16 @@ namespace Sto_Move_Belletra.Tests
         {
             var t = Query(sql, args);
             return t.Rows.Count == 0 ? null : t.Rows[0][0];
+        }
+
+        /// <summary>Starts the module as the example host does (settings override the config's) and shows it.</summary>
+        public PMain OpenMain(params string[] settings)
+        {
+            Dialogs.Reset();
+            PMain main = global::Program.CreateMain(Config(settings));
+            main.Show();
+            Ui.Pump();
+            return main;
         }
 
         public void Dispose()
