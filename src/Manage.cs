@@ -63,8 +63,8 @@ namespace Sto_Move_Belletra
         /// </summary>
         private string tAccMove = "AccMove";
         /// <summary>
-        /// Last source and destination ids that UpdateDB and UpdateDB1 wrote successfully. Both
-        /// start at -1, and the failure paths put the editor back to these values.
+        /// Last source and destination ids that Manage_Load loaded or UpdateDB and UpdateDB1 wrote
+        /// successfully; the failure paths put the editor back to these values.
         /// </summary>
         private int nWarehouseID = -1;
         private int nToWarehouseID = -1;
@@ -559,6 +559,9 @@ namespace Sto_Move_Belletra
                     is_confirmed = true;
                 }
             }
+
+            // The loaded warehouses are what a failed write on a later change puts back.
+            nWarehouseID = bteFromWH._choosed_id; nToWarehouseID = bteToWH._choosed_id;
 
             // LoadTable runs before InitializeGrid. The free-warehouse captions are applied after
             // the lines are bound, so the new column names survive the rebinding.
@@ -1306,22 +1309,19 @@ namespace Sto_Move_Belletra
             {
                 return;
             }
-            // The confirmation is committed before vouchers are touched. A voucher failure in the
-            // separate transaction below therefore leaves the order confirmed without vouchers.
-            tran.Commit(); IsAddNew = false; IsDBChanged = true;
 
-            // The voucher step has its own transaction. CreateUpdateAccMove sees it as live, joins
-            // it instead of committing on its own, and leaves the commit to this method.
+            // The voucher step joins the same transaction: CreateUpdateAccMove sees it as live and
+            // leaves the commit to this method, so the confirmation and the vouchers are stored
+            // together, and a voucher failure rolls both back.
             if (DefaultSettings.is_OF_DB)
             {
-                tran = Conn.BeginTransaction();
                 FormPlugin.SetProcessMsg("Cập Nhật Chứng Từ Kế Toán");
                 if (!CreateUpdateAccMove(tran))
                 {
                     return;
                 }
-                tran.Commit();
             }
+            tran.Commit(); IsAddNew = false; IsDBChanged = true;
         }
 
         /// <summary>

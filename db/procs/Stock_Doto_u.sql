@@ -1,7 +1,5 @@
 SELECT raiserror('Order is confirmed and cannot be changed')
   WHERE EXISTS (SELECT 1 FROM Stock_Doto WHERE ck_c_No = @ck_c_No AND f_State = 1);
-SELECT raiserror('From and to warehouse cannot be the same')
-  WHERE @ck_i_WarehouseID = @ck_i_ToWarehouseID;
 INSERT INTO Stock_Doto (f_Works, c_Desc, ck_i_WarehouseID, ck_i_ToWarehouseID, f_State, creator)
   SELECT coalesce(@ck_c_Works, datetime('now', 'localtime')), @c_Desc, @ck_i_WarehouseID, @ck_i_ToWarehouseID, 0, @cus_user_id
   WHERE coalesce(@ck_c_No, '') = '';
