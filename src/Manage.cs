@@ -1162,6 +1162,7 @@ namespace Sto_Move_Belletra
             manageLine.parent_form = this;
             manageLine.move_date = deDate.DateTime;
             manageLine.CreatedUserID = CreatedUserID;
+            manageLine.is_can_repair_others = is_can_repair_others;
             manageLine.ShowDialog();
             manageLine.Dispose();
         }
