@@ -458,8 +458,11 @@ namespace DevExpress.XtraReports.UI
     // The preview: one white sheet per page, one under the other, in a scrolling panel.
     class PreviewForm : Form
     {
+        public readonly XtraReport Report;   // the report shown
+
         public PreviewForm(XtraReport r)
         {
+            Report = r;
             Text = r.GetType().Name;
             StartPosition = FormStartPosition.CenterScreen;
             var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
