@@ -71,15 +71,6 @@ namespace Sto_Move_Belletra
             DataMember = "Lines";
         }
 
-        private XRTableCell BoundCell(string column, string format, double weight, bool total)
-        {
-            XRTableCell cell = new XRTableCell { Weight = weight, TextAlignment = format == null ? TextAlignment.MiddleLeft : TextAlignment.MiddleRight };
-            cell.DataBindings.Add("Text", null, column, total ? null : format);
-            if (total)
-                cell.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, format);
-            return cell;
-        }
-
         private void InitializeComponent()
         {
             TopMargin = new TopMarginBand { HeightF = 40F };
@@ -134,11 +125,11 @@ namespace Sto_Move_Belletra
             detailTable.Rows.AddRange(new XRTableRow[] { detailRow });
             detailRow.Cells.AddRange(new XRTableCell[]
             {
-                BoundCell("Code", null, 1.2D, false),
-                BoundCell("Name", null, 3D, false),
-                BoundCell("Quantity", "{0:#,0.##}", 1D, false),
-                BoundCell("Price", "{0:n2}", 1.2D, false),
-                BoundCell("Amount", "{0:n2}", 1.4D, false)
+                repTotal.BoundCell("Code", null, 1.2D, SummaryRunning.None),
+                repTotal.BoundCell("Name", null, 3D, SummaryRunning.None),
+                repTotal.BoundCell("Quantity", "{0:#,0.##}", 1D, SummaryRunning.None),
+                repTotal.BoundCell("Price", "{0:n2}", 1.2D, SummaryRunning.None),
+                repTotal.BoundCell("Amount", "{0:n2}", 1.4D, SummaryRunning.None)
             });
             Detail.Controls.AddRange(new XRControl[] { detailTable });
             // 
@@ -152,9 +143,9 @@ namespace Sto_Move_Belletra
             totalRow.Cells.AddRange(new XRTableCell[]
             {
                 new XRTableCell { Text = "Total", Weight = 4.2D, TextAlignment = TextAlignment.MiddleRight },
-                BoundCell("Quantity", "{0:#,0.##}", 1D, true),
+                repTotal.BoundCell("Quantity", "{0:#,0.##}", 1D, SummaryRunning.Report),
                 new XRTableCell { Weight = 1.2D },
-                BoundCell("Amount", "{0:n2}", 1.4D, true)
+                repTotal.BoundCell("Amount", "{0:n2}", 1.4D, SummaryRunning.Report)
             });
             ReportFooter.Controls.AddRange(new XRControl[] { totalTable });
             // 

@@ -41,7 +41,8 @@ namespace Sto_Move_Belletra
             DataSource = dt;
         }
 
-        private XRTableCell BoundCell(string column, string format, double weight, SummaryRunning running)
+        /// <summary>A table cell bound to a column (left-aligned text, right-aligned numbers), or its running sum.</summary>
+        internal static XRTableCell BoundCell(string column, string format, double weight, SummaryRunning running)
         {
             XRTableCell cell = new XRTableCell { Weight = weight, TextAlignment = format == null ? TextAlignment.MiddleLeft : TextAlignment.MiddleRight };
             cell.DataBindings.Add("Text", null, column, running == SummaryRunning.None ? format : null);

@@ -45,15 +45,6 @@ namespace Sto_Move_Belletra
             DataSource = dt;
         }
 
-        private XRTableCell BoundCell(string column, string format, double weight, SummaryRunning running)
-        {
-            XRTableCell cell = new XRTableCell { Weight = weight, TextAlignment = format == null ? TextAlignment.MiddleLeft : TextAlignment.MiddleRight };
-            cell.DataBindings.Add("Text", null, column, running == SummaryRunning.None ? format : null);
-            if (running != SummaryRunning.None)
-                cell.Summary = new XRSummary(running, SummaryFunc.Sum, format);
-            return cell;
-        }
-
         private void InitializeComponent()
         {
             TopMargin = new TopMarginBand { HeightF = 40F };
@@ -119,11 +110,11 @@ namespace Sto_Move_Belletra
             groupTable.Rows.AddRange(new XRTableRow[] { groupRow });
             groupRow.Cells.AddRange(new XRTableCell[]
             {
-                BoundCell("Code", null, 1.2D, SummaryRunning.None),
-                BoundCell("Name", null, 3D, SummaryRunning.None),
-                BoundCell("Quantity", "{0:#,0.##}", 1D, SummaryRunning.Group),
-                BoundCell("CostAmount", "{0:n2}", 1.4D, SummaryRunning.Group),
-                BoundCell("SaleAmount", "{0:n2}", 1.4D, SummaryRunning.Group)
+                repTotal.BoundCell("Code", null, 1.2D, SummaryRunning.None),
+                repTotal.BoundCell("Name", null, 3D, SummaryRunning.None),
+                repTotal.BoundCell("Quantity", "{0:#,0.##}", 1D, SummaryRunning.Group),
+                repTotal.BoundCell("CostAmount", "{0:n2}", 1.4D, SummaryRunning.Group),
+                repTotal.BoundCell("SaleAmount", "{0:n2}", 1.4D, SummaryRunning.Group)
             });
             GroupHeader.GroupFields.Add(new GroupField("Code"));
             GroupHeader.Controls.AddRange(new XRControl[] { groupTable });
@@ -138,9 +129,9 @@ namespace Sto_Move_Belletra
             totalRow.Cells.AddRange(new XRTableCell[]
             {
                 new XRTableCell { Text = "Total", Weight = 4.2D, TextAlignment = TextAlignment.MiddleRight },
-                BoundCell("Quantity", "{0:#,0.##}", 1D, SummaryRunning.Report),
-                BoundCell("CostAmount", "{0:n2}", 1.4D, SummaryRunning.Report),
-                BoundCell("SaleAmount", "{0:n2}", 1.4D, SummaryRunning.Report)
+                repTotal.BoundCell("Quantity", "{0:#,0.##}", 1D, SummaryRunning.Report),
+                repTotal.BoundCell("CostAmount", "{0:n2}", 1.4D, SummaryRunning.Report),
+                repTotal.BoundCell("SaleAmount", "{0:n2}", 1.4D, SummaryRunning.Report)
             });
             ReportFooter.Controls.AddRange(new XRControl[] { totalTable });
             // 
