@@ -35,6 +35,8 @@ public static class Program
     static void Main(string[] args)
     {
         Application.EnableVisualStyles();
+        // Like the host, an error that a module does not handle is shown and the program goes on.
+        Application.ThreadException += (s, e) => FormPlugin.SetOrShowErrMsg(e.Exception.Message);
         // The host opens a module as a dialog, as ShowModule does, so its Esc key closes it.
         CreateMain(args.Length > 0 ? args[0] : AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).ShowDialog();
     }
