@@ -81,7 +81,7 @@ namespace Sto_Move_Belletra
             headerTable.BackColor = Color.Gainsboro;
             headerTable.Borders = BorderSide.All;
             headerTable.Font = new Font("Tahoma", 8F, FontStyle.Bold);
-                        headerTable.SizeF = new SizeF(747F, 25F);
+            headerTable.SizeF = new SizeF(747F, 25F);
             headerTable.TextAlignment = TextAlignment.MiddleCenter;
             headerTable.Rows.AddRange(new XRTableRow[] { headerRow });
             headerRow.Cells.AddRange(new XRTableCell[]
