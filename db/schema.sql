@@ -46,7 +46,7 @@ CREATE VIEW StockLedger AS
     FROM StoMove m JOIN Stock_Doto d ON d.ID = m.DocumentID WHERE d.f_State = 1;
 
 -- Accounting vouchers raised from an order (c_IdDoc = order number, c_Type 'AccMoveOrder').
-CREATE TABLE AccMove (ID INTEGER PRIMARY KEY AUTOINCREMENT, c_IdDoc NVARCHAR(50), c_Type NVARCHAR(50), c_No NVARCHAR(50),
+CREATE TABLE AccMove (i_id INTEGER PRIMARY KEY AUTOINCREMENT, c_IdDoc NVARCHAR(50), c_Type NVARCHAR(50), c_No NVARCHAR(50),
   c_Code NVARCHAR(50), d_Date DATETIME, c_Desc NVARCHAR(200), f_Amount DECIMAL(18,2),
   f_DebitValue DECIMAL(18,2), f_CreValue DECIMAL(18,2), c_NoName NVARCHAR(100));
 

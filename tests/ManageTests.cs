@@ -401,7 +401,8 @@ namespace Sto_Move_Belletra.Tests
                 {
                     F<DevExpress.XtraTab.XtraTabControl>(m, "xtraTabControl1").SelectedTabPageIndex = 1;
                     Click(m, "simpleButton2");
-                    Assert.Equal(1, m.ds.Tables["AccMove"].Rows.Count);
+                    DataRow made = m.ds.Tables["AccMove"].Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new object[] { false, 10m }, new[] { made["i_id"] is DBNull, made["f_DebitValue"] });
                     Modal<Form>(() => Click(m, "btAccGJCapNhat"), a =>
                     {
                         ((DataTable)a.Controls.OfType<DataGridView>().Single().DataSource).Rows[0]["c_Desc"] = "Edited voucher";

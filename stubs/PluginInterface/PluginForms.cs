@@ -231,7 +231,7 @@ namespace PluginForms
     public static class SharedActions
     {
         /// <summary>Writes the voucher of order id_doc into AccMove (one voucher of the order's cost
-        /// total, Quantity * DeliveryPrice of its lines); data = the new AccMove ID.</summary>
+        /// total, Quantity * DeliveryPrice of its lines); data = the new AccMove i_id.</summary>
         public static Common_Output CreateAccMoveOnForm(string type, string id_doc, string code, DateTime date, string desc, SqlConnection conn)
         {
             var r = new Common_Output { data = -1 };
@@ -247,14 +247,14 @@ namespace PluginForms
                     if (Convert.ToInt32(cmd.ExecuteScalar()) > 0) { tr.Rollback(); r.msg = "The order already has a voucher."; return r; }
                     cmd.CommandText = "select coalesce(sum(Quantity * DeliveryPrice), 0) from StoMove where FullNumber = @IdDoc";
                     decimal amount = Convert.ToDecimal(cmd.ExecuteScalar());
-                    cmd.CommandText = "insert into AccMove (c_IdDoc, c_Type, c_Code, d_Date, c_Desc, f_Amount) values (@IdDoc, @Type, @Code, @Date, @Desc, @Amount) select scope_identity()";
+                    cmd.CommandText = "insert into AccMove (c_IdDoc, c_Type, c_Code, d_Date, c_Desc, f_Amount, f_DebitValue, f_CreValue) values (@IdDoc, @Type, @Code, @Date, @Desc, @Amount, @Amount, @Amount) select scope_identity()";
                     cmd.Parameters.Add("@Code", SqlDbType.NVarChar, 200).Value = code ?? "";
                     cmd.Parameters.Add("@Date", SqlDbType.DateTime).Value = date;
                     cmd.Parameters.Add("@Desc", SqlDbType.NVarChar, 500).Value = desc ?? "";
                     cmd.Parameters.Add("@Amount", SqlDbType.Decimal).Value = amount;
                     int id = Convert.ToInt32(cmd.ExecuteScalar());
                     cmd.Parameters.Clear();
-                    cmd.CommandText = "update AccMove set c_No = @No where ID = @ID";
+                    cmd.CommandText = "update AccMove set c_No = @No where i_id = @ID";
                     cmd.Parameters.Add("@No", SqlDbType.NVarChar, 50).Value = "AM" + id.ToString("000000");
                     cmd.Parameters.Add("@ID", SqlDbType.Int).Value = id;
                     cmd.ExecuteNonQuery();
@@ -278,7 +278,7 @@ namespace PluginForms
             var t = new DataTable("AccMove");
             try
             {
-                using (var cmd = new SqlCommand("select ID, c_No, c_Code, d_Date, c_Desc, f_Amount from AccMove where c_IdDoc = @IdDoc and c_Type = @Type order by c_No", conn))
+                using (var cmd = new SqlCommand("select i_id, c_No, c_Code, d_Date, c_Desc, f_Amount from AccMove where c_IdDoc = @IdDoc and c_Type = @Type order by c_No", conn))
                 {
                     cmd.Parameters.Add("@IdDoc", SqlDbType.NVarChar, 200).Value = id_doc ?? "";
                     cmd.Parameters.Add("@Type", SqlDbType.NVarChar, 50).Value = type;
@@ -286,7 +286,7 @@ namespace PluginForms
                 }
             }
             catch (SqlException e) { r.msg = e.Message; return r; }
-            t.Columns["ID"].ReadOnly = t.Columns["c_No"].ReadOnly = true;
+            t.Columns["i_id"].ReadOnly = t.Columns["c_No"].ReadOnly = true;
             using (var f = new Form { Text = "Vouchers " + id_doc, Size = new Size(640, 300), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false })
             {
                 var grid = new DataGridView { Dock = DockStyle.Fill, DataSource = t, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
@@ -300,13 +300,13 @@ namespace PluginForms
             try
             {
                 foreach (DataRow row in changed.Rows)
-                    using (var cmd = new SqlCommand("update AccMove set c_Code = @Code, d_Date = @Date, c_Desc = @Desc, f_Amount = @Amount where ID = @ID", conn))
+                    using (var cmd = new SqlCommand("update AccMove set c_Code = @Code, d_Date = @Date, c_Desc = @Desc, f_Amount = @Amount, f_DebitValue = @Amount, f_CreValue = @Amount where i_id = @ID", conn))
                     {
                         cmd.Parameters.Add("@Code", SqlDbType.NVarChar, 200).Value = row["c_Code"];
                         cmd.Parameters.Add("@Date", SqlDbType.DateTime).Value = row["d_Date"];
                         cmd.Parameters.Add("@Desc", SqlDbType.NVarChar, 500).Value = row["c_Desc"];
                         cmd.Parameters.Add("@Amount", SqlDbType.Decimal).Value = row["f_Amount"];
-                        cmd.Parameters.Add("@ID", SqlDbType.Int).Value = row["ID"];
+                        cmd.Parameters.Add("@ID", SqlDbType.Int).Value = row["i_id"];
                         cmd.ExecuteNonQuery();
                     }
             }
