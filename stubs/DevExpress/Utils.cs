@@ -16,7 +16,6 @@ namespace DevExpress.Utils
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
-        public string GetDisplayText(object value) => Format(value, FormatString);
 
         public static string Format(object value, string format)
         {
@@ -29,9 +28,6 @@ namespace DevExpress.Utils
             }
             catch (FormatException) { return value.ToString(); }
         }
-
-        internal static StringAlignment Align(HorzAlignment h) =>
-            h == HorzAlignment.Center ? StringAlignment.Center : h == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
     }
 
     public class TextOptions
@@ -46,7 +42,6 @@ namespace DevExpress.Utils
     {
         public bool UseTextOptions { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
     }
 
@@ -73,8 +68,7 @@ namespace DevExpress.Utils
 
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
     }
 }
 

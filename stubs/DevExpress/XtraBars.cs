@@ -1,6 +1,6 @@
-// Stand-in for DevExpress XtraBars: a BarManager that docks its Bars as WinForms ToolStrips on its
-// Form (inside the matching BarDockControl), bar items as tool strip items raising ItemClick,
-// BarEditItem hosting a ComboBox / DateTimePicker / CheckBox / TextBox for its repository editor,
+// Stand-in for DevExpress XtraBars: a BarManager that docks its Bars as WinForms ToolStrips at the
+// top of its Form (inside the top BarDockControl), bar items as tool strip items raising ItemClick,
+// BarEditItem hosting a ComboBox / DateTimePicker for its lookup / date repository editor,
 // PopupMenu as a context menu, and item shortcuts handled through the form's key preview.
 using System;
 using System.Collections.Generic;
@@ -23,20 +23,13 @@ namespace DevExpress.XtraBars
         public Keys Key { get; }
     }
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, object link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public object Link { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class LinkPersistInfo
     {
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public LinkPersistInfo(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
     }
 
     public class LinksInfo : List<LinkPersistInfo> { }
@@ -44,9 +37,8 @@ namespace DevExpress.XtraBars
     /// <summary>An item of a bar or menu; each place it is shown gets its own ToolStripItem.</summary>
     public class BarItem : Component
     {
-        string caption = ""; Image glyph; bool enabled = true, visible = true;
+        string caption = ""; Image glyph; bool enabled = true;
         internal readonly List<ToolStripItem> Parts = new List<ToolStripItem>();
-        public BarManager Manager { get; set; }
         public string Name { get; set; }
         public int Id { get; set; }
         public BarShortcut ItemShortcut { get; set; }
@@ -57,10 +49,9 @@ namespace DevExpress.XtraBars
         public string Caption { get => caption; set { caption = value ?? ""; Update(); } }
         public Image Glyph { get => glyph; set { glyph = value; Update(); } }
         public bool Enabled { get => enabled; set { enabled = value; Update(); } }
-        public bool Visible { get => visible; set { visible = value; Update(); } }
 
-        public void PerformClick() { if (enabled && visible) OnClick(); }
-        protected virtual void OnClick() => ItemClick?.Invoke((object)Manager ?? this, new ItemClickEventArgs(this, null));
+        public void PerformClick() { if (enabled) OnClick(); }
+        protected virtual void OnClick() => ItemClick?.Invoke(this, new ItemClickEventArgs());
 
         internal virtual void Update()
         {
@@ -68,7 +59,6 @@ namespace DevExpress.XtraBars
             {
                 if (!(p is ToolStripControlHost)) { p.Text = caption; p.Image = glyph; }
                 p.Enabled = enabled;
-                p.Visible = visible;
                 p.ToolTipText = caption;
             }
         }
@@ -108,13 +98,11 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>An editor on a bar: Edit decides the control (lookup: ComboBox of DataSource rows,
-    /// date: DateTimePicker, check: CheckBox, else TextBox); EditValue is what it holds.</summary>
+    /// else a date: DateTimePicker); EditValue is what it holds.</summary>
     public class BarEditItem : BarItem
     {
         object editValue; RepositoryItem edit; Control control; bool setting;
         readonly List<object> keys = new List<object>();
-        public event EventHandler EditValueChanged;
-        public int Width { get; set; } = 100;
 
         public RepositoryItem Edit
         {
@@ -125,7 +113,7 @@ namespace DevExpress.XtraBars
         public object EditValue
         {
             get => editValue;
-            set { editValue = value; Show(); EditValueChanged?.Invoke(this, EventArgs.Empty); }
+            set { editValue = value; Show(); }
         }
 
         internal override IEnumerable<ToolStripItem> CreateParts(bool inMenu)
@@ -137,32 +125,20 @@ namespace DevExpress.XtraBars
                 cb.SelectedIndexChanged += (s, e) => { if (!setting && cb.SelectedIndex >= 0) Changed(keys[cb.SelectedIndex]); };
                 control = cb;
             }
-            else if (edit is RepositoryItemDateEdit)
+            else
             {
                 string f = ((RepositoryItemDateEdit)edit).DisplayFormat.FormatString;
                 var dp = f != null && f.Length > 1 ? new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = f } : new DateTimePicker { Format = DateTimePickerFormat.Short };
                 dp.ValueChanged += (s, e) => { if (!setting) Changed(dp.Value); };
                 control = dp;
             }
-            else if (edit is RepositoryItemCheckEdit ce)
-            {
-                var ck = new CheckBox { Text = ce.Caption, BackColor = Color.Transparent };
-                ck.CheckedChanged += (s, e) => { if (!setting) Changed(ck.Checked); };
-                control = ck;
-            }
-            else
-            {
-                var tb = new TextBox();
-                tb.TextChanged += (s, e) => { if (!setting) Changed(tb.Text); };
-                control = tb;
-            }
-            var host = new ToolStripControlHost(control) { AutoSize = false, Width = control is DateTimePicker ? Math.Max(Width, 125) : Width };
+            var host = new ToolStripControlHost(control) { AutoSize = false, Width = control is DateTimePicker ? 125 : 100 };
             Add(host);
             Fill();
             yield return host;
         }
 
-        void Changed(object v) { editValue = v; EditValueChanged?.Invoke(this, EventArgs.Empty); }
+        void Changed(object v) { editValue = v; }
 
         /// <summary>Refills the combo from the lookup's DataSource.</summary>
         void Fill()
@@ -192,8 +168,6 @@ namespace DevExpress.XtraBars
             {
                 if (control is ComboBox cb) cb.SelectedIndex = keys.FindIndex(k => XtraEditors.BaseEdit.SameValue(k, editValue) && !(editValue is DBNull) && editValue != null);
                 else if (control is DateTimePicker dp) { if (editValue is DateTime d) dp.Value = d; }
-                else if (control is CheckBox ck) ck.Checked = editValue is bool b && b;
-                else control.Text = edit?.GetDisplayText(editValue) ?? Convert.ToString(editValue);
             }
             finally { setting = false; }
         }
@@ -217,22 +191,16 @@ namespace DevExpress.XtraBars
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
         public Size FloatSize { get; set; }
-        public bool Visible { get; set; } = true;
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarOptions OptionsBar { get; } = new BarOptions();
-        internal ToolStrip Strip;
     }
 
-    public class BarDockControl : Panel
-    {
-        public BarManager Manager { get; set; }
-    }
+    public class BarDockControl : Panel { }
 
     /// <summary>Builds its bars when initialisation ends (EndInit) or when its Form gets a handle.</summary>
     public class BarManager : Component, ISupportInitialize
     {
         Control form; bool built;
-        public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public List<Bar> Bars { get; } = new List<Bar>();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
@@ -255,26 +223,16 @@ namespace DevExpress.XtraBars
         {
             if (built || form == null) return;
             built = true;
-            foreach (BarItem i in Items) i.Manager = this;
             foreach (Bar bar in Bars)
             {
-                if (!bar.Visible) continue;
                 var ts = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Text = bar.Text, Dock = DockStyle.Top, CanOverflow = true };
                 foreach (LinkPersistInfo l in bar.LinksPersistInfo)
-                {
-                    l.Item.Manager = this;
-                    if (l.BeginGroup) ts.Items.Add(new ToolStripSeparator());
                     foreach (ToolStripItem p in l.Item.CreateParts(false)) ts.Items.Add(p);
-                }
-                bar.Strip = ts;
-                DockStyle dock = bar.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : bar.DockStyle == BarDockStyle.Left ? DockStyle.Left
-                    : bar.DockStyle == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;
-                if (dock == DockStyle.Bottom) ts.Dock = DockStyle.Bottom;
-                BarDockControl dc = DockControls.Find(d => d.Dock == dock);
+                BarDockControl dc = DockControls.Find(d => d.Dock == DockStyle.Top);
                 if (dc != null)
                 {
                     dc.Controls.Add(ts);
-                    if (dock == DockStyle.Top || dock == DockStyle.Bottom) { int h = 0; foreach (Control c in dc.Controls) h += c.PreferredSize.Height; dc.Height = h; }
+                    int h = 0; foreach (Control c in dc.Controls) h += c.PreferredSize.Height; dc.Height = h;
                 }
                 else form.Controls.Add(ts);
             }
@@ -286,7 +244,7 @@ namespace DevExpress.XtraBars
         void OnFormKey(object sender, KeyEventArgs e)
         {
             foreach (BarItem i in Items)
-                if (i.ItemShortcut != null && i.ItemShortcut.Key == e.KeyData && i.Enabled && i.Visible)
+                if (i.ItemShortcut != null && i.ItemShortcut.Key == e.KeyData && i.Enabled)
                 {
                     e.Handled = true;
                     i.PerformClick();
@@ -298,7 +256,6 @@ namespace DevExpress.XtraBars
     /// <summary>A context menu of bar items, shown by ShowPopup.</summary>
     public class PopupMenu : Component, ISupportInitialize
     {
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public BarManager Manager { get; set; }
         public string Name { get; set; }
@@ -308,11 +265,7 @@ namespace DevExpress.XtraBars
         {
             var m = new ContextMenuStrip();
             foreach (LinkPersistInfo l in LinksPersistInfo)
-            {
-                l.Item.Manager = l.Item.Manager ?? Manager;
-                if (l.BeginGroup) m.Items.Add(new ToolStripSeparator());
                 foreach (ToolStripItem p in l.Item.CreateParts(true)) m.Items.Add(p);
-            }
             m.Closed += (s, e) => { foreach (LinkPersistInfo l in LinksPersistInfo) l.Item.Parts.RemoveAll(p => p.Owner == m || p.Owner == null); };
             m.Show(screenPoint);
         }

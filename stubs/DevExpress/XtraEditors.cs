@@ -25,10 +25,6 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; } = "";
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
     }
 
     public class EditorButtonCollection : List<EditorButton> { }
@@ -42,20 +38,12 @@ namespace DevExpress.XtraEditors.Controls
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo() { }
         public LookUpColumnInfo(string fieldName) : this(fieldName, fieldName) { }
-        public LookUpColumnInfo(string fieldName, int width) : this(fieldName, fieldName, width) { }
-        public LookUpColumnInfo(string fieldName, string caption) : this(fieldName, caption, 0) { }
-        public LookUpColumnInfo(string fieldName, string caption, int width) { FieldName = fieldName; Caption = caption; Width = width; }
-        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
-            : this(fieldName, caption, width) { FormatType = formatType; FormatString = formatString; Visible = visible; Alignment = alignment; }
+        public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public int Width { get; set; }
-        public bool Visible { get; set; } = true;
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
-        public HorzAlignment Alignment { get; set; }
     }
 
     public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
@@ -87,7 +75,6 @@ namespace DevExpress.XtraEditors.Repository
         internal event Action Changed;
         internal void OnChanged() { Changed?.Invoke(); Owner?.RefreshText(); }
         public string Name { get; set; }
-        public bool AutoHeight { get; set; } = true;
         string nullText = "";
         /// <summary>Shown while the value is null or DBNull (and the editor is not focused).</summary>
         public string NullText { get => nullText; set { nullText = value ?? ""; Owner?.RefreshText(); } }
@@ -151,12 +138,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemCalcEdit() { ShowDropDown = ShowDropDown.Never; }
         internal override ButtonPredefines? DefaultButton => null;
-    }
-
-    public class RepositoryItemCheckEdit : RepositoryItem
-    {
-        public string Caption { get; set; } = "";
-        public override string GetDisplayText(object value) => value is bool b && b ? "Checked" : "Unchecked";
     }
 
     /// <summary>Lookup settings: rows of DataSource, the key column (ValueMember), the shown column (DisplayMember).</summary>
@@ -267,8 +248,6 @@ namespace DevExpress.XtraEditors
         {
             AppearanceObject a = properties.Appearance;
             if (a.Font != null) Font = a.Font;
-            if (!a.BackColor.IsEmpty) BackColor = a.BackColor;
-            if (!a.ForeColor.IsEmpty) ForeColor = a.ForeColor;
         }
 
         internal static bool SameValue(object a, object b)
@@ -305,17 +284,16 @@ namespace DevExpress.XtraEditors
             if (buttons.Count == 0 && Properties.DefaultButton != null) buttons.Add(new EditorButton(Properties.DefaultButton.Value));
             foreach (EditorButton b in buttons)
             {
-                if (!b.Visible) continue;
                 var btn = new Button
                 {
                     Dock = DockStyle.Right, Width = 18, TabStop = false, FlatStyle = FlatStyle.Flat, Cursor = Cursors.Default,
-                    Text = b.Caption != "" ? b.Caption : b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown ? "v"
+                    Text = b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.DropDown ? "v"
                         : b.Kind == ButtonPredefines.Plus ? "+" : b.Kind == ButtonPredefines.Right ? ">" : "...",
                     Font = new Font(FontFamily.GenericSansSerif, 6f),
                 };
                 btn.FlatAppearance.BorderSize = 0;
                 EditorButton eb = b;
-                btn.Click += (s, e) => { if (Properties.ReadOnly || !eb.Enabled) return; Focus(); OnButtonClick(eb); };
+                btn.Click += (s, e) => { if (Properties.ReadOnly) return; Focus(); OnButtonClick(eb); };
                 Controls.Add(btn);
             }
         }
@@ -478,9 +456,9 @@ namespace DevExpress.XtraEditors
             int w = 0;
             foreach (LookUpColumnInfo c in cols)
             {
-                if (!c.Visible || !t.Columns.Contains(c.FieldName)) continue;
+                if (!t.Columns.Contains(c.FieldName)) continue;
                 var dc = new DataGridViewTextBoxColumn { DataPropertyName = c.FieldName, HeaderText = c.Caption, Tag = c };
-                dc.Width = c.Width > 0 ? c.Width : cols.Count == 1 ? Math.Max(Width, 100) : 100;
+                dc.Width = cols.Count == 1 ? Math.Max(Width, 100) : 100;
                 w += dc.Width;
                 g.Columns.Add(dc);
             }
@@ -520,7 +498,7 @@ namespace DevExpress.XtraEditors
 
         internal override void OnUserText()
         {
-            if (!Focused || Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard) return;
+            if (!Focused || Properties.ReadOnly) return;
             if (!IsPopupOpen) ShowPopup();
             if (Grid?.DataSource is DataView v && v.Table.Columns.Contains(Properties.DisplayMember))
             {
@@ -564,8 +542,6 @@ namespace DevExpress.XtraEditors
             Appearance.Changed += () =>
             {
                 if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
-                if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor;
-                if (Appearance.Font != null) Font = Appearance.Font;
                 HorzAlignment h = Appearance.TextOptions.HAlignment;
                 TextAlign = h == HorzAlignment.Center ? ContentAlignment.MiddleCenter : h == HorzAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
             };
@@ -583,7 +559,6 @@ namespace DevExpress.XtraEditors
             get => style;
             set { style = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }
     }
