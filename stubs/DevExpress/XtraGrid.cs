@@ -23,12 +23,10 @@ namespace DevExpress.XtraGrid
 {
     public class GridSummaryItem
     {
-        public GridSummaryItem() { }
         public GridSummaryItem(SummaryItemType type, string fieldName, string displayFormat) { SummaryType = type; FieldName = fieldName; DisplayFormat = displayFormat; }
         public SummaryItemType SummaryType { get; set; }
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; } = "";
-        public object Tag { get; set; }
 
         /// <summary>The summary of the field over the given rows, formatted ("" when it does not apply).</summary>
         internal string Calc(DataView rows)
@@ -42,9 +40,6 @@ namespace DevExpress.XtraGrid
             {
                 case SummaryItemType.Count: result = rows.Count; break;
                 case SummaryItemType.Sum: if (!numeric) return ""; result = vals.Sum(v => Convert.ToDecimal(v)); break;
-                case SummaryItemType.Average: if (!numeric || vals.Count == 0) return ""; result = vals.Average(v => Convert.ToDecimal(v)); break;
-                case SummaryItemType.Min: if (vals.Count == 0) return ""; result = vals.Min(); break;
-                case SummaryItemType.Max: if (vals.Count == 0) return ""; result = vals.Max(); break;
                 default: return "";
             }
             return FormatInfo.Format(result, DisplayFormat);
@@ -53,9 +48,8 @@ namespace DevExpress.XtraGrid
 
     public class GridColumnSummaryItem : GridSummaryItem
     {
-        public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat) : base(type, fieldName, displayFormat) { }
-        public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat, object tag) : base(type, fieldName, displayFormat) { Tag = tag; }
+        public GridColumnSummaryItem(SummaryItemType type, string fieldName, string displayFormat, object tag) : base(type, fieldName, displayFormat) { }
     }
 
     public class GridColumnSummaryItemCollection : List<GridSummaryItem> { }
@@ -74,11 +68,6 @@ namespace DevExpress.XtraGrid
             Footer = new FooterPanel(this) { Dock = DockStyle.Bottom, Height = 20, Visible = false };
             Controls.Add(Box);
             Controls.Add(Footer);
-            Box.MouseDown += (s, e) => { OnMouseDown(e); mainView?.RaiseMouseDown(e); };
-            Box.MouseUp += (s, e) => OnMouseUp(e);
-            Box.MouseClick += (s, e) => OnMouseClick(e);
-            Box.Click += (s, e) => OnClick(e);
-            Box.DoubleClick += (s, e) => { OnDoubleClick(e); mainView?.RaiseDoubleClick(); };
             Box.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
         }
 
@@ -221,12 +210,7 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public enum GridAnimationType { Default, AnimateAllContent, AnimateFocusedItem, NeverAnimate }
 
-    public class FocusedRowChangedEventArgs : EventArgs
-    {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
-    }
+    public class FocusedRowChangedEventArgs : EventArgs { }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public class BaseView : Component, ISupportInitialize
@@ -239,11 +223,7 @@ namespace DevExpress.XtraGrid.Views.Base
             set { grid = value; if (value != null && value.MainView == null) value.MainView = this; }
         }
         public event KeyEventHandler KeyDown;
-        public event MouseEventHandler MouseDown;
-        public event EventHandler DoubleClick;
         internal void RaiseKey(KeyEventArgs e) => KeyDown?.Invoke(this, e);
-        internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
-        internal void RaiseDoubleClick() => DoubleClick?.Invoke(this, EventArgs.Empty);
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -267,7 +247,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column.FieldName);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column.GetDisplayText(GetRowCellValue(rowHandle, column));
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => Columns[fieldName]?.GetDisplayText(GetRowCellValue(rowHandle, fieldName)) ?? Convert.ToString(GetRowCellValue(rowHandle, fieldName));
 
         /// <summary>The focused row; a new value is clamped to the rows (-1 when there are none).</summary>
         public int FocusedRowHandle
@@ -281,7 +260,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focused;
             focused = handle;
             if (moveCell) SyncFocus();
-            if (prev != handle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
+            if (prev != handle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
         }
 
         internal virtual void SyncFocus() { }
@@ -313,7 +292,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int n = RowCount, prev = focused;
             focused = n == 0 ? -1 : newData ? 0 : Math.Min(Math.Max(focused, 0), n - 1);
             SyncFocus();
-            if (newData || prev != focused) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
+            if (newData || prev != focused) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
         }
 
         /// <summary>Visible columns in display order.</summary>
@@ -378,10 +357,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public class GridHitInfo
     {
-        public int RowHandle { get; internal set; } = int.MinValue;
-        public GridColumn Column { get; internal set; }
         public bool InRow { get; internal set; }
-        public bool InRowCell { get; internal set; }
     }
 }
 
@@ -391,11 +367,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance, object cellValue) { RowHandle = rowHandle; Column = column; Appearance = appearance; CellValue = cellValue; }
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; Appearance = appearance; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public AppearanceObject Appearance { get; }
-        public object CellValue { get; }
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
 
@@ -468,7 +443,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridColumn FocusedColumn
         {
-            get => Box?.CurrentCell?.OwningColumn?.Tag as GridColumn ?? Ordered().FirstOrDefault();
             set { GridBox b = Box; if (b != null && value?.BoxColumn != null && FocusedRowHandle >= 0 && FocusedRowHandle < b.Rows.Count) TrySet(() => b.CurrentCell = b.Rows[FocusedRowHandle].Cells[value.BoxColumn.Index]); }
         }
 
@@ -478,10 +452,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridBox b = Box;
             if (b == null) return h;
             DataGridView.HitTestInfo t = b.HitTest(pt.X, pt.Y);
-            h.InRowCell = t.Type == DataGridViewHitTestType.Cell;
-            h.InRow = t.RowIndex >= 0 && (h.InRowCell || t.Type == DataGridViewHitTestType.RowHeader);
-            if (h.InRow) h.RowHandle = t.RowIndex;
-            if (t.ColumnIndex >= 0) h.Column = b.Columns[t.ColumnIndex].Tag as GridColumn;
+            h.InRow = t.RowIndex >= 0 && (t.Type == DataGridViewHitTestType.Cell || t.Type == DataGridViewHitTestType.RowHeader);
             return h;
         }
 
@@ -584,7 +555,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!(Box.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) { e.Value = c.GetDisplayText(v); e.FormattingApplied = true; }
             if (RowCellStyle == null) return;
             var a = new AppearanceObject();
-            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, c, a, v));
+            RowCellStyle(this, new RowCellStyleEventArgs(e.RowIndex, c, a));
             if (!a.BackColor.IsEmpty) { e.CellStyle.BackColor = a.BackColor; e.CellStyle.SelectionBackColor = a.BackColor; }
             if (!a.ForeColor.IsEmpty) { e.CellStyle.ForeColor = a.ForeColor; e.CellStyle.SelectionForeColor = a.ForeColor; }
         }

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress XtraReports (DevExpress.XtraReports.UI): a report, its bands and controls,
 // placed in hundredths of an inch. CreateDocument raises BeforePrint (report, then each band and
-// control as it prints), binds the DataSource/DataMember rows to the detail band (group bands,
+// control as it prints), binds the DataSource/DataMember rows to the detail band (group header bands,
 // XRSummary totals), lays the bands out page by page and records each drawn text in Pages;
 // ShowPreviewDialog shows those pages in a modal form.
 using System;
@@ -19,9 +19,8 @@ using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
 {
-    public enum SummaryRunning { None, Group, Page, Report }
-    public enum SummaryFunc { Sum, Count, Avg, Min, Max }
-    public enum XRColumnSortOrder { None, Ascending, Descending }
+    public enum SummaryRunning { None, Group, Report }
+    public enum SummaryFunc { Sum }
 
     public class XRCollection<T> : Collection<T> where T : XRControl
     {
@@ -46,9 +45,8 @@ namespace DevExpress.XtraReports.UI
     public class XRBinding
     {
         public XRBinding(string propertyName, object dataSource, string dataMember, string formatString)
-        { PropertyName = propertyName; DataSource = dataSource; DataMember = dataMember; FormatString = formatString; }
+        { PropertyName = propertyName; DataMember = dataMember; FormatString = formatString; }
         public string PropertyName { get; }
-        public object DataSource { get; }
         public string DataMember { get; }
         public string FormatString { get; }
     }
@@ -69,7 +67,6 @@ namespace DevExpress.XtraReports.UI
 
     public class XRSummary
     {
-        public XRSummary() { }
         public XRSummary(SummaryRunning running, SummaryFunc func, string formatString) { Running = running; Func = func; FormatString = formatString; }
         public SummaryRunning Running { get; set; }
         public SummaryFunc Func { get; set; }
@@ -78,16 +75,7 @@ namespace DevExpress.XtraReports.UI
         internal object Calc(IEnumerable<DataRow> rows, string member)
         {
             var v = rows.Select(r => XtraReport.Value(r, member)).Where(x => x != null && !(x is DBNull)).ToList();
-            if (Func == SummaryFunc.Count) return v.Count;
-            var d = v.Select(x => Convert.ToDecimal(x, CultureInfo.CurrentCulture)).ToList();
-            if (d.Count == 0) return Func == SummaryFunc.Sum ? 0m : (object)null;
-            switch (Func)
-            {
-                case SummaryFunc.Avg: return d.Average();
-                case SummaryFunc.Min: return d.Min();
-                case SummaryFunc.Max: return d.Max();
-                default: return d.Sum();
-            }
+            return v.Select(x => Convert.ToDecimal(x, CultureInfo.CurrentCulture)).Sum();
         }
     }
 
@@ -113,7 +101,6 @@ namespace DevExpress.XtraReports.UI
         public PointFloat LocationFloat { get; set; } = new PointFloat(0F, 0F);
         public SizeF SizeF { get; set; } = new SizeF(100F, 23F);
         public float HeightF { get => SizeF.Height; set => SizeF = new SizeF(SizeF.Width, value); }
-        public float WidthF { get => SizeF.Width; set => SizeF = new SizeF(value, SizeF.Height); }
         public Font Font { get => font ?? Parent?.Font ?? defaultFont; set => font = value; }
         public Color ForeColor { get => !fore.IsEmpty ? fore : Parent?.ForeColor ?? Color.Black; set => fore = value; }
         public Color BackColor { get => !back.IsEmpty ? back : Parent?.BackColor ?? Color.Transparent; set => back = value; }
@@ -162,7 +149,6 @@ namespace DevExpress.XtraReports.UI
     public class XRLine : XRControl
     {
         public DashStyle LineStyle { get; set; } = DashStyle.Solid;
-        public int LineWidth { get; set; } = 1;
     }
 
     public class XRPageBreak : XRControl { }
@@ -174,9 +160,8 @@ namespace DevExpress.XtraReports.UI
 
         internal string TextFor(int page, int count)
         {
-            if (PageInfo == PageInfo.None) return Text;
             if (PageInfo == PageInfo.DateTime) return string.Format(string.IsNullOrEmpty(Format) ? "{0:g}" : Format, DateTime.Now);
-            return string.Format(string.IsNullOrEmpty(Format) ? (PageInfo == PageInfo.Number ? "{0}" : "{0} / {1}") : Format, page, count);
+            return string.Format(string.IsNullOrEmpty(Format) ? "{0} / {1}" : Format, page, count);
         }
     }
 
@@ -194,21 +179,14 @@ namespace DevExpress.XtraReports.UI
 
     public class GroupField
     {
-        public GroupField() { }
-        public GroupField(string fieldName, XRColumnSortOrder sortOrder = XRColumnSortOrder.Ascending) { FieldName = fieldName; SortOrder = sortOrder; }
+        public GroupField(string fieldName) { FieldName = fieldName; }
         public string FieldName { get; set; }
-        public XRColumnSortOrder SortOrder { get; set; } = XRColumnSortOrder.Ascending;
     }
 
-    // A higher Level is an outer group; a group footer closes the group header of its Level.
+    // Group headers nest in the order of Bands: the first one added is the outermost group.
     public class GroupHeaderBand : Band
     {
         public List<GroupField> GroupFields { get; } = new List<GroupField>();
-        public int Level { get; set; }
-    }
-    public class GroupFooterBand : Band
-    {
-        public int Level { get; set; }
     }
 
     public class XRDrawnText
@@ -239,7 +217,7 @@ namespace DevExpress.XtraReports.UI
             set
             {
                 paperKind = value;
-                Size s = value == PaperKind.A4 ? new Size(827, 1169) : value == PaperKind.Letter ? new Size(850, 1100) : Size.Empty;
+                Size s = value == PaperKind.A4 ? new Size(827, 1169) : Size.Empty;
                 if (!s.IsEmpty) { PageWidth = landscape ? s.Height : s.Width; PageHeight = landscape ? s.Width : s.Height; }
             }
         }
@@ -274,7 +252,6 @@ namespace DevExpress.XtraReports.UI
         {
             readonly XtraReport r;
             readonly List<List<XRDrawnText>> pages = new List<List<XRDrawnText>>();
-            readonly List<DataRow> pageRows = new List<DataRow>();
             List<XRDrawnText> page;
             List<DataRow> all;
             List<DataRow>[] groupRows;
@@ -293,7 +270,7 @@ namespace DevExpress.XtraReports.UI
             {
                 if (!r.RaiseBeforePrint()) return pages;
                 List<DataRow> rows = Rows();
-                groups = r.Bands.OfType<GroupHeaderBand>().OrderByDescending(g => g.Level).ToList();
+                groups = r.Bands.OfType<GroupHeaderBand>().ToList();
                 all = Sort(rows ?? new List<DataRow>());
                 groupRows = new List<DataRow>[groups.Count];
                 cur = all.FirstOrDefault();
@@ -305,7 +282,6 @@ namespace DevExpress.XtraReports.UI
                 for (int i = 0; i < all.Count; i++)
                 {
                     int k = i == 0 ? 0 : FirstChange(all[i - 1], all[i]);
-                    if (i > 0) Footers(k, all[i - 1]);
                     for (int j = k; j < groups.Count; j++)
                     {
                         DataRow first = all[i];
@@ -313,9 +289,7 @@ namespace DevExpress.XtraReports.UI
                         Put(groups[j], first, j);
                     }
                     Put(detail, all[i], groups.Count - 1);
-                    pageRows.Add(all[i]);
                 }
-                if (all.Count > 0) Footers(0, all[all.Count - 1]);
                 Put(B<ReportFooterBand>(), all.LastOrDefault());
                 EndPage();
                 for (int i = 0; i < pages.Count; i++)
@@ -327,11 +301,11 @@ namespace DevExpress.XtraReports.UI
             List<DataRow> Rows()
             {
                 object ds = r.DataSource;
-                DataView v = ds as DataView ?? (ds as DataTable)?.DefaultView;
+                DataView v = (ds as DataTable)?.DefaultView;
                 if (ds is DataSet s)
                 {
                     string m = r.DataMember ?? string.Empty;
-                    v = s.Tables.Contains(m) ? s.Tables[m].DefaultView : m.Length == 0 && s.Tables.Count > 0 ? s.Tables[0].DefaultView : null;
+                    v = s.Tables.Contains(m) ? s.Tables[m].DefaultView : null;
                 }
                 if (v == null) return ds == null ? null : new List<DataRow>();
                 return v.Cast<DataRowView>().Select(x => x.Row).ToList();
@@ -341,12 +315,10 @@ namespace DevExpress.XtraReports.UI
             {
                 IOrderedEnumerable<DataRow> o = null;
                 var cmp = Comparer<object>.Default;
-                foreach (GroupField f in groups.SelectMany(g => g.GroupFields).Where(f => f.SortOrder != XRColumnSortOrder.None))
+                foreach (GroupField f in groups.SelectMany(g => g.GroupFields))
                 {
                     Func<DataRow, object> key = x => { object v = Value(x, f.FieldName); return v is DBNull ? null : v; };
-                    bool desc = f.SortOrder == XRColumnSortOrder.Descending;
-                    o = o == null ? (desc ? rows.OrderByDescending(key, cmp) : rows.OrderBy(key, cmp))
-                                  : (desc ? o.ThenByDescending(key, cmp) : o.ThenBy(key, cmp));
+                    o = o == null ? rows.OrderBy(key, cmp) : o.ThenBy(key, cmp);
                 }
                 return o == null ? rows : o.ToList();
             }
@@ -359,17 +331,10 @@ namespace DevExpress.XtraReports.UI
                 return groups.Count;
             }
 
-            void Footers(int k, DataRow last)
-            {
-                for (int j = groups.Count - 1; j >= k; j--)
-                    Put(r.Bands.OfType<GroupFooterBand>().FirstOrDefault(f => f.Level == groups[j].Level), last, j);
-            }
-
             void StartPage(bool first)
             {
                 page = new List<XRDrawnText>();
                 pages.Add(page);
-                pageRows.Clear();
                 Fixed(B<TopMarginBand>(), 0F);
                 y = r.Margins.Top;
                 if (!first) y += Fixed(B<PageHeaderBand>(), y);
@@ -445,8 +410,7 @@ namespace DevExpress.XtraReports.UI
                 XRSummary s = (c as XRLabel)?.Summary;
                 if (s != null && s.Running != SummaryRunning.None)
                 {
-                    List<DataRow> scope = s.Running == SummaryRunning.Page ? pageRows
-                        : s.Running == SummaryRunning.Group && level >= 0 && groupRows[level] != null ? groupRows[level] : all;
+                    List<DataRow> scope = s.Running == SummaryRunning.Group && level >= 0 && groupRows[level] != null ? groupRows[level] : all;
                     c.Text = FormatInfo.Format(s.Calc(scope, b.DataMember), string.IsNullOrEmpty(s.FormatString) ? b.FormatString : s.FormatString);
                 }
                 else if (cur != null)
@@ -488,7 +452,7 @@ namespace DevExpress.XtraReports.UI
                 RectangleF rc = d.Bounds;
                 if (c is XRLine l)
                 {
-                    using (var pen = new Pen(c.ForeColor, l.LineWidth) { DashStyle = l.LineStyle })
+                    using (var pen = new Pen(c.ForeColor, 1F) { DashStyle = l.LineStyle })
                         g.DrawLine(pen, rc.Left, rc.Top + rc.Height / 2, rc.Right, rc.Top + rc.Height / 2);
                     continue;
                 }
