@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server: runs a session's batches, procedures (db/procs/<Name>.sql) and
 // transactions on its own SQLite connection, turning the T-SQL the code sends into SQLite's, and
-// registers raiserror(), getdate() and the scalar functions of db/functions/<Name>.sql.
+// registers raiserror() and the scalar functions of db/functions/<Name>.sql.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,7 +21,6 @@ class Engine : IDisposable
         c = conn; h = c.Handle; dir = d; o = output;
         raw.sqlite3_busy_timeout(h, 10000);
         Fn("raiserror", (x, _, a) => raw.sqlite3_result_error(x, raised = Convert.ToString(Val(a[0]), CultureInfo.InvariantCulture)));
-        Fn("getdate", (x, _, a) => raw.sqlite3_result_text(x, DateTime.Now.ToString(Iso, CultureInfo.InvariantCulture)));
         string fd = Path.Combine(dir, "functions");
         if (Directory.Exists(fd))
             foreach (var f in Directory.GetFiles(fd, "*.sql")) { string n = Path.GetFileNameWithoutExtension(f); Fn(n, (x, _, a) => Call(x, n, a)); }
@@ -42,9 +41,7 @@ class Engine : IDisposable
             object v = r?.Rows.Count > 0 ? r.Rows[0][0] : null;
             if (v == null) raw.sqlite3_result_null(x);
             else if (v is long l) raw.sqlite3_result_int64(x, l);
-            else if (v is double dv) raw.sqlite3_result_double(x, dv);
-            else if (v is byte[] b) raw.sqlite3_result_blob(x, b);
-            else raw.sqlite3_result_text(x, (string)v);
+            else raw.sqlite3_result_double(x, (double)v);
         }
         catch (Exception e) { raw.sqlite3_result_error(x, e.Message); }
     }
@@ -52,9 +49,7 @@ class Engine : IDisposable
     static object Val(sqlite3_value v) => raw.sqlite3_value_type(v) switch
     {
         raw.SQLITE_INTEGER => raw.sqlite3_value_int64(v),
-        raw.SQLITE_FLOAT => raw.sqlite3_value_double(v),
         raw.SQLITE_TEXT => raw.sqlite3_value_text(v).utf8_to_string(),
-        raw.SQLITE_BLOB => raw.sqlite3_value_blob(v).ToArray(),
         _ => null
     };
 
@@ -76,7 +71,6 @@ class Engine : IDisposable
                     if (v == null) raw.sqlite3_bind_null(st, i);
                     else if (v is string s) raw.sqlite3_bind_text(st, i, s);
                     else if (v is DateTime d) raw.sqlite3_bind_text(st, i, d.ToString(Iso, CultureInfo.InvariantCulture));
-                    else if (v is byte[] b) raw.sqlite3_bind_blob(st, i, b);
                     else if (v is double || v is float || v is decimal) raw.sqlite3_bind_double(st, i, Convert.ToDouble(v));
                     else raw.sqlite3_bind_int64(st, i, Convert.ToInt64(v));
                 }
@@ -92,8 +86,7 @@ class Engine : IDisposable
                     {
                         raw.SQLITE_INTEGER => raw.sqlite3_column_int64(st, i),
                         raw.SQLITE_FLOAT => raw.sqlite3_column_double(st, i),
-                        raw.SQLITE_TEXT => raw.sqlite3_column_text(st, i).utf8_to_string(),
-                        raw.SQLITE_BLOB => (object)raw.sqlite3_column_blob(st, i).ToArray(),
+                        raw.SQLITE_TEXT => (object)raw.sqlite3_column_text(st, i).utf8_to_string(),
                         _ => null
                     }).ToArray());
                 if (rc != raw.SQLITE_DONE) throw Fail();
@@ -164,7 +157,7 @@ class Engine : IDisposable
         }
     }
 
-    // exec [dbo.]Name @a = v, @b = N'x', ... (literals, NULL or batch parameters).
+    // exec [dbo.]Name @a = v, @b = N'x', ... (whole numbers or strings).
     void Exec(List<string> t, Func<string, object> bind)
     {
         int i = 2;
@@ -174,28 +167,23 @@ class Engine : IDisposable
         while (i < t.Count)
         {
             if (t[i] == ",") { i++; continue; }
-            string pn = "";
-            if (i + 1 < t.Count && t[i + 1] == "=") { pn = t[i]; i += 2; }
+            string pn = t[i]; i += 2;
             string v = t[i++];
             if (v == "-" && i < t.Count) v += t[i++];
             object val;
             if (Str(v)) val = v.Substring(v.IndexOf('\'') + 1, v.Length - v.IndexOf('\'') - 2).Replace("''", "'");
-            else if (v.StartsWith("@")) val = bind(v);
-            else if (v.Equals("null", StringComparison.OrdinalIgnoreCase)) val = null;
-            else if (long.TryParse(v, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out long l)) val = l;
-            else if (double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out double f)) val = f;
-            else val = v;
+            else val = long.Parse(v, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture);
             p[pn] = val;
         }
         Proc(name, p);
     }
 
-    static bool Ws(string t) => char.IsWhiteSpace(t[0]) || t.StartsWith("--") || t.StartsWith("/*");
+    static bool Ws(string t) => char.IsWhiteSpace(t[0]);
     static bool Str(string t) => t != null && (t.StartsWith("'") || t.StartsWith("N'") || t.StartsWith("n'"));
 
-    static readonly string[] Ops = { "<=", ">=", "<>", "!=", "||", "==", "<<", ">>" };
+    static readonly string[] Ops = { "<=", ">=", "<>", "||" };
 
-    // Tokens: white space/comments, 'strings' (with N), [names], "names", words/@params, numbers, operators.
+    // Tokens: white space, 'strings' (with N), [names], words/@params, numbers, operators.
     static List<string> Lex(string s)
     {
         var t = new List<string>();
@@ -204,42 +192,38 @@ class Engine : IDisposable
             char ch = s[i], nx = i + 1 < s.Length ? s[i + 1] : '\0';
             j = i + 1;
             if (char.IsWhiteSpace(ch)) while (j < s.Length && char.IsWhiteSpace(s[j])) j++;
-            else if (ch == '-' && nx == '-') { j = s.IndexOf('\n', i); j = j < 0 ? s.Length : j; }
-            else if (ch == '/' && nx == '*') { j = s.IndexOf("*/", i + 2); j = j < 0 ? s.Length : j + 2; }
             else if (ch == '\'' || (ch == 'N' || ch == 'n') && nx == '\'')
             {
                 j = s.IndexOf('\'', i) + 1;
                 for (; j < s.Length; j++) if (s[j] == '\'') { if (j + 1 < s.Length && s[j + 1] == '\'') j++; else { j++; break; } }
                 j = Math.Min(j, s.Length);
             }
-            else if (ch == '[' || ch == '"') { j = s.IndexOf(ch == '[' ? ']' : '"', i + 1); j = j < 0 ? s.Length : j + 1; }
-            else if (char.IsLetterOrDigit(ch) || ch is '_' or '@' or '#' or '$')
-                while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] is '_' or '@' or '#' or '$' || s[j] == '.' && char.IsDigit(ch))) j++;
+            else if (ch == '[') { j = s.IndexOf(']', i + 1); j = j < 0 ? s.Length : j + 1; }
+            else if (char.IsLetterOrDigit(ch) || ch is '_' or '@')
+                while (j < s.Length && (char.IsLetterOrDigit(s[j]) || s[j] is '_' or '@' || s[j] == '.' && char.IsDigit(ch))) j++;
             else if (Ops.Contains("" + ch + nx)) j = i + 2;
             t.Add(s.Substring(i, j - i));
         }
         return t;
     }
 
-    // Statements: parted by ';' and, in T-SQL, where a new statement begins without one.
+    // Statements: parted by ';' and, in T-SQL, before the select that follows insert ... values (...).
     static List<List<string>> Split(List<string> t, bool tsql)
     {
         var res = new List<List<string>>(); var cur = new List<string>();
-        int depth = 0; string first = null, prev = null; bool values = false, sel = false;
-        void Cut() { if (first != null) res.Add(cur); cur = new List<string>(); first = null; values = sel = false; }
+        int depth = 0; string first = null; bool values = false;
+        void Cut() { if (first != null) res.Add(cur); cur = new List<string>(); first = null; values = false; }
         foreach (var k in t)
         {
             if (Ws(k)) { cur.Add(k); continue; }
             string u = k.ToLowerInvariant();
             if (depth == 0 && u == ";") { Cut(); continue; }
-            if (tsql && depth == 0 && first != null && (u is "insert" or "update" or "delete" or "exec" or "execute" or "declare"
-                || u == "select" && prev is not ("union" or "all" or "except" or "intersect" or "as" or "(") && !(first == "insert" && !values) && !(first == "with" && !sel)))
+            if (tsql && depth == 0 && u == "select" && first == "insert" && values)
                 Cut();
             if (k == "(") depth++; else if (k == ")") depth--;
             first ??= u;
             if (depth == 0 && u == "values") values = true;
-            if (depth == 0 && u == "select") sel = true;
-            cur.Add(k); prev = u;
+            cur.Add(k);
         }
         Cut();
         return res;
@@ -247,8 +231,7 @@ class Engine : IDisposable
 
     static readonly HashSet<string> ListEnd = new HashSet<string> { "from", "where", "group", "having", "order", "union", "except", "intersect", "limit", "into", "window" };
 
-    // dbo. dropped, N'..' -> '..', scope_identity -> last_insert_rowid, isnull -> ifnull, string + -> ||,
-    // "alias = expr" in a select list -> "expr AS alias", "select top N" -> "... LIMIT N".
+    // dbo. dropped, N'..' -> '..', scope_identity -> last_insert_rowid, "alias = expr" in a select list -> "expr AS alias".
     static string Translate(List<string> t)
     {
         var r = new List<string>();
@@ -258,15 +241,13 @@ class Engine : IDisposable
             if ((u == "dbo" || u == "[dbo]") && i + 1 < t.Count && t[i + 1] == ".") { i++; continue; }
             if (u.StartsWith("n'")) k = k.Substring(1);
             else if (u == "scope_identity") k = "last_insert_rowid";
-            else if (u == "isnull") k = "ifnull";
-            else if (k == "+" && (Str(r.LastOrDefault(x => !Ws(x))) || Str(t.Skip(i + 1).FirstOrDefault(x => !Ws(x))))) k = "||";
             r.Add(k);
         }
         for (int i = r.Count - 1; i >= 0; i--)
         {
             if (!r[i].Equals("select", StringComparison.OrdinalIgnoreCase)) continue;
             var items = new List<(int, int)>();
-            int d = 0, j = i + 1, start = j, end = r.Count;
+            int d = 0, j = i + 1, start = j;
             for (; j < r.Count; j++)
             {
                 string u = r[j].ToLowerInvariant();
@@ -276,7 +257,6 @@ class Engine : IDisposable
                 else if (d == 0 && ListEnd.Contains(u)) break;
             }
             items.Add((start, j));
-            for (j = i + 1, d = 0; j < r.Count; j++) { if (r[j] == "(") d++; else if (r[j] == ")" && d-- == 0) { end = j; break; } }
             for (int x = items.Count - 1; x >= 0; x--)
             {
                 var sig = Enumerable.Range(items[x].Item1, items[x].Item2 - items[x].Item1).Where(y => !Ws(r[y])).ToList();
@@ -285,16 +265,7 @@ class Engine : IDisposable
                     var expr = r.GetRange(sig[2], sig[^1] - sig[2] + 1);
                     expr.Add(" AS "); expr.Add(r[sig[0]]);
                     r.RemoveRange(sig[0], sig[^1] - sig[0] + 1); r.InsertRange(sig[0], expr);
-                    end += expr.Count - (sig[^1] - sig[0] + 1);
                 }
-            }
-            var top = Enumerable.Range(i + 1, r.Count - i - 1).Where(y => !Ws(r[y])).Take(4).ToList();
-            if (top.Count > 1 && r[top[0]].Equals("top", StringComparison.OrdinalIgnoreCase))
-            {
-                bool par = r[top[1]] == "(";
-                string n = r[top[par ? 2 : 1]];
-                r.Insert(end, " LIMIT " + n + " ");
-                r.RemoveRange(top[0], (par ? top[3] : top[1]) - top[0] + 1);
             }
         }
         return string.Concat(r);

@@ -141,76 +141,53 @@ class Session
     {
         string db = Encoding.Unicode.GetString(d, BitConverter.ToUInt16(d, 68), BitConverter.ToUInt16(d, 70) * 2);
         e = new Engine(Program.Open(file), dir, o);
-        o.Env(1, Tds.Chars(db == "" ? "master" : db), Tds.Chars("master"));
+        o.Env(1, Tds.Chars(db), Tds.Chars("master"));
         o.Env(7, Tds.Var(Tds.Collation), new byte[1]);
         o.Tok(0xAD, () => { o.W.Write(new byte[] { 1, 0x74, 0, 0, 4 }); o.BVar("SQLite stand-in"); o.W.Write(new byte[] { 12, 0, 7, 0xD0 }); });
         o.Env(4, Tds.Chars("" + Tds.Packet), Tds.Chars("" + Tds.Packet));
         o.Done(0xFD, 0, 0, 0);
     }
 
-    // RPC: one or more calls; procedure id 10 is sp_executesql (text, declarations, then the parameters).
+    // RPC: one call; procedure id 10 is sp_executesql (text, declarations, then the parameters).
     void Rpc(byte[] d)
     {
         var r = new BinaryReader(new MemoryStream(d));
         r.BaseStream.Position = BitConverter.ToInt32(d, 0);
         Guard(0xFE, () =>
         {
-            while (r.BaseStream.Position < d.Length)
+            int nl = r.ReadUInt16();
+            string name = nl == 0xFFFF ? (r.ReadUInt16() == 10 ? "sp_executesql" : "?") : Str(r, nl);
+            r.ReadUInt16();
+            var p = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            object text = null;
+            for (int i = 0; r.BaseStream.Position < d.Length; i++)
             {
-                int nl = r.ReadUInt16();
-                string name = nl == 0xFFFF ? (r.ReadUInt16() == 10 ? "sp_executesql" : "?") : Str(r, nl);
-                r.ReadUInt16();
-                var p = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                object text = null;
-                for (int i = 0; r.BaseStream.Position < d.Length && d[r.BaseStream.Position] < 0x80; i++)
-                {
-                    string pn = Str(r, r.ReadByte()); r.ReadByte();
-                    object v = Value(r);
-                    if (i == 0) text = v;
-                    p[pn.StartsWith("@") ? pn : "@" + pn] = v;
-                }
-                if (r.BaseStream.Position < d.Length) r.ReadByte(); // batch separator
-                if (!name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)) Guard(0xFE, () => e.Proc(name, p));
-                else Guard(0xFE, () => { e.Batch((string)text, p, 0xFF); o.Done(0xFE, 0, 0, 0); });
+                string pn = Str(r, r.ReadByte()); r.ReadByte();
+                object v = Value(r);
+                if (i == 0) text = v;
+                p[pn.StartsWith("@") ? pn : "@" + pn] = v;
             }
+            if (!name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)) Guard(0xFE, () => e.Proc(name, p));
+            else Guard(0xFE, () => { e.Batch((string)text, p, 0xFF); o.Done(0xFE, 0, 0, 0); });
         });
     }
 
     static string Str(BinaryReader r, int chars) => Encoding.Unicode.GetString(r.ReadBytes(chars * 2));
 
-    // One parameter value: TYPE_INFO, then the value, decoded to long/double/decimal/DateTime/string/byte[]/Guid.
+    // One parameter value (int, bit, decimal, datetime, nvarchar or varchar): TYPE_INFO, then the value.
     static object Value(BinaryReader r)
     {
         byte t = r.ReadByte();
-        int fix = t switch { 0x1F => 0, 0x30 or 0x32 => 1, 0x34 => 2, 0x38 or 0x3A or 0x3B or 0x7A => 4, 0x3C or 0x3D or 0x3E or 0x7F => 8, _ => -1 };
-        if (fix >= 0) return fix == 0 ? null : Fixed(t, r.ReadBytes(fix), 0);
         int scale = 0;
         switch (t)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: r.ReadByte(); break;
-            case 0x6A: case 0x6C: r.ReadByte(); r.ReadByte(); scale = r.ReadByte(); break;
-            case 0x28: break;
-            case 0x29: case 0x2A: case 0x2B: scale = r.ReadByte(); break;
-            case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD:
+            case 0x26: case 0x68: case 0x6F: r.ReadByte(); break;
+            case 0x6C: r.ReadByte(); r.ReadByte(); scale = r.ReadByte(); break;
+            case 0xA7: case 0xE7:
                 {
-                    int max = r.ReadUInt16();
-                    if (t != 0xA5 && t != 0xAD) r.ReadBytes(5);
-                    byte[] b;
-                    if (max == 0xFFFF)
-                    {
-                        if (r.ReadUInt64() == ulong.MaxValue) return null;
-                        var m = new MemoryStream();
-                        for (int n; (n = r.ReadInt32()) != 0;) m.Write(r.ReadBytes(n));
-                        b = m.ToArray();
-                    }
-                    else { int n = r.ReadUInt16(); if (n == 0xFFFF) return null; b = r.ReadBytes(n); }
-                    return Bytes(t, b);
-                }
-            case 0x23: case 0x63: case 0x22:
-                {
-                    r.ReadInt32(); if (t != 0x22) r.ReadBytes(5);
-                    int n = r.ReadInt32();
-                    return n < 0 ? null : Bytes(t, r.ReadBytes(n));
+                    r.ReadUInt16(); r.ReadBytes(5);
+                    int n = r.ReadUInt16();
+                    return n == 0xFFFF ? null : Bytes(t, r.ReadBytes(n));
                 }
             default: throw new SqlErr(50000, "parameter type 0x" + t.ToString("X2") + " is not supported");
         }
@@ -218,12 +195,7 @@ class Session
         return len == 0 ? null : Fixed(t, r.ReadBytes(len), scale);
     }
 
-    static object Bytes(byte t, byte[] b) => t switch
-    {
-        0xE7 or 0xEF or 0x63 => Encoding.Unicode.GetString(b),
-        0xA7 or 0xAF or 0x23 => Encoding.Latin1.GetString(b),
-        _ => b
-    };
+    static object Bytes(byte t, byte[] b) => t == 0xE7 ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
 
     static readonly DateTime D1900 = new DateTime(1900, 1, 1);
 
@@ -232,23 +204,13 @@ class Session
         int n = b.Length;
         switch (t)
         {
-            case 0x30: case 0x34: case 0x38: case 0x7F: case 0x26:
+            case 0x26:
                 return n == 1 ? b[0] : n == 2 ? BitConverter.ToInt16(b) : n == 4 ? BitConverter.ToInt32(b) : BitConverter.ToInt64(b);
-            case 0x32: case 0x68: return (long)(b[0] != 0 ? 1 : 0);
-            case 0x3B: case 0x3E: case 0x6D: return n == 4 ? BitConverter.ToSingle(b) : BitConverter.ToDouble(b);
-            case 0x3C: case 0x7A: case 0x6E:
-                return (n == 4 ? BitConverter.ToInt32(b) : ((long)BitConverter.ToInt32(b) << 32) | BitConverter.ToUInt32(b, 4)) / 10000m;
-            case 0x3A: case 0x3D: case 0x6F:
-                return n == 4 ? D1900.AddDays(BitConverter.ToUInt16(b)).AddMinutes(BitConverter.ToUInt16(b, 2))
-                    : D1900.AddDays(BitConverter.ToInt32(b)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0));
-            case 0x6A: case 0x6C:
-                return (decimal)new BigInteger(b.AsSpan(1), true) / (decimal)BigInteger.Pow(10, scale) * (b[0] == 0 ? -1 : 1);
-            case 0x24: return new Guid(b).ToString().ToUpperInvariant();
+            case 0x68: return (long)(b[0] != 0 ? 1 : 0);
+            case 0x6F:
+                return D1900.AddDays(BitConverter.ToInt32(b)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0));
         }
-        // date / time / datetime2 / datetimeoffset
-        int tl = t == 0x28 ? 0 : t == 0x2B ? n - 5 : t == 0x2A ? n - 3 : n;
-        long ticks = (long)(new BigInteger(b.AsSpan(0, tl), true) * BigInteger.Pow(10, 7 - scale));
-        var dt = t == 0x29 ? new DateTime(ticks) : DateTime.MinValue.AddDays((int)new BigInteger(b.AsSpan(tl, 3), true)).AddTicks(ticks);
-        return t == 0x2B ? dt.AddMinutes(BitConverter.ToInt16(b, n - 2)) : dt;
+        // decimal
+        return (decimal)new BigInteger(b.AsSpan(1), true) / (decimal)BigInteger.Pow(10, scale) * (b[0] == 0 ? -1 : 1);
     }
 }

@@ -67,8 +67,8 @@ class Tds
     {
         if (r.Names == null) { Done(tok, r.Cmd != 0 ? 0x10 : 0, r.Cmd, r.Cmd != 0 ? r.Changes : 0); return; }
         int n = r.Names.Length;
-        var k = new char[n]; var scale = new int[n]; var max = new bool[n];
-        for (int i = 0; i < n; i++) k[i] = Kind(r, i, out scale[i], out max[i]);
+        var k = new char[n]; var scale = new int[n];
+        for (int i = 0; i < n; i++) k[i] = Kind(r, i, out scale[i]);
         W.Write((byte)0x81); W.Write((ushort)n);
         for (int i = 0; i < n; i++)
         {
@@ -76,41 +76,34 @@ class Tds
             switch (k[i])
             {
                 case 'i': W.Write(new byte[] { 0x26, 4 }); break;
-                case 'l': W.Write(new byte[] { 0x26, 8 }); break;
                 case 'b': W.Write(new byte[] { 0x68, 1 }); break;
                 case 'f': W.Write(new byte[] { 0x6D, 8 }); break;
                 case 'd': W.Write(new byte[] { 0x6F, 8 }); break;
                 case 'm': W.Write(new byte[] { 0x6A, 17, 38, (byte)scale[i] }); break;
-                case 's': W.Write((byte)0xE7); W.Write((ushort)(max[i] ? 0xFFFF : 8000)); W.Write(Collation); break;
-                default: W.Write((byte)0xA5); W.Write((ushort)(max[i] ? 0xFFFF : 8000)); break;
+                case 's': W.Write((byte)0xE7); W.Write((ushort)8000); W.Write(Collation); break;
             }
             BVar(r.Names[i]);
         }
         foreach (var row in r.Rows)
         {
             W.Write((byte)0xD1);
-            for (int i = 0; i < n; i++) Cell(k[i], scale[i], max[i], row[i]);
+            for (int i = 0; i < n; i++) Cell(k[i], scale[i], row[i]);
         }
         Done(tok, 0x10, 0xC1, r.Rows.Count);
     }
 
-    void Cell(char k, int scale, bool max, object v)
+    void Cell(char k, int scale, object v)
     {
-        if (k == 's' || k == 'x')
+        if (k == 's')
         {
-            byte[] b = v == null ? null : v as byte[] ?? Encoding.Unicode.GetBytes((string)v);
-            if (!max) { W.Write((ushort)(b == null ? 0xFFFF : b.Length)); if (b != null) W.Write(b); return; }
-            W.Write(b == null ? ulong.MaxValue : (ulong)b.Length);
-            if (b == null) return;
-            if (b.Length > 0) { W.Write(b.Length); W.Write(b); }
-            W.Write(0);
+            byte[] b = v == null ? null : Encoding.Unicode.GetBytes((string)v);
+            W.Write((ushort)(b == null ? 0xFFFF : b.Length)); if (b != null) W.Write(b);
             return;
         }
         if (v == null) { W.Write((byte)0); return; }
         switch (k)
         {
             case 'i': W.Write((byte)4); W.Write((int)v); break;
-            case 'l': W.Write((byte)8); W.Write((long)v); break;
             case 'b': W.Write((byte)1); W.Write((bool)v); break;
             case 'f': W.Write((byte)8); W.Write((double)v); break;
             case 'd':
@@ -131,23 +124,18 @@ class Tds
     }
 
     // Column type: from the declared type when every value fits it, else from the values.
-    // i int, l bigint, b bit, f float, d datetime, m decimal, s nvarchar, x varbinary. Converts the values in place.
-    static char Kind(Res r, int c, out int scale, out bool max)
+    // i int, b bit, f float, d datetime, m decimal (its scale declared), s nvarchar. Converts the values in place.
+    static char Kind(Res r, int c, out int scale)
     {
         string u = (r.Decl[c] ?? "").ToUpperInvariant();
-        char k = u == "" ? '\0' : u.Contains("BIGINT") ? 'l' : u.Contains("BIT") || u.Contains("BOOL") ? 'b' : u.Contains("INT") ? 'i'
-            : u.Contains("DEC") || u.Contains("NUMERIC") || u.Contains("MONEY") ? 'm' : u.Contains("FLOA") || u.Contains("REAL") || u.Contains("DOUB") ? 'f'
-            : u.Contains("DATE") || u.Contains("TIME") ? 'd' : u.Contains("CHAR") || u.Contains("TEXT") || u.Contains("CLOB") || u.Contains("UNIQUE") ? 's'
-            : u.Contains("BLOB") || u.Contains("BINARY") ? 'x' : '\0';
+        char k = u == "" ? '\0' : u.Contains("BIT") ? 'b' : u.Contains("INT") ? 'i'
+            : u.Contains("DEC") ? 'm' : u.Contains("DATE") ? 'd' : u.Contains("CHAR") ? 's' : '\0';
         var vals = r.Rows.Select(x => x[c]).Where(v => v != null).ToList();
         if (k == '\0' || vals.Any(v => Conv(k, v) == null))
-            k = vals.Count == 0 || vals.All(v => v is long l && l == (int)l) ? 'i' : vals.All(v => v is long) ? 'l'
-                : vals.All(v => v is long || v is double) ? 'f' : vals.All(v => v is byte[]) ? 'x' : 's';
-        scale = 0;
-        foreach (var x in r.Rows) if (x[c] != null) { x[c] = Conv(k, x[c]); if (k == 'm') scale = Math.Max(scale, ((decimal)x[c]).Scale); }
+            k = vals.Count == 0 || vals.All(v => v is long l && l == (int)l) ? 'i' : vals.All(v => v is long || v is double) ? 'f' : 's';
+        foreach (var x in r.Rows) if (x[c] != null) x[c] = Conv(k, x[c]);
         int p = u.IndexOf(','), q = u.IndexOf(')');
-        if (k == 'm') scale = p > 0 && q > p && int.TryParse(u.Substring(p + 1, q - p - 1), out int s) ? s : Math.Min(scale, 18);
-        max = r.Rows.Any(x => x[c] is string str && str.Length > 4000 || x[c] is byte[] b && b.Length > 8000);
+        scale = k == 'm' ? int.Parse(u.Substring(p + 1, q - p - 1)) : 0;
         return k;
     }
 
@@ -158,16 +146,13 @@ class Tds
         switch (k)
         {
             case 'i': return v is long l && l == (int)l ? (int)l : null;
-            case 'l': return v is long ? v : null;
             case 'b': return v is long b ? b != 0 : null;
             case 'f': return v is long || v is double ? Convert.ToDouble(v) : null;
             case 'm':
                 if (v is long lm) return (decimal)lm;
-                if (v is double dm) return Math.Abs(dm) < 7.9e27 ? (decimal)dm : null;
-                return v is string sm && decimal.TryParse(sm, NumberStyles.Float, Inv, out var m) ? m : null;
+                return v is double dm && Math.Abs(dm) < 7.9e27 ? (decimal)dm : null;
             case 'd': return v is string sd && DateTime.TryParse(sd, Inv, DateTimeStyles.None, out var t) ? t : null;
-            case 's': return v is double f ? f.ToString("R", Inv) : v is byte[] by ? Convert.ToHexString(by) : Convert.ToString(v, Inv);
-            default: return v as byte[];
+            default: return v is double f ? f.ToString("R", Inv) : Convert.ToString(v, Inv);
         }
     }
 }
