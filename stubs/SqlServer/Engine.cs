@@ -152,13 +152,13 @@ class Engine : IDisposable
         foreach (var st in Split(Lex(sql), true))
         {
             var sig = st.Where(t => !Ws(t)).ToList();
-            if (sig[0].ToLowerInvariant() is "exec" or "execute") Exec(sig, bind);
+            if (sig[0].ToLowerInvariant() is "exec" or "execute") Exec(sig);
             else foreach (var r in Run(Translate(st), bind)) o.Result(r, tok);
         }
     }
 
     // exec [dbo.]Name @a = v, @b = N'x', ... (whole numbers or strings).
-    void Exec(List<string> t, Func<string, object> bind)
+    void Exec(List<string> t)
     {
         int i = 2;
         string name = t[1];
