@@ -46,13 +46,6 @@ namespace Sto_Move_Belletra
             DataSource = dt;
         }
 
-        private XRTableCell BoundCell(string column, string format, double weight, TextAlignment alignment)
-        {
-            XRTableCell cell = new XRTableCell { Weight = weight, TextAlignment = alignment };
-            cell.DataBindings.Add("Text", null, column, format);
-            return cell;
-        }
-
         private void InitializeComponent()
         {
             TopMargin = new TopMarginBand { HeightF = 40F };
@@ -120,30 +113,29 @@ namespace Sto_Move_Belletra
             detailTable.Padding = new PaddingInfo(3, 3, 0, 0, 100F);
             detailTable.SizeF = new SizeF(1089F, 20F);
             detailTable.Rows.AddRange(new XRTableRow[] { detailRow });
+            XRTableCell dateCell = repTotal.BoundCell("f_Works", "{0:dd/MM/yyyy}", 0.9D, SummaryRunning.None);
+            dateCell.TextAlignment = TextAlignment.MiddleCenter;
             detailRow.Cells.AddRange(new XRTableCell[]
             {
-                BoundCell("ck_c_No", null, 1.1D, TextAlignment.MiddleLeft),
-                BoundCell("f_Works", "{0:dd/MM/yyyy}", 0.9D, TextAlignment.MiddleCenter),
-                BoundCell("FromWarehouse", null, 1.3D, TextAlignment.MiddleLeft),
-                BoundCell("ToWarehouse", null, 1.3D, TextAlignment.MiddleLeft),
-                BoundCell("Code", null, 1D, TextAlignment.MiddleLeft),
-                BoundCell("Name", null, 2.2D, TextAlignment.MiddleLeft),
-                BoundCell("Quantity", "{0:#,0.##}", 0.8D, TextAlignment.MiddleRight),
-                BoundCell("Price", "{0:n2}", 0.9D, TextAlignment.MiddleRight),
-                BoundCell("CostAmount", "{0:n2}", 1.1D, TextAlignment.MiddleRight),
-                BoundCell("SalePrice", "{0:n2}", 0.9D, TextAlignment.MiddleRight),
-                BoundCell("SaleAmount", "{0:n2}", 1.1D, TextAlignment.MiddleRight)
+                repTotal.BoundCell("ck_c_No", null, 1.1D, SummaryRunning.None),
+                dateCell,
+                repTotal.BoundCell("FromWarehouse", null, 1.3D, SummaryRunning.None),
+                repTotal.BoundCell("ToWarehouse", null, 1.3D, SummaryRunning.None),
+                repTotal.BoundCell("Code", null, 1D, SummaryRunning.None),
+                repTotal.BoundCell("Name", null, 2.2D, SummaryRunning.None),
+                repTotal.BoundCell("Quantity", "{0:#,0.##}", 0.8D, SummaryRunning.None),
+                repTotal.BoundCell("Price", "{0:n2}", 0.9D, SummaryRunning.None),
+                repTotal.BoundCell("CostAmount", "{0:n2}", 1.1D, SummaryRunning.None),
+                repTotal.BoundCell("SalePrice", "{0:n2}", 0.9D, SummaryRunning.None),
+                repTotal.BoundCell("SaleAmount", "{0:n2}", 1.1D, SummaryRunning.None)
             });
             Detail.Controls.AddRange(new XRControl[] { detailTable });
             // 
             // ReportFooter
             // 
-            totalQuantityCell = BoundCell("Quantity", null, 0.8D, TextAlignment.MiddleRight);
-            totalQuantityCell.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:#,0.##}");
-            totalCostCell = BoundCell("CostAmount", null, 1.1D, TextAlignment.MiddleRight);
-            totalCostCell.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:n2}");
-            totalSaleCell = BoundCell("SaleAmount", null, 1.1D, TextAlignment.MiddleRight);
-            totalSaleCell.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, "{0:n2}");
+            totalQuantityCell = repTotal.BoundCell("Quantity", "{0:#,0.##}", 0.8D, SummaryRunning.Report);
+            totalCostCell = repTotal.BoundCell("CostAmount", "{0:n2}", 1.1D, SummaryRunning.Report);
+            totalSaleCell = repTotal.BoundCell("SaleAmount", "{0:n2}", 1.1D, SummaryRunning.Report);
             totalTable.Borders = BorderSide.All;
             totalTable.Font = new Font("Tahoma", 8F, FontStyle.Bold);
             totalTable.Padding = new PaddingInfo(3, 3, 0, 0, 100F);
