@@ -119,7 +119,7 @@ namespace Sto_Move_Belletra
                 && Convert.ToBoolean(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135769)]))
             {
                 receiptPrintItem.Visible = true;
-                pricePrintItem.Visible = true;
+                pricePrintItem.Visible = is_can_see_cost;
             }
             else
             {
@@ -567,6 +567,7 @@ namespace Sto_Move_Belletra
             }
             catch (SqlException E)
             {
+                Command.Dispose();
                 SetOrShowErrMsg(StringLookup.bu(1194152958) + E.Message);
                 return;
             }

@@ -253,10 +253,12 @@ namespace Sto_Move_Belletra
                     }
                     catch (SqlException ex)
                     {
+                        cmd.Dispose();
                         mcr.Dispose();
                         MessageBox.Show(StringLookup.bu(1194187867) + ex.Message);
                         return;
                     }
+                    cmd.Dispose();
 
                     xa = mcr.tb_value.Text.Trim();
                     if (xa != string.Empty)
