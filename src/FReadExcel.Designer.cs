@@ -165,7 +165,8 @@ namespace Sto_Move_Belletra
             // 
             // btnPrint
             // 
-            this.btnPrint.Location = new System.Drawing.Point(504, 460);
+            this.btnPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPrint.Location = new System.Drawing.Point(422, 403);
             this.btnPrint.Name = StringLookup.bu(1194148882);
             this.btnPrint.Size = new System.Drawing.Size(75, 23);
             this.btnPrint.TabIndex = 28;
@@ -210,7 +211,7 @@ namespace Sto_Move_Belletra
             this.Name = StringLookup.bu(1194149686);
             this.ShowIcon = false;
             this.Text = StringLookup.bu(1194149665);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FCommunityEntry_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FCommunityEntry_FormClosing);
             this.Load += new System.EventHandler(this.FReadXml_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();

@@ -45,7 +45,7 @@ namespace Sto_Move_Belletra
             btnSubmit.Enabled = isEditable;
         }
 
-        void FCommunityEntry_FormClosed(object sender, FormClosedEventArgs e)
+        void FCommunityEntry_FormClosing(object sender, FormClosingEventArgs e)
         {
             formClosed = true;
             if (this.DialogResult != System.Windows.Forms.DialogResult.OK)
@@ -53,6 +53,7 @@ namespace Sto_Move_Belletra
                 {
                     backgroundWorker1CancelPending = true;
                     this.DialogResult = DialogResult.None;
+                    e.Cancel = true;
                 }
         }
 
@@ -102,12 +103,14 @@ namespace Sto_Move_Belletra
             }
             catch (Exception ex)
             {
+                excelConnection.Dispose();
                 SetOrShowErrMsg(ex.Message);
                 return;
             }
 
             cmdOleDB.Dispose();
             adapterOleDB.Dispose();
+            excelConnection.Dispose();
 
             DSXml.Tables["ExelData"].Columns.Add("EMessage", typeof(string));
             DSXml.Tables["ExelData"].Columns["EMessage"].Caption = "Алдаа";
@@ -122,6 +125,12 @@ namespace Sto_Move_Belletra
         private void btnSubmit_Click(object sender, EventArgs e)
         {
             CurrencyDataController.DisableThreadingProblemsDetection = true;
+
+            if (!DSXml.Tables.Contains("ExelData"))
+            {
+                SetOrShowErrMsg("Excel oruulna uu!");
+                return;
+            }
 
             bExistnotCorrect = false;
             progressBar1.Value = 0;
@@ -166,7 +175,7 @@ namespace Sto_Move_Belletra
             foreach (DataRow oRow in DSXml.Tables["ExelData"].Rows)
             {
                 bal03_uuid = string.Empty;
-                this.progressBar1.PerformStep();
+                this.Invoke(new MethodInvoker(this.progressBar1.PerformStep));
                 if (backgroundWorker1CancelPending == true)
                     return;
                    
@@ -267,7 +276,10 @@ namespace Sto_Move_Belletra
 
             this.gridControl1.Enabled = true;
 
-            if (IsDBChanged == true)
+            if (e.Error != null)
+                SetOrShowErrMsg(e.Error.Message);
+
+            if (IsDBChanged == true || bExistnotCorrect == true)
             {
 
                 if (bExistnotCorrect == true)

@@ -382,6 +382,8 @@ namespace Sto_Move_Belletra.Tests
                 {
                     Assert.Equal(new object[] { "SM000001", new DateTime(2026, 12, 1, 10, 0, 0), 1, 2, true, m.Conn },
                         new object[] { x.full_id, x.guilgee_date, x.from_warehouse_id, x.to_warehouse_id, x.isEditable, x.Conn });
+                    Click(x, "btnSubmit"); // before a sheet is viewed
+                    Assert.Contains("Excel oruulna uu!", Dialogs.Messages);
                     x.Close();
                 }));
                 // The order has lines: the user is asked first.
