@@ -51,7 +51,7 @@ namespace Sto_Move_Belletra
         /// </summary>
         public int CreatedUserID = -1;
         /// <summary>
-        /// True from Manage_Load's new-order branch until the first successful header write. While
+        /// True from Manage_Load's new-order branch until the first header write is committed. While
         /// it is true, a failed write clears full_id again so the form keeps treating the order as
         /// unsaved.
         /// </summary>
@@ -778,7 +778,6 @@ namespace Sto_Move_Belletra
                 return false;
             }
             cmd.Parameters.Clear(); cmd.Dispose();
-            IsAddNew = false;
             return true;
         }
 
@@ -912,6 +911,11 @@ namespace Sto_Move_Belletra
                 catch
                 {
 
+                }
+                // As in Confirm_: a new order's number was saved in the same rolled-back transaction.
+                if (IsAddNew)
+                {
+                    full_id = string.Empty;
                 }
                 cmd.Parameters.Clear(); cmd.Dispose();
                 PluginInterface.FormPlugin.SetOrShowErrMsg("Lỗi khi tạo chứng từ: " + e.Message);
@@ -1417,7 +1421,7 @@ namespace Sto_Move_Belletra
                 {
                     return;
                 }
-                tran.Commit();
+                tran.Commit(); IsAddNew = false;
             }
             // The voucher uses the order number, code, date and trimmed description shown on the
             // form. A failure result only shows its message and stops.
@@ -2770,7 +2774,7 @@ namespace Sto_Move_Belletra
             this.deDate.Properties.EditFormat.FormatString = "dd/MM/yyyy";
             this.deDate.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.deDate.Properties.Mask.EditMask = "dd/MM/yyyy";
-            this.deDate.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.deDate.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             this.deDate.Size = new System.Drawing.Size(116, 20);
             this.deDate.TabIndex = 1;
             // 

@@ -117,7 +117,7 @@ namespace Sto_Move_Belletra
                 System.Collections.Generic.List<DevExpress.XtraGrid.Columns.GridColumn> columns = view.GetSelectedCells(rowHandle);
                 foreach (DevExpress.XtraGrid.Columns.GridColumn Cell in columns)
                 {
-                    RowValues = RowValues + (RowValues != string.Empty ? "" : string.Empty) + view.GetRowCellDisplayText(rowHandle, Cell);
+                    RowValues = RowValues + (RowValues != string.Empty ? "\t" : string.Empty) + view.GetRowCellDisplayText(rowHandle, Cell);
                 }
                 ClipboardText = ClipboardText + (ClipboardText != string.Empty ? System.Environment.NewLine : string.Empty) + RowValues;
             }
@@ -270,6 +270,7 @@ namespace Sto_Move_Belletra
             if (this.DialogResult == DialogResult.Cancel && full_id == string.Empty)
             {
                 SqlCommand cmd = new SqlCommand("dbo.DELETE_WAREHOUSERECEIPTS_BY_DECADE", Conn);
+                cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add("@systemdatetime", SqlDbType.DateTime).Value = this.systemDate;
                 cmd.Parameters.Add("@systemuserid", SqlDbType.Int).Value = UserID;
 
@@ -396,6 +397,7 @@ namespace Sto_Move_Belletra
             cmd.CommandTimeout = 600;
 
             cmd.CommandText = "dbo.RECALC_QUANTITY_OF_WAREHOUSERECEIPTLINES";
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@fullid", SqlDbType.NVarChar, 200).Value = full_id;
             cmd.Parameters.Add("@systemuserid", SqlDbType.Int).Value = UserID;
 
@@ -681,6 +683,7 @@ namespace Sto_Move_Belletra
                 if (Data.Tables[tMainTable].Rows.Count > 0 && MessageBox.Show("Нэмэхдээ итгэлтэй байна уу ?", "Анхааруулга", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
 
                 SqlCommand cmd = new SqlCommand("dbo.AECP_WAREHOUSERECEIPTLINES_BY_CODE", Conn);
+                cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add("@code_", SqlDbType.NVarChar, 100).Value = code;
                 if (full_id != string.Empty)
                 {

@@ -34,8 +34,8 @@ namespace Sto_Move_Belletra
             InitializeComponent();
             okButton.Image = (System.Drawing.Image)_static.rm.GetObject("ok");
             cancelButton.Image = (System.Drawing.Image)_static.rm.GetObject("cancel");
-            _lueProductCode._dbchange += new _btnEdit.dbchange(_lueProductName_EditValueChanged);
-            _lueProductName._dbchange += new _btnEdit.dbchange(_lueProductCode_Enter);
+            _lueProductCode._dbchange += new _btnEdit.dbchange(_lueProductCode_EditValueChanged);
+            _lueProductName._dbchange += new _btnEdit.dbchange(_lueProductName_EditValueChanged);
         }
         #endregion
         #region MarkFunctions
@@ -108,9 +108,9 @@ namespace Sto_Move_Belletra
                 textEdit2.EditValue = ds.Tables["LineTable"].Rows[0]["SeriesNo"];
                 dateEdit1.EditValue = ds.Tables["LineTable"].Rows[0]["DeliveryDate"];
 
-                if (_lueProductName.ds.Tables[0].Select("Code = '" + ds.Tables["LineTable"].Rows[0]["Code"].ToString() + "'").Length != 0)
+                if (_lueProductName.ds.Tables[0].Select("Code = '" + EscapeEqualOperator(ds.Tables["LineTable"].Rows[0]["Code"].ToString()) + "'").Length != 0)
                 {
-                    _lueProductName._choosed_id = System.Convert.ToInt32(_lueProductName.ds.Tables[0].Select("Code = '" + ds.Tables["LineTable"].Rows[0]["Code"].ToString() + "'")[0]["ID"]);
+                    _lueProductName._choosed_id = System.Convert.ToInt32(_lueProductName.ds.Tables[0].Select("Code = '" + EscapeEqualOperator(ds.Tables["LineTable"].Rows[0]["Code"].ToString()) + "'")[0]["ID"]);
                 }
                 calcEdit4.EditValue = price;
                 calcEdit6.EditValue = sale_price;
@@ -218,6 +218,8 @@ namespace Sto_Move_Belletra
 
         private void ProductChanged()
         {
+            is_series_selected = false;
+            series_quantity = decimal.Zero;
             textEdit2.EditValue = System.DBNull.Value;
             dateEdit1.EditValue = System.DBNull.Value;
             calcEdit2.Value = decimal.Zero;
@@ -465,6 +467,7 @@ namespace Sto_Move_Belletra
                     catch
                     {
                     }
+                    command.Dispose();
                     SetOrShowErrMsg("Грешка при запис: " + sqlEx.Message);
                     return;
                 }
@@ -486,6 +489,7 @@ namespace Sto_Move_Belletra
                         catch
                         {
                         }
+                        command.Dispose();
                         SetOrShowErrMsg("Грешка при запис: " + sqlEx.Message);
                         return;
                     }
@@ -557,6 +561,7 @@ namespace Sto_Move_Belletra
                     catch
                     {
                     }
+                    command.Dispose();
                     SetOrShowErrMsg("Грешка при запис: " + sqlEx.Message);
                     return;
                 }
@@ -578,6 +583,7 @@ namespace Sto_Move_Belletra
                         catch
                         {
                         }
+                        command.Dispose();
                         SetOrShowErrMsg("Грешка при запис: " + sqlEx.Message);
                         return;
                     }
@@ -606,9 +612,9 @@ namespace Sto_Move_Belletra
             {
                 DBRes.AddParam(new SqlParameter("@Code", SqlDbType.NVarChar, 200)).Value = System.DBNull.Value;
             }
-            if (_lueProductName.Text.Trim() != string.Empty)
+            if (name != string.Empty)
             {
-                DBRes.AddParam(new SqlParameter("@Name", SqlDbType.NVarChar, 200)).Value = _lueProductName.Text.Trim();
+                DBRes.AddParam(new SqlParameter("@Name", SqlDbType.NVarChar, 200)).Value = name;
             }
             else
             {

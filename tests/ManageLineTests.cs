@@ -115,6 +115,7 @@ namespace Sto_Move_Belletra.Tests
                 Assert.Equal("P002", F<_btnEdit>(l, "_lueProductCode").Text);
                 Assert.Equal(new[] { 1m, 14m, 20m }, new[] { qty.Value, Calc(l, "calcEdit4"), Calc(l, "calcEdit6") });
                 Type(qty, "2");
+                Assert.Same(barcode, l.ActiveControl); // saved: back to the barcode for the next line
 
                 // unknown barcode, "add it to a product" (P003)
                 Drive<FD1>(d => d.Controls.OfType<SimpleButton>().First().PerformClick());
