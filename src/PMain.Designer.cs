@@ -165,7 +165,7 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraGrid.Columns.GridColumn preSaleColumn;
         private System.Data.DataSet dataSet = new System.Data.DataSet();
 
-        // Names of the dataSet tables, each the name of the procedure that fills it (PMain.3.cs, LoadDetailRows).
+        // Names of the dataSet tables, each the name of the procedure that fills it (PMain.ReportQueries.cs, LoadDetailRows).
         private string primaryProcedure = "Sto_Bakhsh_Belletra_Pu_Report";
         private string secondaryProcedure = "Sto_Bakhsh_Belletra_VC_Report";
         private string detailProcedure = "Sto_Bakhsh_Belletra_VP_Report";
