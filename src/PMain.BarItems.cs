@@ -14,91 +14,91 @@ namespace Sto_Move_Belletra
         #region Events
         private void RefreshAll(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ReloadMainData();
+            ReloadOrders();
             UpdateButtonStates();
         }
 
-        private void ExportOverviewToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ExportOrdersToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ToExcel("รายการนับสินค้าคงเหลือ", overviewGrid);
+            ToExcel("รายการนับสินค้าคงเหลือ", ordersGrid);
         }
 
-        private void ExportStockToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ExportAccountToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ToExcel("รายการนับสินค้าคงเหลือ", stockGrid);
+            ToExcel("รายการนับสินค้าคงเหลือ", accountGrid);
         }
 
 
-        private void ExportDetailToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ExportVcToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ToExcel("รายการนับสินค้าคงเหลือ", detailGrid);
+            ToExcel("รายการนับสินค้าคงเหลือ", vcGrid);
         }
 
-        private void ExportTransferToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ExportSalesToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ToExcel("รายการเอกสารขอย้าย", transferGrid);
+            ToExcel("รายการเอกสารขอย้าย", salesGrid);
         }
 
-        private void ExportIssueToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ExportPreShopToExcel(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            ToExcel(StringLookup.bu(1194142019), issueGrid);
+            ToExcel(StringLookup.bu(1194142019), preShopGrid);
         }
 
         private void PrintTotalsReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (dataSet.Tables.IndexOf(secondaryProcedure) < 0)
+            if (dataSet.Tables.IndexOf(vcProcedure) < 0)
             {
                 SetOrShowErrMsg("ไม่มีข้อมูล!");
                 return;
             }
             repTotal report = new repTotal();
-            report.lbDate.Text = string.Format("วันที่ {0:dd/MM/yyyy} ถึง {1:dd/MM/yyyy}", fromDateEdit.EditValue, reportEndItem.EditValue);
-            report.dt = dataSet.Tables[secondaryProcedure].Copy();
+            report.lbDate.Text = string.Format("วันที่ {0:dd/MM/yyyy} ถึง {1:dd/MM/yyyy}", vcStartItem.EditValue, vcEndItem.EditValue);
+            report.dt = dataSet.Tables[vcProcedure].Copy();
             ShowPrint(report);
         }
 
-        private void PrintTransferReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void PrintSalesReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (dataSet.Tables.IndexOf(detailProcedure) < 0)
+            if (dataSet.Tables.IndexOf(salesProcedure) < 0)
             {
                 SetOrShowErrMsg("ไม่มีข้อมูล!");
                 return;
             }
             repTotal1 report = new repTotal1();
-            report.lbDate.Text = string.Format("วันที่ {0:dd/MM/yyyy} ถึง {1:dd/MM/yyyy}", detailStartItem.EditValue, detailEndItem.EditValue);
+            report.lbDate.Text = string.Format("วันที่ {0:dd/MM/yyyy} ถึง {1:dd/MM/yyyy}", salesStartItem.EditValue, salesEndItem.EditValue);
             report.lbFromWarehouse.Text = fromStoreItem.Edit.GetDisplayText(fromStoreItem.EditValue);
             report.lbToWarehouse.Text = toStoreItem.Edit.GetDisplayText(toStoreItem.EditValue);
-            report.dt = dataSet.Tables[detailProcedure].Copy();
+            report.dt = dataSet.Tables[salesProcedure].Copy();
             ShowPrint(report);
         }
-        private void PrintTransferSummary(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void PrintSalesSummary(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (dataSet.Tables.IndexOf(detailProcedure) < 0)
+            if (dataSet.Tables.IndexOf(salesProcedure) < 0)
             {
                 SetOrShowErrMsg("ไม่มีข้อมูล!");
                 return;
             }
             repTotal11 report = new repTotal11();
-            report.lbDate.Text = string.Format("วันที่ {0:dd/MM/yyyy} ถึง {1:dd/MM/yyyy}", detailStartItem.EditValue, detailEndItem.EditValue);
+            report.lbDate.Text = string.Format("วันที่ {0:dd/MM/yyyy} ถึง {1:dd/MM/yyyy}", salesStartItem.EditValue, salesEndItem.EditValue);
             report.lbFromWarehouse.Text = fromStoreItem.Edit.GetDisplayText(fromStoreItem.EditValue);
             report.lbToWarehouse.Text = toStoreItem.Edit.GetDisplayText(toStoreItem.EditValue);
-            report.dt = dataSet.Tables[detailProcedure].Copy();
+            report.dt = dataSet.Tables[salesProcedure].Copy();
             ShowPrint(report);
         }
-        private void PrintIssueReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void PrintPreShopReport(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (dataSet.Tables.IndexOf(extendedProcedure) < 0)
+            if (dataSet.Tables.IndexOf(preShopProcedure) < 0)
             {
                 SetOrShowErrMsg("ไม่มีข้อมูล!");
                 return;
             }
             repTotal2 report = new repTotal2();
 
-            report.lbDate.Text = string.Format("วันที่ {0:dd/MM/yyyy} ถึง {1:dd/MM/yyyy}", extendedStartItem.EditValue, extendedEndItem.EditValue);
-            report.lbFromWarehouse.Text = extendedFromStoreItem.Edit.GetDisplayText(extendedFromStoreItem.EditValue);
-            report.lbToWarehouse.Text = extendedToStoreItem.Edit.GetDisplayText(extendedToStoreItem.EditValue);
+            report.lbDate.Text = string.Format("วันที่ {0:dd/MM/yyyy} ถึง {1:dd/MM/yyyy}", preShopStartItem.EditValue, preShopEndItem.EditValue);
+            report.lbFromWarehouse.Text = preShopFromStoreItem.Edit.GetDisplayText(preShopFromStoreItem.EditValue);
+            report.lbToWarehouse.Text = preShopToStoreItem.Edit.GetDisplayText(preShopToStoreItem.EditValue);
 
-            report.dt = dataSet.Tables[extendedProcedure].Copy();
+            report.dt = dataSet.Tables[preShopProcedure].Copy();
             ShowPrint(report);
         }
 
@@ -108,8 +108,8 @@ namespace Sto_Move_Belletra
         {
             try
             {
-                summaryGridView.SaveLayoutToXml(Application.StartupPath + StringLookup.bu(1194135776));
-                overviewGridView.SaveLayoutToXml(Application.StartupPath + StringLookup.bu(1194136512));
+                ordersGridView.SaveLayoutToXml(Application.StartupPath + StringLookup.bu(1194135776));
+                lineGridView.SaveLayoutToXml(Application.StartupPath + StringLookup.bu(1194136512));
             }
             catch (IOException ex)
             {
@@ -149,11 +149,11 @@ namespace Sto_Move_Belletra
             SetOrShowErrMsg("บันทึก Layout เป็นค่าเริ่มต้นสำเร็จ");
         }
 
-        private void SaveStockLayout(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void SaveAccountLayout(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
-                stockGridView.SaveLayoutToXml(Application.StartupPath + StringLookup.bu(1194136553));
+                accountGridView.SaveLayoutToXml(Application.StartupPath + StringLookup.bu(1194136553));
             }
             catch (IOException ex)
             {
@@ -163,7 +163,7 @@ namespace Sto_Move_Belletra
             SetOrShowErrMsg("บันทึกสำเร็จ");
         }
 
-        private void ResetStockLayout(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ResetAccountLayout(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (MessageBox.Show(@"คุณต้องการบันทึก Layout นี้ให้เป็นค่าเริ่มต้น หรือไม่", @"บันทึกค่าเริ่มต้น", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             if (File.Exists(Application.StartupPath + StringLookup.bu(1194136553)))
@@ -181,11 +181,11 @@ namespace Sto_Move_Belletra
             SetOrShowErrMsg("บันทึก Layout เป็นค่าเริ่มต้นสำเร็จ");
         }
 
-        private void SaveDetailLayout(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void SaveVcLayout(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
-                detailGridView.SaveLayoutToXml(Application.StartupPath + StringLookup.bu(1194136502));
+                vcGridView.SaveLayoutToXml(Application.StartupPath + StringLookup.bu(1194136502));
             }
             catch (IOException ex)
             {
@@ -195,7 +195,7 @@ namespace Sto_Move_Belletra
             SetOrShowErrMsg("บันทึกสำเร็จ");
         }
 
-        private void ResetDetailLayout(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ResetVcLayout(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (MessageBox.Show(@"คุณต้องการบันทึก Layout นี้ให้เป็นค่าเริ่มต้น หรือไม่", @"บันทึกค่าเริ่มต้น", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             if (File.Exists(Application.StartupPath + StringLookup.bu(1194136502)))

@@ -14,55 +14,55 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraBars.BarButtonItem refreshButton;
         private DevExpress.XtraBars.BarEditItem startDateItem;
         private DevExpress.XtraBars.BarEditItem endDateItem;
-        private DevExpress.XtraBars.BarCheckItem includeFlagCheck;
-        private DevExpress.XtraBars.BarButtonItem exportOverviewItem;
+        private DevExpress.XtraBars.BarCheckItem withCostCheck;
+        private DevExpress.XtraBars.BarButtonItem exportOrdersItem;
         private DevExpress.XtraBars.BarButtonItem saveLayoutItem;
         private DevExpress.XtraBars.BarButtonItem resetLayoutItem;
         private DevExpress.XtraTab.XtraTabPage accountPage;
         private DevExpress.XtraBars.BarManager accountBarManager;
         private DevExpress.XtraBars.Bar accountBar;
         private DevExpress.XtraBars.BarDockControl accountBarDock;
-        private DevExpress.XtraBars.BarEditItem summaryStartItem;
-        private DevExpress.XtraBars.BarEditItem summaryEndItem;
+        private DevExpress.XtraBars.BarEditItem accountStartItem;
+        private DevExpress.XtraBars.BarEditItem accountEndItem;
         private DevExpress.XtraBars.BarButtonItem loadListButton;
-        private DevExpress.XtraBars.BarButtonItem exportStockItem;
-        private DevExpress.XtraBars.BarButtonItem saveStockLayoutItem;
-        private DevExpress.XtraBars.BarButtonItem resetStockLayoutItem;
-        private DevExpress.XtraTab.XtraTabPage reportPage;
-        private DevExpress.XtraBars.BarManager reportBarManager;
-        private DevExpress.XtraBars.Bar reportBar;
-        private DevExpress.XtraBars.BarDockControl reportBarDock;
-        private DevExpress.XtraBars.BarEditItem fromDateEdit;
-        private DevExpress.XtraBars.BarEditItem reportEndItem;
-        private DevExpress.XtraBars.BarButtonItem reportLoadButton;
+        private DevExpress.XtraBars.BarButtonItem exportAccountItem;
+        private DevExpress.XtraBars.BarButtonItem saveAccountLayoutItem;
+        private DevExpress.XtraBars.BarButtonItem resetAccountLayoutItem;
+        private DevExpress.XtraTab.XtraTabPage vcPage;
+        private DevExpress.XtraBars.BarManager vcBarManager;
+        private DevExpress.XtraBars.Bar vcBar;
+        private DevExpress.XtraBars.BarDockControl vcBarDock;
+        private DevExpress.XtraBars.BarEditItem vcStartItem;
+        private DevExpress.XtraBars.BarEditItem vcEndItem;
+        private DevExpress.XtraBars.BarButtonItem vcLoadButton;
         private DevExpress.XtraBars.BarButtonItem totalsPrintItem;
-        private DevExpress.XtraBars.BarButtonItem exportDetailItem;
-        private DevExpress.XtraBars.BarButtonItem saveDetailLayoutItem;
-        private DevExpress.XtraBars.BarButtonItem resetDetailLayoutItem;
+        private DevExpress.XtraBars.BarButtonItem exportVcItem;
+        private DevExpress.XtraBars.BarButtonItem saveVcLayoutItem;
+        private DevExpress.XtraBars.BarButtonItem resetVcLayoutItem;
         private DevExpress.XtraTab.XtraTabPage salesPage;
         private DevExpress.XtraBars.BarManager salesBarManager;
         private DevExpress.XtraBars.Bar salesBar;
         private DevExpress.XtraBars.BarDockControl salesBarDock;
-        private DevExpress.XtraBars.BarEditItem detailStartItem;
-        private DevExpress.XtraBars.BarEditItem detailEndItem;
+        private DevExpress.XtraBars.BarEditItem salesStartItem;
+        private DevExpress.XtraBars.BarEditItem salesEndItem;
         private DevExpress.XtraBars.BarEditItem fromStoreItem;
         private DevExpress.XtraBars.BarEditItem toStoreItem;
         private DevExpress.XtraBars.BarButtonItem salesLoadButton;
-        private DevExpress.XtraBars.BarButtonItem transferPrintItem;
-        private DevExpress.XtraBars.BarButtonItem transferSummaryPrintItem;
-        private DevExpress.XtraBars.BarButtonItem exportTransferItem;
+        private DevExpress.XtraBars.BarButtonItem salesPrintItem;
+        private DevExpress.XtraBars.BarButtonItem salesSummaryPrintItem;
+        private DevExpress.XtraBars.BarButtonItem exportSalesItem;
         private DevExpress.XtraTab.XtraTabPage preShopPage;
         private DevExpress.XtraBars.BarManager preShopBarManager;
         private DevExpress.XtraBars.Bar preShopBar;
         private DevExpress.XtraBars.BarDockControl preShopBarDock;
-        private DevExpress.XtraBars.BarEditItem extendedStartItem;
-        private DevExpress.XtraBars.BarEditItem extendedEndItem;
-        private DevExpress.XtraBars.BarEditItem extendedFromStoreItem;
-        private DevExpress.XtraBars.BarEditItem extendedToStoreItem;
-        private DevExpress.XtraBars.BarEditItem extendedStatusItem;
+        private DevExpress.XtraBars.BarEditItem preShopStartItem;
+        private DevExpress.XtraBars.BarEditItem preShopEndItem;
+        private DevExpress.XtraBars.BarEditItem preShopFromStoreItem;
+        private DevExpress.XtraBars.BarEditItem preShopToStoreItem;
+        private DevExpress.XtraBars.BarEditItem preShopStatusItem;
         private DevExpress.XtraBars.BarButtonItem preShopLoadButton;
-        private DevExpress.XtraBars.BarButtonItem issuePrintItem;
-        private DevExpress.XtraBars.BarButtonItem exportIssueItem;
+        private DevExpress.XtraBars.BarButtonItem preShopPrintItem;
+        private DevExpress.XtraBars.BarButtonItem exportPreShopItem;
         private DevExpress.XtraBars.BarButtonItem rowUpdateButton;
         private DevExpress.XtraBars.BarButtonItem rowDeleteButton;
         private DevExpress.XtraBars.BarButtonItem detailNewButton;
@@ -83,8 +83,8 @@ namespace Sto_Move_Belletra
         private System.Windows.Forms.ToolStripMenuItem pricePrintItem;
         private System.Windows.Forms.ToolStripMenuItem copyPrintItem;
         private System.Windows.Forms.ToolStripMenuItem specialPrintItem;
-        private DevExpress.XtraGrid.GridControl overviewGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView summaryGridView;
+        private DevExpress.XtraGrid.GridControl ordersGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView ordersGridView;
         private DevExpress.XtraGrid.Columns.GridColumn ordNoColumn;
         private DevExpress.XtraGrid.Columns.GridColumn ordCodeColumn;
         private DevExpress.XtraGrid.Columns.GridColumn ordDateColumn;
@@ -98,7 +98,7 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraGrid.Columns.GridColumn ordCostColumn;
         private DevExpress.XtraGrid.Columns.GridColumn ordPriceColumn;
         private DevExpress.XtraGrid.GridControl lineGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView overviewGridView;
+        private DevExpress.XtraGrid.Views.Grid.GridView lineGridView;
         private DevExpress.XtraGrid.Columns.GridColumn lineIdColumn;
         private DevExpress.XtraGrid.Columns.GridColumn lineBarcodeColumn;
         private DevExpress.XtraGrid.Columns.GridColumn lineOrdinaryColumn;
@@ -113,32 +113,32 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraGrid.Columns.GridColumn lineUnitColumn;
         private DevExpress.XtraGrid.Columns.GridColumn lineQuantityColumn;
         private DevExpress.XtraGrid.Columns.GridColumn lineTotalColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn overviewCostColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn overviewSumColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn overviewPriceItem;
+        private DevExpress.XtraGrid.Columns.GridColumn lineCostColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn lineSumColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn linePriceColumn;
         private DevExpress.XtraGrid.Columns.GridColumn lineNoteColumn;
         private DevExpress.XtraGrid.Columns.GridColumn lineBagDateColumn;
         private DevExpress.XtraGrid.Columns.GridColumn lineDescColumn;
         private DevExpress.XtraGrid.Columns.GridColumn lineManagerColumn;
-        private DevExpress.XtraGrid.GridControl stockGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView stockGridView;
+        private DevExpress.XtraGrid.GridControl accountGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView accountGridView;
         private DevExpress.XtraGrid.Columns.GridColumn accNoColumn;
         private DevExpress.XtraGrid.Columns.GridColumn accDateColumn;
         private DevExpress.XtraGrid.Columns.GridColumn accCodeColumn;
         private DevExpress.XtraGrid.Columns.GridColumn accFromColumn;
         private DevExpress.XtraGrid.Columns.GridColumn accToColumn;
         private DevExpress.XtraGrid.Columns.GridColumn accQuantityColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn stockCostColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn accCostColumn;
         private DevExpress.XtraGrid.Columns.GridColumn accVoucherColumn;
-        private DevExpress.XtraGrid.GridControl detailGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView detailGridView;
+        private DevExpress.XtraGrid.GridControl vcGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView vcGridView;
         private DevExpress.XtraGrid.Columns.GridColumn vcCodeColumn;
         private DevExpress.XtraGrid.Columns.GridColumn vcNameColumn;
         private DevExpress.XtraGrid.Columns.GridColumn vcQuantityColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn detailCostColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn vcCostColumn;
         private DevExpress.XtraGrid.Columns.GridColumn vcSaleColumn;
-        private DevExpress.XtraGrid.GridControl transferGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView transferGridView;
+        private DevExpress.XtraGrid.GridControl salesGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView salesGridView;
         private DevExpress.XtraGrid.Columns.GridColumn saleNoColumn;
         private DevExpress.XtraGrid.Columns.GridColumn saleDateColumn;
         private DevExpress.XtraGrid.Columns.GridColumn saleFromColumn;
@@ -147,11 +147,11 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraGrid.Columns.GridColumn saleNameColumn;
         private DevExpress.XtraGrid.Columns.GridColumn saleQuantityColumn;
         private DevExpress.XtraGrid.Columns.GridColumn salePriceColumn;
-        private DevExpress.XtraGrid.Columns.GridColumn transferCostColumn;
+        private DevExpress.XtraGrid.Columns.GridColumn saleCostColumn;
         private DevExpress.XtraGrid.Columns.GridColumn saleSalePriceColumn;
         private DevExpress.XtraGrid.Columns.GridColumn saleSaleColumn;
-        private DevExpress.XtraGrid.GridControl issueGrid;
-        private DevExpress.XtraGrid.Views.Grid.GridView issueGridView;
+        private DevExpress.XtraGrid.GridControl preShopGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView preShopGridView;
         private DevExpress.XtraGrid.Columns.GridColumn preNoColumn;
         private DevExpress.XtraGrid.Columns.GridColumn preDateColumn;
         private DevExpress.XtraGrid.Columns.GridColumn preFromColumn;
@@ -165,12 +165,12 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraGrid.Columns.GridColumn preSaleColumn;
         private System.Data.DataSet dataSet = new System.Data.DataSet();
 
-        // Names of the dataSet tables, each the name of the procedure that fills it (PMain.ReportQueries.cs, LoadDetailRows).
-        private string primaryProcedure = "Sto_Bakhsh_Belletra_Pu_Report";
-        private string secondaryProcedure = "Sto_Bakhsh_Belletra_VC_Report";
-        private string detailProcedure = "Sto_Bakhsh_Belletra_VP_Report";
-        private string extendedProcedure = "Sto_Bakhsh_Belletra_VP_Report_PreShop";
-        private string summaryProcedure = "Sto_Bakhsh_Doods_Report_Account";
+        // Names of the dataSet tables, each the name of the procedure that fills it (PMain.ReportQueries.cs, LoadOrderLines).
+        private string ordersProcedure = "Sto_Bakhsh_Belletra_Pu_Report";
+        private string vcProcedure = "Sto_Bakhsh_Belletra_VC_Report";
+        private string salesProcedure = "Sto_Bakhsh_Belletra_VP_Report";
+        private string preShopProcedure = "Sto_Bakhsh_Belletra_VP_Report_PreShop";
+        private string accountProcedure = "Sto_Bakhsh_Doods_Report_Account";
         private string lineProcedure = "Stock_BelletraLine_s";
 
         public PMain()
@@ -200,55 +200,55 @@ namespace Sto_Move_Belletra
             this.refreshButton = new DevExpress.XtraBars.BarButtonItem();
             this.startDateItem = new DevExpress.XtraBars.BarEditItem();
             this.endDateItem = new DevExpress.XtraBars.BarEditItem();
-            this.includeFlagCheck = new DevExpress.XtraBars.BarCheckItem();
-            this.exportOverviewItem = new DevExpress.XtraBars.BarButtonItem();
+            this.withCostCheck = new DevExpress.XtraBars.BarCheckItem();
+            this.exportOrdersItem = new DevExpress.XtraBars.BarButtonItem();
             this.saveLayoutItem = new DevExpress.XtraBars.BarButtonItem();
             this.resetLayoutItem = new DevExpress.XtraBars.BarButtonItem();
             this.accountPage = new DevExpress.XtraTab.XtraTabPage();
             this.accountBarManager = new DevExpress.XtraBars.BarManager(this.components);
             this.accountBar = new DevExpress.XtraBars.Bar();
             this.accountBarDock = new DevExpress.XtraBars.BarDockControl();
-            this.summaryStartItem = new DevExpress.XtraBars.BarEditItem();
-            this.summaryEndItem = new DevExpress.XtraBars.BarEditItem();
+            this.accountStartItem = new DevExpress.XtraBars.BarEditItem();
+            this.accountEndItem = new DevExpress.XtraBars.BarEditItem();
             this.loadListButton = new DevExpress.XtraBars.BarButtonItem();
-            this.exportStockItem = new DevExpress.XtraBars.BarButtonItem();
-            this.saveStockLayoutItem = new DevExpress.XtraBars.BarButtonItem();
-            this.resetStockLayoutItem = new DevExpress.XtraBars.BarButtonItem();
-            this.reportPage = new DevExpress.XtraTab.XtraTabPage();
-            this.reportBarManager = new DevExpress.XtraBars.BarManager(this.components);
-            this.reportBar = new DevExpress.XtraBars.Bar();
-            this.reportBarDock = new DevExpress.XtraBars.BarDockControl();
-            this.fromDateEdit = new DevExpress.XtraBars.BarEditItem();
-            this.reportEndItem = new DevExpress.XtraBars.BarEditItem();
-            this.reportLoadButton = new DevExpress.XtraBars.BarButtonItem();
+            this.exportAccountItem = new DevExpress.XtraBars.BarButtonItem();
+            this.saveAccountLayoutItem = new DevExpress.XtraBars.BarButtonItem();
+            this.resetAccountLayoutItem = new DevExpress.XtraBars.BarButtonItem();
+            this.vcPage = new DevExpress.XtraTab.XtraTabPage();
+            this.vcBarManager = new DevExpress.XtraBars.BarManager(this.components);
+            this.vcBar = new DevExpress.XtraBars.Bar();
+            this.vcBarDock = new DevExpress.XtraBars.BarDockControl();
+            this.vcStartItem = new DevExpress.XtraBars.BarEditItem();
+            this.vcEndItem = new DevExpress.XtraBars.BarEditItem();
+            this.vcLoadButton = new DevExpress.XtraBars.BarButtonItem();
             this.totalsPrintItem = new DevExpress.XtraBars.BarButtonItem();
-            this.exportDetailItem = new DevExpress.XtraBars.BarButtonItem();
-            this.saveDetailLayoutItem = new DevExpress.XtraBars.BarButtonItem();
-            this.resetDetailLayoutItem = new DevExpress.XtraBars.BarButtonItem();
+            this.exportVcItem = new DevExpress.XtraBars.BarButtonItem();
+            this.saveVcLayoutItem = new DevExpress.XtraBars.BarButtonItem();
+            this.resetVcLayoutItem = new DevExpress.XtraBars.BarButtonItem();
             this.salesPage = new DevExpress.XtraTab.XtraTabPage();
             this.salesBarManager = new DevExpress.XtraBars.BarManager(this.components);
             this.salesBar = new DevExpress.XtraBars.Bar();
             this.salesBarDock = new DevExpress.XtraBars.BarDockControl();
-            this.detailStartItem = new DevExpress.XtraBars.BarEditItem();
-            this.detailEndItem = new DevExpress.XtraBars.BarEditItem();
+            this.salesStartItem = new DevExpress.XtraBars.BarEditItem();
+            this.salesEndItem = new DevExpress.XtraBars.BarEditItem();
             this.fromStoreItem = new DevExpress.XtraBars.BarEditItem();
             this.toStoreItem = new DevExpress.XtraBars.BarEditItem();
             this.salesLoadButton = new DevExpress.XtraBars.BarButtonItem();
-            this.transferPrintItem = new DevExpress.XtraBars.BarButtonItem();
-            this.transferSummaryPrintItem = new DevExpress.XtraBars.BarButtonItem();
-            this.exportTransferItem = new DevExpress.XtraBars.BarButtonItem();
+            this.salesPrintItem = new DevExpress.XtraBars.BarButtonItem();
+            this.salesSummaryPrintItem = new DevExpress.XtraBars.BarButtonItem();
+            this.exportSalesItem = new DevExpress.XtraBars.BarButtonItem();
             this.preShopPage = new DevExpress.XtraTab.XtraTabPage();
             this.preShopBarManager = new DevExpress.XtraBars.BarManager(this.components);
             this.preShopBar = new DevExpress.XtraBars.Bar();
             this.preShopBarDock = new DevExpress.XtraBars.BarDockControl();
-            this.extendedStartItem = new DevExpress.XtraBars.BarEditItem();
-            this.extendedEndItem = new DevExpress.XtraBars.BarEditItem();
-            this.extendedFromStoreItem = new DevExpress.XtraBars.BarEditItem();
-            this.extendedToStoreItem = new DevExpress.XtraBars.BarEditItem();
-            this.extendedStatusItem = new DevExpress.XtraBars.BarEditItem();
+            this.preShopStartItem = new DevExpress.XtraBars.BarEditItem();
+            this.preShopEndItem = new DevExpress.XtraBars.BarEditItem();
+            this.preShopFromStoreItem = new DevExpress.XtraBars.BarEditItem();
+            this.preShopToStoreItem = new DevExpress.XtraBars.BarEditItem();
+            this.preShopStatusItem = new DevExpress.XtraBars.BarEditItem();
             this.preShopLoadButton = new DevExpress.XtraBars.BarButtonItem();
-            this.issuePrintItem = new DevExpress.XtraBars.BarButtonItem();
-            this.exportIssueItem = new DevExpress.XtraBars.BarButtonItem();
+            this.preShopPrintItem = new DevExpress.XtraBars.BarButtonItem();
+            this.exportPreShopItem = new DevExpress.XtraBars.BarButtonItem();
             this.rowUpdateButton = new DevExpress.XtraBars.BarButtonItem();
             this.rowDeleteButton = new DevExpress.XtraBars.BarButtonItem();
             this.detailNewButton = new DevExpress.XtraBars.BarButtonItem();
@@ -269,8 +269,8 @@ namespace Sto_Move_Belletra
             this.pricePrintItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyPrintItem = new System.Windows.Forms.ToolStripMenuItem();
             this.specialPrintItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.overviewGrid = new DevExpress.XtraGrid.GridControl();
-            this.summaryGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.ordersGrid = new DevExpress.XtraGrid.GridControl();
+            this.ordersGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.ordNoColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ordCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ordDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -284,7 +284,7 @@ namespace Sto_Move_Belletra
             this.ordCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ordPriceColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineGrid = new DevExpress.XtraGrid.GridControl();
-            this.overviewGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.lineGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.lineIdColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineBarcodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineOrdinaryColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -299,32 +299,32 @@ namespace Sto_Move_Belletra
             this.lineUnitColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineQuantityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineTotalColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.overviewCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.overviewSumColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.overviewPriceItem = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.lineCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.lineSumColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.linePriceColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineNoteColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineBagDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineDescColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.lineManagerColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.stockGrid = new DevExpress.XtraGrid.GridControl();
-            this.stockGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.accountGrid = new DevExpress.XtraGrid.GridControl();
+            this.accountGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.accNoColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.accDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.accCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.accFromColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.accToColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.accQuantityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.stockCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.accCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.accVoucherColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.detailGrid = new DevExpress.XtraGrid.GridControl();
-            this.detailGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.vcGrid = new DevExpress.XtraGrid.GridControl();
+            this.vcGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.vcCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.vcNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.vcQuantityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.detailCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.vcCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.vcSaleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.transferGrid = new DevExpress.XtraGrid.GridControl();
-            this.transferGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.salesGrid = new DevExpress.XtraGrid.GridControl();
+            this.salesGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.saleNoColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.saleDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.saleFromColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -333,11 +333,11 @@ namespace Sto_Move_Belletra
             this.saleNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.saleQuantityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.salePriceColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.transferCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.saleCostColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.saleSalePriceColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.saleSaleColumn = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.issueGrid = new DevExpress.XtraGrid.GridControl();
-            this.issueGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.preShopGrid = new DevExpress.XtraGrid.GridControl();
+            this.preShopGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.preNoColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.preDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
             this.preFromColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -352,25 +352,25 @@ namespace Sto_Move_Belletra
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ordersBarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.accountBarManager)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.reportBarManager)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vcBarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.salesBarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.preShopBarManager)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.overviewGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.summaryGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ordersGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ordersGridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lineGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.overviewGridView)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.stockGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.stockGridView)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailGridView)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.transferGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.transferGridView)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.issueGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.issueGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lineGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.accountGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.accountGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vcGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vcGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.salesGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.salesGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.preShopGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.preShopGridView)).BeginInit();
             this.tabControl.SuspendLayout();
             this.ordersPage.SuspendLayout();
             this.accountPage.SuspendLayout();
-            this.reportPage.SuspendLayout();
+            this.vcPage.SuspendLayout();
             this.salesPage.SuspendLayout();
             this.preShopPage.SuspendLayout();
             this.orderMenu.SuspendLayout();
@@ -384,13 +384,13 @@ namespace Sto_Move_Belletra
             this.tabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.ordersPage,
             this.accountPage,
-            this.reportPage,
+            this.vcPage,
             this.salesPage,
             this.preShopPage});
             // 
             // ordersPage
             // 
-            this.ordersPage.Controls.Add(this.overviewGrid);
+            this.ordersPage.Controls.Add(this.ordersGrid);
             this.ordersPage.Controls.Add(this.ordersSplitter);
             this.ordersPage.Controls.Add(this.lineGrid);
             this.ordersPage.Controls.Add(this.ordersBarDock);
@@ -410,8 +410,8 @@ namespace Sto_Move_Belletra
             this.refreshButton,
             this.startDateItem,
             this.endDateItem,
-            this.includeFlagCheck,
-            this.exportOverviewItem,
+            this.withCostCheck,
+            this.exportOrdersItem,
             this.saveLayoutItem,
             this.resetLayoutItem,
             this.rowUpdateButton,
@@ -431,8 +431,8 @@ namespace Sto_Move_Belletra
             new DevExpress.XtraBars.LinkPersistInfo(this.refreshButton),
             new DevExpress.XtraBars.LinkPersistInfo(this.startDateItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.endDateItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.includeFlagCheck),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exportOverviewItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.withCostCheck),
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportOrdersItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.saveLayoutItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.resetLayoutItem)});
             this.ordersBar.Text = "Orders";
@@ -471,13 +471,13 @@ namespace Sto_Move_Belletra
             this.endDateItem.Edit = this.dateRepository;
             this.endDateItem.Id = 5;
             this.endDateItem.Name = "endDateItem";
-            this.includeFlagCheck.Caption = "With cost";
-            this.includeFlagCheck.Id = 6;
-            this.includeFlagCheck.Name = "includeFlagCheck";
-            this.exportOverviewItem.Caption = "Excel";
-            this.exportOverviewItem.Id = 7;
-            this.exportOverviewItem.Name = "exportOverviewItem";
-            this.exportOverviewItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportOverviewToExcel);
+            this.withCostCheck.Caption = "With cost";
+            this.withCostCheck.Id = 6;
+            this.withCostCheck.Name = "withCostCheck";
+            this.exportOrdersItem.Caption = "Excel";
+            this.exportOrdersItem.Id = 7;
+            this.exportOrdersItem.Name = "exportOrdersItem";
+            this.exportOrdersItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportOrdersToExcel);
             this.saveLayoutItem.Caption = "Save layout";
             this.saveLayoutItem.Id = 8;
             this.saveLayoutItem.Name = "saveLayoutItem";
@@ -493,7 +493,7 @@ namespace Sto_Move_Belletra
             // 
             // accountPage
             // 
-            this.accountPage.Controls.Add(this.stockGrid);
+            this.accountPage.Controls.Add(this.accountGrid);
             this.accountPage.Controls.Add(this.accountBarDock);
             this.accountPage.Name = "accountPage";
             this.accountPage.Text = "Accounting";
@@ -505,12 +505,12 @@ namespace Sto_Move_Belletra
             this.accountBarManager.DockControls.Add(this.accountBarDock);
             this.accountBarManager.Form = this.accountPage;
             this.accountBarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.summaryStartItem,
-            this.summaryEndItem,
+            this.accountStartItem,
+            this.accountEndItem,
             this.loadListButton,
-            this.exportStockItem,
-            this.saveStockLayoutItem,
-            this.resetStockLayoutItem});
+            this.exportAccountItem,
+            this.saveAccountLayoutItem,
+            this.resetAccountLayoutItem});
             this.accountBarManager.MaxItemId = 6;
             // 
             // accountBar
@@ -520,12 +520,12 @@ namespace Sto_Move_Belletra
             this.accountBar.DockRow = 0;
             this.accountBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.accountBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.summaryStartItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.summaryEndItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.accountStartItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.accountEndItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.loadListButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exportStockItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.saveStockLayoutItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.resetStockLayoutItem)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportAccountItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.saveAccountLayoutItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.resetAccountLayoutItem)});
             this.accountBar.Text = "Accounting";
             // 
             // accountBarDock
@@ -535,112 +535,112 @@ namespace Sto_Move_Belletra
             // 
             // accountBar items
             // 
-            this.summaryStartItem.Caption = "From";
-            this.summaryStartItem.Edit = this.dateRepository;
-            this.summaryStartItem.Id = 0;
-            this.summaryStartItem.Name = "summaryStartItem";
-            this.summaryEndItem.Caption = "To";
-            this.summaryEndItem.Edit = this.dateRepository;
-            this.summaryEndItem.Id = 1;
-            this.summaryEndItem.Name = "summaryEndItem";
+            this.accountStartItem.Caption = "From";
+            this.accountStartItem.Edit = this.dateRepository;
+            this.accountStartItem.Id = 0;
+            this.accountStartItem.Name = "accountStartItem";
+            this.accountEndItem.Caption = "To";
+            this.accountEndItem.Edit = this.dateRepository;
+            this.accountEndItem.Id = 1;
+            this.accountEndItem.Name = "accountEndItem";
             this.loadListButton.Caption = "Load";
             this.loadListButton.Id = 2;
             this.loadListButton.Name = "loadListButton";
             this.loadListButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLoadListClick);
-            this.exportStockItem.Caption = "Excel";
-            this.exportStockItem.Id = 3;
-            this.exportStockItem.Name = "exportStockItem";
-            this.exportStockItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportStockToExcel);
-            this.saveStockLayoutItem.Caption = "Save layout";
-            this.saveStockLayoutItem.Id = 4;
-            this.saveStockLayoutItem.Name = "saveStockLayoutItem";
-            this.saveStockLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SaveStockLayout);
-            this.resetStockLayoutItem.Caption = "Reset layout";
-            this.resetStockLayoutItem.Id = 5;
-            this.resetStockLayoutItem.Name = "resetStockLayoutItem";
-            this.resetStockLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ResetStockLayout);
+            this.exportAccountItem.Caption = "Excel";
+            this.exportAccountItem.Id = 3;
+            this.exportAccountItem.Name = "exportAccountItem";
+            this.exportAccountItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportAccountToExcel);
+            this.saveAccountLayoutItem.Caption = "Save layout";
+            this.saveAccountLayoutItem.Id = 4;
+            this.saveAccountLayoutItem.Name = "saveAccountLayoutItem";
+            this.saveAccountLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SaveAccountLayout);
+            this.resetAccountLayoutItem.Caption = "Reset layout";
+            this.resetAccountLayoutItem.Id = 5;
+            this.resetAccountLayoutItem.Name = "resetAccountLayoutItem";
+            this.resetAccountLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ResetAccountLayout);
             // 
-            // reportPage
+            // vcPage
             // 
-            this.reportPage.Controls.Add(this.detailGrid);
-            this.reportPage.Controls.Add(this.reportBarDock);
-            this.reportPage.Name = "reportPage";
-            this.reportPage.Text = "VC report";
+            this.vcPage.Controls.Add(this.vcGrid);
+            this.vcPage.Controls.Add(this.vcBarDock);
+            this.vcPage.Name = "vcPage";
+            this.vcPage.Text = "VC report";
             // 
-            // reportBarManager
+            // vcBarManager
             // 
-            this.reportBarManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
-            this.reportBar});
-            this.reportBarManager.DockControls.Add(this.reportBarDock);
-            this.reportBarManager.Form = this.reportPage;
-            this.reportBarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.fromDateEdit,
-            this.reportEndItem,
-            this.reportLoadButton,
+            this.vcBarManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.vcBar});
+            this.vcBarManager.DockControls.Add(this.vcBarDock);
+            this.vcBarManager.Form = this.vcPage;
+            this.vcBarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.vcStartItem,
+            this.vcEndItem,
+            this.vcLoadButton,
             this.totalsPrintItem,
-            this.exportDetailItem,
-            this.saveDetailLayoutItem,
-            this.resetDetailLayoutItem,
+            this.exportVcItem,
+            this.saveVcLayoutItem,
+            this.resetVcLayoutItem,
             this.detailNewButton});
-            this.reportBarManager.MaxItemId = 8;
+            this.vcBarManager.MaxItemId = 8;
             // 
-            // reportBar
+            // vcBar
             // 
-            this.reportBar.BarName = "VC report";
-            this.reportBar.DockCol = 0;
-            this.reportBar.DockRow = 0;
-            this.reportBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-            this.reportBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.fromDateEdit),
-            new DevExpress.XtraBars.LinkPersistInfo(this.reportEndItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.reportLoadButton),
+            this.vcBar.BarName = "VC report";
+            this.vcBar.DockCol = 0;
+            this.vcBar.DockRow = 0;
+            this.vcBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.vcBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.vcStartItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.vcEndItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.vcLoadButton),
             new DevExpress.XtraBars.LinkPersistInfo(this.totalsPrintItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exportDetailItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.saveDetailLayoutItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.resetDetailLayoutItem)});
-            this.reportBar.Text = "VC report";
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportVcItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.saveVcLayoutItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.resetVcLayoutItem)});
+            this.vcBar.Text = "VC report";
             // 
-            // reportBarDock
+            // vcBarDock
             // 
-            this.reportBarDock.CausesValidation = false;
-            this.reportBarDock.Dock = System.Windows.Forms.DockStyle.Top;
+            this.vcBarDock.CausesValidation = false;
+            this.vcBarDock.Dock = System.Windows.Forms.DockStyle.Top;
             // 
-            // reportBar items
+            // vcBar items
             // 
-            this.fromDateEdit.Caption = "From";
-            this.fromDateEdit.Edit = this.dateRepository;
-            this.fromDateEdit.Id = 0;
-            this.fromDateEdit.Name = "fromDateEdit";
-            this.reportEndItem.Caption = "To";
-            this.reportEndItem.Edit = this.dateRepository;
-            this.reportEndItem.Id = 1;
-            this.reportEndItem.Name = "reportEndItem";
-            this.reportLoadButton.Caption = "Load";
-            this.reportLoadButton.Id = 2;
-            this.reportLoadButton.Name = "reportLoadButton";
-            this.reportLoadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRefreshClick);
+            this.vcStartItem.Caption = "From";
+            this.vcStartItem.Edit = this.dateRepository;
+            this.vcStartItem.Id = 0;
+            this.vcStartItem.Name = "vcStartItem";
+            this.vcEndItem.Caption = "To";
+            this.vcEndItem.Edit = this.dateRepository;
+            this.vcEndItem.Id = 1;
+            this.vcEndItem.Name = "vcEndItem";
+            this.vcLoadButton.Caption = "Load";
+            this.vcLoadButton.Id = 2;
+            this.vcLoadButton.Name = "vcLoadButton";
+            this.vcLoadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRefreshClick);
             this.totalsPrintItem.Caption = "Print";
             this.totalsPrintItem.Id = 3;
             this.totalsPrintItem.Name = "totalsPrintItem";
             this.totalsPrintItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintTotalsReport);
-            this.exportDetailItem.Caption = "Excel";
-            this.exportDetailItem.Id = 4;
-            this.exportDetailItem.Name = "exportDetailItem";
-            this.exportDetailItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportDetailToExcel);
-            this.saveDetailLayoutItem.Caption = "Save layout";
-            this.saveDetailLayoutItem.Id = 5;
-            this.saveDetailLayoutItem.Name = "saveDetailLayoutItem";
-            this.saveDetailLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SaveDetailLayout);
-            this.resetDetailLayoutItem.Caption = "Reset layout";
-            this.resetDetailLayoutItem.Id = 6;
-            this.resetDetailLayoutItem.Name = "resetDetailLayoutItem";
-            this.resetDetailLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ResetDetailLayout);
+            this.exportVcItem.Caption = "Excel";
+            this.exportVcItem.Id = 4;
+            this.exportVcItem.Name = "exportVcItem";
+            this.exportVcItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportVcToExcel);
+            this.saveVcLayoutItem.Caption = "Save layout";
+            this.saveVcLayoutItem.Id = 5;
+            this.saveVcLayoutItem.Name = "saveVcLayoutItem";
+            this.saveVcLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SaveVcLayout);
+            this.resetVcLayoutItem.Caption = "Reset layout";
+            this.resetVcLayoutItem.Id = 6;
+            this.resetVcLayoutItem.Name = "resetVcLayoutItem";
+            this.resetVcLayoutItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ResetVcLayout);
             this.detailNewButton.Id = 7;
             this.detailNewButton.Name = "detailNewButton";
             // 
             // salesPage
             // 
-            this.salesPage.Controls.Add(this.transferGrid);
+            this.salesPage.Controls.Add(this.salesGrid);
             this.salesPage.Controls.Add(this.salesBarDock);
             this.salesPage.Name = "salesPage";
             this.salesPage.Text = "Sales by warehouse";
@@ -652,14 +652,14 @@ namespace Sto_Move_Belletra
             this.salesBarManager.DockControls.Add(this.salesBarDock);
             this.salesBarManager.Form = this.salesPage;
             this.salesBarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.detailStartItem,
-            this.detailEndItem,
+            this.salesStartItem,
+            this.salesEndItem,
             this.fromStoreItem,
             this.toStoreItem,
             this.salesLoadButton,
-            this.transferPrintItem,
-            this.transferSummaryPrintItem,
-            this.exportTransferItem,
+            this.salesPrintItem,
+            this.salesSummaryPrintItem,
+            this.exportSalesItem,
             this.transferNewButton});
             this.salesBarManager.MaxItemId = 9;
             // 
@@ -670,14 +670,14 @@ namespace Sto_Move_Belletra
             this.salesBar.DockRow = 0;
             this.salesBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.salesBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.detailStartItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.detailEndItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.salesStartItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.salesEndItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.fromStoreItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.toStoreItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.salesLoadButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.transferPrintItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.transferSummaryPrintItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exportTransferItem)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.salesPrintItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.salesSummaryPrintItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportSalesItem)});
             this.salesBar.Text = "Sales by warehouse";
             // 
             // salesBarDock
@@ -687,14 +687,14 @@ namespace Sto_Move_Belletra
             // 
             // salesBar items
             // 
-            this.detailStartItem.Caption = "From";
-            this.detailStartItem.Edit = this.dateRepository;
-            this.detailStartItem.Id = 0;
-            this.detailStartItem.Name = "detailStartItem";
-            this.detailEndItem.Caption = "To";
-            this.detailEndItem.Edit = this.dateRepository;
-            this.detailEndItem.Id = 1;
-            this.detailEndItem.Name = "detailEndItem";
+            this.salesStartItem.Caption = "From";
+            this.salesStartItem.Edit = this.dateRepository;
+            this.salesStartItem.Id = 0;
+            this.salesStartItem.Name = "salesStartItem";
+            this.salesEndItem.Caption = "To";
+            this.salesEndItem.Edit = this.dateRepository;
+            this.salesEndItem.Id = 1;
+            this.salesEndItem.Name = "salesEndItem";
             this.fromStoreItem.Caption = "From warehouse";
             this.fromStoreItem.Edit = this.storeRepository;
             this.fromStoreItem.Id = 2;
@@ -707,24 +707,24 @@ namespace Sto_Move_Belletra
             this.salesLoadButton.Id = 4;
             this.salesLoadButton.Name = "salesLoadButton";
             this.salesLoadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLoadWarehouseClick);
-            this.transferPrintItem.Caption = "Print";
-            this.transferPrintItem.Id = 5;
-            this.transferPrintItem.Name = "transferPrintItem";
-            this.transferPrintItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintTransferReport);
-            this.transferSummaryPrintItem.Caption = "Print summary";
-            this.transferSummaryPrintItem.Id = 6;
-            this.transferSummaryPrintItem.Name = "transferSummaryPrintItem";
-            this.transferSummaryPrintItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintTransferSummary);
-            this.exportTransferItem.Caption = "Excel";
-            this.exportTransferItem.Id = 7;
-            this.exportTransferItem.Name = "exportTransferItem";
-            this.exportTransferItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportTransferToExcel);
+            this.salesPrintItem.Caption = "Print";
+            this.salesPrintItem.Id = 5;
+            this.salesPrintItem.Name = "salesPrintItem";
+            this.salesPrintItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintSalesReport);
+            this.salesSummaryPrintItem.Caption = "Print summary";
+            this.salesSummaryPrintItem.Id = 6;
+            this.salesSummaryPrintItem.Name = "salesSummaryPrintItem";
+            this.salesSummaryPrintItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintSalesSummary);
+            this.exportSalesItem.Caption = "Excel";
+            this.exportSalesItem.Id = 7;
+            this.exportSalesItem.Name = "exportSalesItem";
+            this.exportSalesItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportSalesToExcel);
             this.transferNewButton.Id = 8;
             this.transferNewButton.Name = "transferNewButton";
             // 
             // preShopPage
             // 
-            this.preShopPage.Controls.Add(this.issueGrid);
+            this.preShopPage.Controls.Add(this.preShopGrid);
             this.preShopPage.Controls.Add(this.preShopBarDock);
             this.preShopPage.Name = "preShopPage";
             this.preShopPage.Text = "Sales with pre-shop";
@@ -736,14 +736,14 @@ namespace Sto_Move_Belletra
             this.preShopBarManager.DockControls.Add(this.preShopBarDock);
             this.preShopBarManager.Form = this.preShopPage;
             this.preShopBarManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.extendedStartItem,
-            this.extendedEndItem,
-            this.extendedFromStoreItem,
-            this.extendedToStoreItem,
-            this.extendedStatusItem,
+            this.preShopStartItem,
+            this.preShopEndItem,
+            this.preShopFromStoreItem,
+            this.preShopToStoreItem,
+            this.preShopStatusItem,
             this.preShopLoadButton,
-            this.issuePrintItem,
-            this.exportIssueItem,
+            this.preShopPrintItem,
+            this.exportPreShopItem,
             this.extendedNewButton,
             this.issueNewButton});
             this.preShopBarManager.MaxItemId = 10;
@@ -755,14 +755,14 @@ namespace Sto_Move_Belletra
             this.preShopBar.DockRow = 0;
             this.preShopBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.preShopBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.extendedStartItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.extendedEndItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.extendedFromStoreItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.extendedToStoreItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.extendedStatusItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.preShopStartItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.preShopEndItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.preShopFromStoreItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.preShopToStoreItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.preShopStatusItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.preShopLoadButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.issuePrintItem),
-            new DevExpress.XtraBars.LinkPersistInfo(this.exportIssueItem)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.preShopPrintItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.exportPreShopItem)});
             this.preShopBar.Text = "Sales with pre-shop";
             // 
             // preShopBarDock
@@ -772,38 +772,38 @@ namespace Sto_Move_Belletra
             // 
             // preShopBar items
             // 
-            this.extendedStartItem.Caption = "From";
-            this.extendedStartItem.Edit = this.dateRepository;
-            this.extendedStartItem.Id = 0;
-            this.extendedStartItem.Name = "extendedStartItem";
-            this.extendedEndItem.Caption = "To";
-            this.extendedEndItem.Edit = this.dateRepository;
-            this.extendedEndItem.Id = 1;
-            this.extendedEndItem.Name = "extendedEndItem";
-            this.extendedFromStoreItem.Caption = "From warehouse";
-            this.extendedFromStoreItem.Edit = this.storeRepository;
-            this.extendedFromStoreItem.Id = 2;
-            this.extendedFromStoreItem.Name = "extendedFromStoreItem";
-            this.extendedToStoreItem.Caption = "To warehouse";
-            this.extendedToStoreItem.Edit = this.storeRepository;
-            this.extendedToStoreItem.Id = 3;
-            this.extendedToStoreItem.Name = "extendedToStoreItem";
-            this.extendedStatusItem.Caption = "Pre-shop";
-            this.extendedStatusItem.Edit = this.statusRepository;
-            this.extendedStatusItem.Id = 4;
-            this.extendedStatusItem.Name = "extendedStatusItem";
+            this.preShopStartItem.Caption = "From";
+            this.preShopStartItem.Edit = this.dateRepository;
+            this.preShopStartItem.Id = 0;
+            this.preShopStartItem.Name = "preShopStartItem";
+            this.preShopEndItem.Caption = "To";
+            this.preShopEndItem.Edit = this.dateRepository;
+            this.preShopEndItem.Id = 1;
+            this.preShopEndItem.Name = "preShopEndItem";
+            this.preShopFromStoreItem.Caption = "From warehouse";
+            this.preShopFromStoreItem.Edit = this.storeRepository;
+            this.preShopFromStoreItem.Id = 2;
+            this.preShopFromStoreItem.Name = "preShopFromStoreItem";
+            this.preShopToStoreItem.Caption = "To warehouse";
+            this.preShopToStoreItem.Edit = this.storeRepository;
+            this.preShopToStoreItem.Id = 3;
+            this.preShopToStoreItem.Name = "preShopToStoreItem";
+            this.preShopStatusItem.Caption = "Pre-shop";
+            this.preShopStatusItem.Edit = this.statusRepository;
+            this.preShopStatusItem.Id = 4;
+            this.preShopStatusItem.Name = "preShopStatusItem";
             this.preShopLoadButton.Caption = "Load";
             this.preShopLoadButton.Id = 5;
             this.preShopLoadButton.Name = "preShopLoadButton";
             this.preShopLoadButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnLoadRowsClick);
-            this.issuePrintItem.Caption = "Print";
-            this.issuePrintItem.Id = 6;
-            this.issuePrintItem.Name = "issuePrintItem";
-            this.issuePrintItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintIssueReport);
-            this.exportIssueItem.Caption = "Excel";
-            this.exportIssueItem.Id = 7;
-            this.exportIssueItem.Name = "exportIssueItem";
-            this.exportIssueItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportIssueToExcel);
+            this.preShopPrintItem.Caption = "Print";
+            this.preShopPrintItem.Id = 6;
+            this.preShopPrintItem.Name = "preShopPrintItem";
+            this.preShopPrintItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PrintPreShopReport);
+            this.exportPreShopItem.Caption = "Excel";
+            this.exportPreShopItem.Id = 7;
+            this.exportPreShopItem.Name = "exportPreShopItem";
+            this.exportPreShopItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ExportPreShopToExcel);
             this.extendedNewButton.Id = 8;
             this.extendedNewButton.Name = "extendedNewButton";
             this.issueNewButton.Id = 9;
@@ -877,19 +877,19 @@ namespace Sto_Move_Belletra
             this.specialPrintItem.Text = "Special";
             this.specialPrintItem.Click += new System.EventHandler(this.OnPrintSpecialClick);
             // 
-            // overviewGrid
+            // ordersGrid
             // 
-            this.overviewGrid.ContextMenuStrip = this.orderMenu;
-            this.overviewGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.overviewGrid.MainView = this.summaryGridView;
-            this.overviewGrid.Name = "overviewGrid";
-            this.overviewGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.summaryGridView});
-            this.overviewGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseClick);
+            this.ordersGrid.ContextMenuStrip = this.orderMenu;
+            this.ordersGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ordersGrid.MainView = this.ordersGridView;
+            this.ordersGrid.Name = "ordersGrid";
+            this.ordersGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.ordersGridView});
+            this.ordersGrid.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseClick);
             // 
-            // summaryGridView: order list (primaryProcedure)
+            // ordersGridView: order list (ordersProcedure)
             // 
-            this.summaryGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.ordersGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.ordNoColumn,
             this.ordCodeColumn,
             this.ordDateColumn,
@@ -902,15 +902,15 @@ namespace Sto_Move_Belletra
             this.ordQuantityColumn,
             this.ordCostColumn,
             this.ordPriceColumn});
-            this.summaryGridView.GridControl = this.overviewGrid;
-            this.summaryGridView.Name = "summaryGridView";
-            this.summaryGridView.OptionsBehavior.Editable = false;
-            this.summaryGridView.OptionsSelection.MultiSelect = true;
-            this.summaryGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
-            this.summaryGridView.OptionsView.ColumnAutoWidth = false;
-            this.summaryGridView.OptionsView.ShowGroupPanel = false;
-            this.summaryGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnFocusedRowChanged);
-            this.summaryGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+            this.ordersGridView.GridControl = this.ordersGrid;
+            this.ordersGridView.Name = "ordersGridView";
+            this.ordersGridView.OptionsBehavior.Editable = false;
+            this.ordersGridView.OptionsSelection.MultiSelect = true;
+            this.ordersGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.ordersGridView.OptionsView.ColumnAutoWidth = false;
+            this.ordersGridView.OptionsView.ShowGroupPanel = false;
+            this.ordersGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnFocusedRowChanged);
+            this.ordersGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.ordNoColumn.Caption = "Number";
             this.ordNoColumn.FieldName = "ck_c_No";
             this.ordNoColumn.Name = "ordNoColumn";
@@ -985,15 +985,15 @@ namespace Sto_Move_Belletra
             // lineGrid
             // 
             this.lineGrid.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.lineGrid.MainView = this.overviewGridView;
+            this.lineGrid.MainView = this.lineGridView;
             this.lineGrid.Name = "lineGrid";
             this.lineGrid.Size = new System.Drawing.Size(992, 220);
             this.lineGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.overviewGridView});
+            this.lineGridView});
             // 
-            // overviewGridView: lines of the focused order (lineProcedure)
+            // lineGridView: lines of the focused order (lineProcedure)
             // 
-            this.overviewGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.lineGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.lineIdColumn,
             this.lineBarcodeColumn,
             this.lineOrdinaryColumn,
@@ -1008,21 +1008,21 @@ namespace Sto_Move_Belletra
             this.lineUnitColumn,
             this.lineQuantityColumn,
             this.lineTotalColumn,
-            this.overviewCostColumn,
-            this.overviewSumColumn,
-            this.overviewPriceItem,
+            this.lineCostColumn,
+            this.lineSumColumn,
+            this.linePriceColumn,
             this.lineNoteColumn,
             this.lineBagDateColumn,
             this.lineDescColumn,
             this.lineManagerColumn});
-            this.overviewGridView.GridControl = this.lineGrid;
-            this.overviewGridView.Name = "overviewGridView";
-            this.overviewGridView.OptionsBehavior.Editable = false;
-            this.overviewGridView.OptionsSelection.MultiSelect = true;
-            this.overviewGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
-            this.overviewGridView.OptionsView.ColumnAutoWidth = false;
-            this.overviewGridView.OptionsView.ShowGroupPanel = false;
-            this.overviewGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+            this.lineGridView.GridControl = this.lineGrid;
+            this.lineGridView.Name = "lineGridView";
+            this.lineGridView.OptionsBehavior.Editable = false;
+            this.lineGridView.OptionsSelection.MultiSelect = true;
+            this.lineGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.lineGridView.OptionsView.ColumnAutoWidth = false;
+            this.lineGridView.OptionsView.ShowGroupPanel = false;
+            this.lineGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.lineIdColumn.Caption = "ID";
             this.lineIdColumn.FieldName = "Guile_i_ID";
             this.lineIdColumn.Name = "lineIdColumn";
@@ -1107,27 +1107,27 @@ namespace Sto_Move_Belletra
             this.lineTotalColumn.Name = "lineTotalColumn";
             this.lineTotalColumn.Visible = true;
             this.lineTotalColumn.VisibleIndex = 13;
-            this.overviewCostColumn.Caption = "Unit cost";
-            this.overviewCostColumn.DisplayFormat.FormatString = "n2";
-            this.overviewCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.overviewCostColumn.FieldName = "f_CostUnit";
-            this.overviewCostColumn.Name = "overviewCostColumn";
-            this.overviewCostColumn.Visible = true;
-            this.overviewCostColumn.VisibleIndex = 14;
-            this.overviewSumColumn.Caption = "Cost total";
-            this.overviewSumColumn.DisplayFormat.FormatString = "n2";
-            this.overviewSumColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.overviewSumColumn.FieldName = "f_CostTotal";
-            this.overviewSumColumn.Name = "overviewSumColumn";
-            this.overviewSumColumn.Visible = true;
-            this.overviewSumColumn.VisibleIndex = 15;
-            this.overviewPriceItem.Caption = "Purchase price";
-            this.overviewPriceItem.DisplayFormat.FormatString = "n2";
-            this.overviewPriceItem.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.overviewPriceItem.FieldName = "PurchasePrice";
-            this.overviewPriceItem.Name = "overviewPriceItem";
-            this.overviewPriceItem.Visible = true;
-            this.overviewPriceItem.VisibleIndex = 16;
+            this.lineCostColumn.Caption = "Unit cost";
+            this.lineCostColumn.DisplayFormat.FormatString = "n2";
+            this.lineCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.lineCostColumn.FieldName = "f_CostUnit";
+            this.lineCostColumn.Name = "lineCostColumn";
+            this.lineCostColumn.Visible = true;
+            this.lineCostColumn.VisibleIndex = 14;
+            this.lineSumColumn.Caption = "Cost total";
+            this.lineSumColumn.DisplayFormat.FormatString = "n2";
+            this.lineSumColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.lineSumColumn.FieldName = "f_CostTotal";
+            this.lineSumColumn.Name = "lineSumColumn";
+            this.lineSumColumn.Visible = true;
+            this.lineSumColumn.VisibleIndex = 15;
+            this.linePriceColumn.Caption = "Purchase price";
+            this.linePriceColumn.DisplayFormat.FormatString = "n2";
+            this.linePriceColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.linePriceColumn.FieldName = "PurchasePrice";
+            this.linePriceColumn.Name = "linePriceColumn";
+            this.linePriceColumn.Visible = true;
+            this.linePriceColumn.VisibleIndex = 16;
             this.lineNoteColumn.Caption = "Note";
             this.lineNoteColumn.FieldName = "f_Desc";
             this.lineNoteColumn.Name = "lineNoteColumn";
@@ -1151,33 +1151,33 @@ namespace Sto_Move_Belletra
             this.lineManagerColumn.Visible = true;
             this.lineManagerColumn.VisibleIndex = 20;
             // 
-            // stockGrid
+            // accountGrid
             // 
-            this.stockGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.stockGrid.MainView = this.stockGridView;
-            this.stockGrid.Name = "stockGrid";
-            this.stockGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.stockGridView});
+            this.accountGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.accountGrid.MainView = this.accountGridView;
+            this.accountGrid.Name = "accountGrid";
+            this.accountGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.accountGridView});
             // 
-            // stockGridView: accounting tab (summaryProcedure)
+            // accountGridView: accounting tab (accountProcedure)
             // 
-            this.stockGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.accountGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.accNoColumn,
             this.accDateColumn,
             this.accCodeColumn,
             this.accFromColumn,
             this.accToColumn,
             this.accQuantityColumn,
-            this.stockCostColumn,
+            this.accCostColumn,
             this.accVoucherColumn});
-            this.stockGridView.GridControl = this.stockGrid;
-            this.stockGridView.Name = "stockGridView";
-            this.stockGridView.OptionsBehavior.Editable = false;
-            this.stockGridView.OptionsSelection.MultiSelect = true;
-            this.stockGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
-            this.stockGridView.OptionsView.ColumnAutoWidth = false;
-            this.stockGridView.OptionsView.ShowGroupPanel = false;
-            this.stockGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+            this.accountGridView.GridControl = this.accountGrid;
+            this.accountGridView.Name = "accountGridView";
+            this.accountGridView.OptionsBehavior.Editable = false;
+            this.accountGridView.OptionsSelection.MultiSelect = true;
+            this.accountGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.accountGridView.OptionsView.ColumnAutoWidth = false;
+            this.accountGridView.OptionsView.ShowGroupPanel = false;
+            this.accountGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.accNoColumn.Caption = "Number";
             this.accNoColumn.FieldName = "ck_c_No";
             this.accNoColumn.Name = "accNoColumn";
@@ -1212,43 +1212,43 @@ namespace Sto_Move_Belletra
             this.accQuantityColumn.Name = "accQuantityColumn";
             this.accQuantityColumn.Visible = true;
             this.accQuantityColumn.VisibleIndex = 5;
-            this.stockCostColumn.Caption = "Cost";
-            this.stockCostColumn.DisplayFormat.FormatString = "n2";
-            this.stockCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.stockCostColumn.FieldName = "TotalCost";
-            this.stockCostColumn.Name = "stockCostColumn";
-            this.stockCostColumn.Visible = true;
-            this.stockCostColumn.VisibleIndex = 6;
+            this.accCostColumn.Caption = "Cost";
+            this.accCostColumn.DisplayFormat.FormatString = "n2";
+            this.accCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.accCostColumn.FieldName = "TotalCost";
+            this.accCostColumn.Name = "accCostColumn";
+            this.accCostColumn.Visible = true;
+            this.accCostColumn.VisibleIndex = 6;
             this.accVoucherColumn.Caption = "Voucher";
             this.accVoucherColumn.FieldName = "VoucherNo";
             this.accVoucherColumn.Name = "accVoucherColumn";
             this.accVoucherColumn.Visible = true;
             this.accVoucherColumn.VisibleIndex = 7;
             // 
-            // detailGrid
+            // vcGrid
             // 
-            this.detailGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.detailGrid.MainView = this.detailGridView;
-            this.detailGrid.Name = "detailGrid";
-            this.detailGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.detailGridView});
+            this.vcGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.vcGrid.MainView = this.vcGridView;
+            this.vcGrid.Name = "vcGrid";
+            this.vcGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.vcGridView});
             // 
-            // detailGridView: VC report tab (secondaryProcedure)
+            // vcGridView: VC report tab (vcProcedure)
             // 
-            this.detailGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.vcGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.vcCodeColumn,
             this.vcNameColumn,
             this.vcQuantityColumn,
-            this.detailCostColumn,
+            this.vcCostColumn,
             this.vcSaleColumn});
-            this.detailGridView.GridControl = this.detailGrid;
-            this.detailGridView.Name = "detailGridView";
-            this.detailGridView.OptionsBehavior.Editable = false;
-            this.detailGridView.OptionsSelection.MultiSelect = true;
-            this.detailGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
-            this.detailGridView.OptionsView.ColumnAutoWidth = false;
-            this.detailGridView.OptionsView.ShowGroupPanel = false;
-            this.detailGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+            this.vcGridView.GridControl = this.vcGrid;
+            this.vcGridView.Name = "vcGridView";
+            this.vcGridView.OptionsBehavior.Editable = false;
+            this.vcGridView.OptionsSelection.MultiSelect = true;
+            this.vcGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.vcGridView.OptionsView.ColumnAutoWidth = false;
+            this.vcGridView.OptionsView.ShowGroupPanel = false;
+            this.vcGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.vcCodeColumn.Caption = "Code";
             this.vcCodeColumn.FieldName = "Code";
             this.vcCodeColumn.Name = "vcCodeColumn";
@@ -1266,13 +1266,13 @@ namespace Sto_Move_Belletra
             this.vcQuantityColumn.Name = "vcQuantityColumn";
             this.vcQuantityColumn.Visible = true;
             this.vcQuantityColumn.VisibleIndex = 2;
-            this.detailCostColumn.Caption = "Cost";
-            this.detailCostColumn.DisplayFormat.FormatString = "n2";
-            this.detailCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.detailCostColumn.FieldName = "CostAmount";
-            this.detailCostColumn.Name = "detailCostColumn";
-            this.detailCostColumn.Visible = true;
-            this.detailCostColumn.VisibleIndex = 3;
+            this.vcCostColumn.Caption = "Cost";
+            this.vcCostColumn.DisplayFormat.FormatString = "n2";
+            this.vcCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.vcCostColumn.FieldName = "CostAmount";
+            this.vcCostColumn.Name = "vcCostColumn";
+            this.vcCostColumn.Visible = true;
+            this.vcCostColumn.VisibleIndex = 3;
             this.vcSaleColumn.Caption = "Sales";
             this.vcSaleColumn.DisplayFormat.FormatString = "n2";
             this.vcSaleColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -1281,17 +1281,17 @@ namespace Sto_Move_Belletra
             this.vcSaleColumn.Visible = true;
             this.vcSaleColumn.VisibleIndex = 4;
             // 
-            // transferGrid
+            // salesGrid
             // 
-            this.transferGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.transferGrid.MainView = this.transferGridView;
-            this.transferGrid.Name = "transferGrid";
-            this.transferGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.transferGridView});
+            this.salesGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.salesGrid.MainView = this.salesGridView;
+            this.salesGrid.Name = "salesGrid";
+            this.salesGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.salesGridView});
             // 
-            // transferGridView: sales by warehouse tab (detailProcedure)
+            // salesGridView: sales by warehouse tab (salesProcedure)
             // 
-            this.transferGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.salesGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.saleNoColumn,
             this.saleDateColumn,
             this.saleFromColumn,
@@ -1300,17 +1300,17 @@ namespace Sto_Move_Belletra
             this.saleNameColumn,
             this.saleQuantityColumn,
             this.salePriceColumn,
-            this.transferCostColumn,
+            this.saleCostColumn,
             this.saleSalePriceColumn,
             this.saleSaleColumn});
-            this.transferGridView.GridControl = this.transferGrid;
-            this.transferGridView.Name = "transferGridView";
-            this.transferGridView.OptionsBehavior.Editable = false;
-            this.transferGridView.OptionsSelection.MultiSelect = true;
-            this.transferGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
-            this.transferGridView.OptionsView.ColumnAutoWidth = false;
-            this.transferGridView.OptionsView.ShowGroupPanel = false;
-            this.transferGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+            this.salesGridView.GridControl = this.salesGrid;
+            this.salesGridView.Name = "salesGridView";
+            this.salesGridView.OptionsBehavior.Editable = false;
+            this.salesGridView.OptionsSelection.MultiSelect = true;
+            this.salesGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.salesGridView.OptionsView.ColumnAutoWidth = false;
+            this.salesGridView.OptionsView.ShowGroupPanel = false;
+            this.salesGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.saleNoColumn.Caption = "Number";
             this.saleNoColumn.FieldName = "ck_c_No";
             this.saleNoColumn.Name = "saleNoColumn";
@@ -1357,13 +1357,13 @@ namespace Sto_Move_Belletra
             this.salePriceColumn.Name = "salePriceColumn";
             this.salePriceColumn.Visible = true;
             this.salePriceColumn.VisibleIndex = 7;
-            this.transferCostColumn.Caption = "Cost";
-            this.transferCostColumn.DisplayFormat.FormatString = "n2";
-            this.transferCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.transferCostColumn.FieldName = "CostAmount";
-            this.transferCostColumn.Name = "transferCostColumn";
-            this.transferCostColumn.Visible = true;
-            this.transferCostColumn.VisibleIndex = 8;
+            this.saleCostColumn.Caption = "Cost";
+            this.saleCostColumn.DisplayFormat.FormatString = "n2";
+            this.saleCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.saleCostColumn.FieldName = "CostAmount";
+            this.saleCostColumn.Name = "saleCostColumn";
+            this.saleCostColumn.Visible = true;
+            this.saleCostColumn.VisibleIndex = 8;
             this.saleSalePriceColumn.Caption = "Sale price";
             this.saleSalePriceColumn.DisplayFormat.FormatString = "n2";
             this.saleSalePriceColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -1379,17 +1379,17 @@ namespace Sto_Move_Belletra
             this.saleSaleColumn.Visible = true;
             this.saleSaleColumn.VisibleIndex = 10;
             // 
-            // issueGrid
+            // preShopGrid
             // 
-            this.issueGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.issueGrid.MainView = this.issueGridView;
-            this.issueGrid.Name = "issueGrid";
-            this.issueGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.issueGridView});
+            this.preShopGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.preShopGrid.MainView = this.preShopGridView;
+            this.preShopGrid.Name = "preShopGrid";
+            this.preShopGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.preShopGridView});
             // 
-            // issueGridView: sales with pre-shop tab (extendedProcedure)
+            // preShopGridView: sales with pre-shop tab (preShopProcedure)
             // 
-            this.issueGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.preShopGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.preNoColumn,
             this.preDateColumn,
             this.preFromColumn,
@@ -1401,14 +1401,14 @@ namespace Sto_Move_Belletra
             this.preCostColumn,
             this.preSalePriceColumn,
             this.preSaleColumn});
-            this.issueGridView.GridControl = this.issueGrid;
-            this.issueGridView.Name = "issueGridView";
-            this.issueGridView.OptionsBehavior.Editable = false;
-            this.issueGridView.OptionsSelection.MultiSelect = true;
-            this.issueGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
-            this.issueGridView.OptionsView.ColumnAutoWidth = false;
-            this.issueGridView.OptionsView.ShowGroupPanel = false;
-            this.issueGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
+            this.preShopGridView.GridControl = this.preShopGrid;
+            this.preShopGridView.Name = "preShopGridView";
+            this.preShopGridView.OptionsBehavior.Editable = false;
+            this.preShopGridView.OptionsSelection.MultiSelect = true;
+            this.preShopGridView.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.preShopGridView.OptionsView.ColumnAutoWidth = false;
+            this.preShopGridView.OptionsView.ShowGroupPanel = false;
+            this.preShopGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.preNoColumn.Caption = "Number";
             this.preNoColumn.FieldName = "ck_c_No";
             this.preNoColumn.Name = "preNoColumn";
@@ -1491,25 +1491,25 @@ namespace Sto_Move_Belletra
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ordersBarManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.accountBarManager)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.reportBarManager)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vcBarManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.salesBarManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.preShopBarManager)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.overviewGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.summaryGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ordersGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ordersGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lineGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.overviewGridView)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.stockGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.stockGridView)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailGridView)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.transferGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.transferGridView)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.issueGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.issueGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lineGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.accountGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.accountGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vcGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vcGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.salesGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.salesGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.preShopGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.preShopGridView)).EndInit();
             this.orderMenu.ResumeLayout(false);
             this.ordersPage.ResumeLayout(false);
             this.accountPage.ResumeLayout(false);
-            this.reportPage.ResumeLayout(false);
+            this.vcPage.ResumeLayout(false);
             this.salesPage.ResumeLayout(false);
             this.preShopPage.ResumeLayout(false);
             this.tabControl.ResumeLayout(false);

@@ -77,7 +77,7 @@ namespace Sto_Move_Belletra
         void UpdateButtonStates()
         {
 
-            if (summaryGridView.FocusedRowHandle < 0)
+            if (ordersGridView.FocusedRowHandle < 0)
             {
                 newButton.Enabled = isEditable;
                 editButton.Enabled = false;
@@ -88,10 +88,10 @@ namespace Sto_Move_Belletra
             }
 
             bool NOT_DONE = false;
-            if (!NULL.Contains(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135871)]))
-                NOT_DONE = Convert.ToBoolean(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135871)]);
+            if (!NULL.Contains(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135871)]))
+                NOT_DONE = Convert.ToBoolean(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135871)]);
 
-            if (summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194132156)].ToString().Length == 0)
+            if (ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194132156)].ToString().Length == 0)
             {
 
                 newButton.Enabled = isEditable;
@@ -99,7 +99,7 @@ namespace Sto_Move_Belletra
                 deleteButton.Enabled = isEditable & NOT_DONE;
                 editMenuItem.Enabled = true;
                 deleteMenuItem.Enabled = isEditable & NOT_DONE;
-                if (summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194148789)].ToString().ToLower() == StringLookup.bu(1194135849)) {
+                if (ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194148789)].ToString().ToLower() == StringLookup.bu(1194135849)) {
                     deleteButton.Enabled = false; deleteMenuItem.Enabled = false;
                 }
 
@@ -115,8 +115,8 @@ namespace Sto_Move_Belletra
 
             }
 
-            if(!NULL.Contains(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135769)])
-                && Convert.ToBoolean(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135769)]))
+            if(!NULL.Contains(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135769)])
+                && Convert.ToBoolean(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135769)]))
             {
                 receiptPrintItem.Visible = true;
                 pricePrintItem.Visible = is_can_see_cost;
@@ -132,20 +132,20 @@ namespace Sto_Move_Belletra
 
 
 
-        void ReloadMainData()
+        void ReloadOrders()
         {
             isLoading = true;
 
-            int focused_row_handle = summaryGridView.FocusedRowHandle;
+            int focused_row_handle = ordersGridView.FocusedRowHandle;
 
-            ShowLoading(FillPrimaryData);
+            ShowLoading(FillOrders);
 
-            overviewGrid.DataSource = dataSet.Tables[primaryProcedure];
+            ordersGrid.DataSource = dataSet.Tables[ordersProcedure];
 
             if (focused_row_handle > -1)
             {
-                if (summaryGridView.RowCount > focused_row_handle) summaryGridView.FocusedRowHandle = focused_row_handle; 
-                else summaryGridView.FocusedRowHandle = summaryGridView.RowCount - 1;
+                if (ordersGridView.RowCount > focused_row_handle) ordersGridView.FocusedRowHandle = focused_row_handle; 
+                else ordersGridView.FocusedRowHandle = ordersGridView.RowCount - 1;
             }
 
             isLoading = false;
@@ -153,11 +153,11 @@ namespace Sto_Move_Belletra
 
 
 
-        void LoadDetailRows()
+        void LoadOrderLines()
         {
 
             string w_full_id = string.Empty;
-            try { w_full_id = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString(); }
+            try { w_full_id = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString(); }
             catch { w_full_id = string.Empty; }
 
             DBRes.AddParam(new SqlParameter(StringLookup.bu(1194151663), SqlDbType.NVarChar, 200)).Value = w_full_id;
@@ -169,21 +169,21 @@ namespace Sto_Move_Belletra
 
 
 
-        void ReloadRightGrid()
+        void ReloadVcGrid()
         {
 
-            int focused_row_handle = detailGridView.FocusedRowHandle;
+            int focused_row_handle = vcGridView.FocusedRowHandle;
 
-            ShowLoading(FillSecondaryData);
+            ShowLoading(FillVcReport);
 
-            detailGrid.DataSource = dataSet.Tables[secondaryProcedure];
+            vcGrid.DataSource = dataSet.Tables[vcProcedure];
 
 
 
             if (focused_row_handle > -1)
             {
-                if (detailGridView.RowCount > focused_row_handle) detailGridView.FocusedRowHandle = focused_row_handle;
-                else detailGridView.FocusedRowHandle = detailGridView.RowCount - 1;
+                if (vcGridView.RowCount > focused_row_handle) vcGridView.FocusedRowHandle = focused_row_handle;
+                else vcGridView.FocusedRowHandle = vcGridView.RowCount - 1;
             }
 
         }
@@ -194,21 +194,21 @@ namespace Sto_Move_Belletra
 
 
 
-        void ReloadLeftGrid()
+        void ReloadSalesGrid()
         {
 
-            int focused_row_handle = transferGridView.FocusedRowHandle;
+            int focused_row_handle = salesGridView.FocusedRowHandle;
 
-            ShowLoading(FillDetailData);
+            ShowLoading(FillSalesReport);
 
-            transferGrid.DataSource = dataSet.Tables[detailProcedure];
+            salesGrid.DataSource = dataSet.Tables[salesProcedure];
 
 
 
             if (focused_row_handle > -1)
             {
-                if (transferGridView.RowCount > focused_row_handle) transferGridView.FocusedRowHandle = focused_row_handle;
-                else transferGridView.FocusedRowHandle = transferGridView.RowCount - 1;
+                if (salesGridView.RowCount > focused_row_handle) salesGridView.FocusedRowHandle = focused_row_handle;
+                else salesGridView.FocusedRowHandle = salesGridView.RowCount - 1;
             }
 
         }
@@ -238,21 +238,21 @@ namespace Sto_Move_Belletra
             startDateItem.EditValue = Convert.ToDateTime(endDateItem.EditValue).AddMonths(-1);
 
 
-            // 登録片名
-            summaryStartItem.EditValue = startDateItem.EditValue;
-            summaryEndItem.EditValue = endDateItem.EditValue;
+            // accounting tab
+            accountStartItem.EditValue = startDateItem.EditValue;
+            accountEndItem.EditValue = endDateItem.EditValue;
 
-            // 変更一覧
-            fromDateEdit.EditValue = startDateItem.EditValue;
-            reportEndItem.EditValue = endDateItem.EditValue;
+            // VC report tab
+            vcStartItem.EditValue = startDateItem.EditValue;
+            vcEndItem.EditValue = endDateItem.EditValue;
 
-            // 計画移動一覧
-            detailStartItem.EditValue = startDateItem.EditValue;
-            detailEndItem.EditValue = endDateItem.EditValue;
+            // sales by warehouse tab
+            salesStartItem.EditValue = startDateItem.EditValue;
+            salesEndItem.EditValue = endDateItem.EditValue;
 
-            // 実績移動一覧
-            extendedStartItem.EditValue = startDateItem.EditValue;
-            extendedEndItem.EditValue = endDateItem.EditValue;
+            // sales with pre-shop tab
+            preShopStartItem.EditValue = startDateItem.EditValue;
+            preShopEndItem.EditValue = endDateItem.EditValue;
 
 
             #endregion
@@ -262,7 +262,7 @@ namespace Sto_Move_Belletra
             {
                 try
                 {
-                    summaryGridView.RestoreLayoutFromXml(Application.StartupPath + StringLookup.bu(1194135776));
+                    ordersGridView.RestoreLayoutFromXml(Application.StartupPath + StringLookup.bu(1194135776));
                 }
                 catch (Exception e1)
                 {
@@ -271,12 +271,12 @@ namespace Sto_Move_Belletra
             }
 
 
-            //グリッドビューレイアウトの設定（登録詳細）
+            //グリッドビューレイアウトの設定（lines）
             if (System.IO.File.Exists(Application.StartupPath + StringLookup.bu(1194136512)))
             {
                 try
                 {
-                    overviewGridView.RestoreLayoutFromXml(Application.StartupPath + StringLookup.bu(1194136512));
+                    lineGridView.RestoreLayoutFromXml(Application.StartupPath + StringLookup.bu(1194136512));
                 }
                 catch (Exception e1)
                 {
@@ -285,12 +285,12 @@ namespace Sto_Move_Belletra
             }
 
 
-            //グリッドビューレイアウトの設定（変更一覧）
+            //グリッドビューレイアウトの設定（accounting）
             if (System.IO.File.Exists(Application.StartupPath + StringLookup.bu(1194136553)))
             {
                 try
                 {
-                    stockGridView.RestoreLayoutFromXml(Application.StartupPath + StringLookup.bu(1194136553));
+                    accountGridView.RestoreLayoutFromXml(Application.StartupPath + StringLookup.bu(1194136553));
                 }
                 catch (Exception e1)
                 {
@@ -298,12 +298,12 @@ namespace Sto_Move_Belletra
                 }
             }
 
-            //グリッドビューレイアウトの設定（計画移動一覧）
+            //グリッドビューレイアウトの設定（VC report）
             if (System.IO.File.Exists(Application.StartupPath + StringLookup.bu(1194136502)))
             {
                 try
                 {
-                    detailGridView.RestoreLayoutFromXml(Application.StartupPath + StringLookup.bu(1194136502));
+                    vcGridView.RestoreLayoutFromXml(Application.StartupPath + StringLookup.bu(1194136502));
                 }
                 catch (Exception e1)
                 {
@@ -314,48 +314,48 @@ namespace Sto_Move_Belletra
 
             if (!is_can_see_cost)
             {
-                summaryGridView.Columns[StringLookup.bu(1194156523)].Visible = false;
-                summaryGridView.Columns[StringLookup.bu(1194136415)].Visible = false;
-                summaryGridView.Columns[StringLookup.bu(1194136432)].Visible = false;
-                summaryGridView.Columns[StringLookup.bu(1194136343)].Visible = false;
-                summaryGridView.Columns[StringLookup.bu(1194136329)].Visible = false;
-                summaryGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
-                summaryGridView.Columns[StringLookup.bu(1194156292)].Visible = false;
+                ordersGridView.Columns[StringLookup.bu(1194156523)].Visible = false;
+                ordersGridView.Columns[StringLookup.bu(1194136415)].Visible = false;
+                ordersGridView.Columns[StringLookup.bu(1194136432)].Visible = false;
+                ordersGridView.Columns[StringLookup.bu(1194136343)].Visible = false;
+                ordersGridView.Columns[StringLookup.bu(1194136329)].Visible = false;
+                ordersGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
+                ordersGridView.Columns[StringLookup.bu(1194156292)].Visible = false;
                 receiptAltPrintItem.Visible = false;
                 pricePrintItem.Visible = false;
                 copyPrintItem.Visible = false;
 
-                overviewGridView.Columns[StringLookup.bu(1194136263)].Visible = false;
-                overviewGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
-                overviewGridView.Columns[StringLookup.bu(1194148214)].Visible = false;
-                overviewGridView.Columns[StringLookup.bu(1194148116)].Visible = false;
-                overviewCostColumn.Visible = false;
-                overviewSumColumn.Visible = false;
-                overviewPriceItem.Visible = false;
+                lineGridView.Columns[StringLookup.bu(1194136263)].Visible = false;
+                lineGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
+                lineGridView.Columns[StringLookup.bu(1194148214)].Visible = false;
+                lineGridView.Columns[StringLookup.bu(1194148116)].Visible = false;
+                lineCostColumn.Visible = false;
+                lineSumColumn.Visible = false;
+                linePriceColumn.Visible = false;
 
-                stockGridView.Columns[StringLookup.bu(1194136263)].Visible = false;
-                stockGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
-                stockCostColumn.Visible = false;
-
-
-                detailGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
-                detailGridView.Columns[StringLookup.bu(1194156523)].Visible = false;
-                detailGridView.Columns[StringLookup.bu(1194136415)].Visible = false;
-                detailGridView.Columns[StringLookup.bu(1194136432)].Visible = false;
-                detailCostColumn.Visible = false;
+                accountGridView.Columns[StringLookup.bu(1194136263)].Visible = false;
+                accountGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
+                accCostColumn.Visible = false;
 
 
-                transferGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
-                transferGridView.Columns[StringLookup.bu(1194156523)].Visible = false;
-                transferGridView.Columns[StringLookup.bu(1194136415)].Visible = false;
-                transferGridView.Columns[StringLookup.bu(1194136432)].Visible = false;
-                transferCostColumn.Visible = false;
+                vcGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
+                vcGridView.Columns[StringLookup.bu(1194156523)].Visible = false;
+                vcGridView.Columns[StringLookup.bu(1194136415)].Visible = false;
+                vcGridView.Columns[StringLookup.bu(1194136432)].Visible = false;
+                vcCostColumn.Visible = false;
 
 
-                issueGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
-                issueGridView.Columns[StringLookup.bu(1194156523)].Visible = false;
-                issueGridView.Columns[StringLookup.bu(1194136415)].Visible = false;
-                issueGridView.Columns[StringLookup.bu(1194136432)].Visible = false;
+                salesGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
+                salesGridView.Columns[StringLookup.bu(1194156523)].Visible = false;
+                salesGridView.Columns[StringLookup.bu(1194136415)].Visible = false;
+                salesGridView.Columns[StringLookup.bu(1194136432)].Visible = false;
+                saleCostColumn.Visible = false;
+
+
+                preShopGridView.Columns[StringLookup.bu(1194136365)].Visible = false;
+                preShopGridView.Columns[StringLookup.bu(1194156523)].Visible = false;
+                preShopGridView.Columns[StringLookup.bu(1194136415)].Visible = false;
+                preShopGridView.Columns[StringLookup.bu(1194136432)].Visible = false;
 
                 detailNewButton.Enabled = false;
                 transferNewButton.Enabled = false;
@@ -375,22 +375,22 @@ namespace Sto_Move_Belletra
             ((RepositoryItemLookUpEdit)toStoreItem.Edit).DataSource = dataSet.Tables[StringLookup.bu(1194143219)];
             toStoreItem.EditValue = -1;
 
-            ((RepositoryItemLookUpEdit)extendedFromStoreItem.Edit).DataSource = dataSet.Tables[StringLookup.bu(1194143219)];
-            extendedFromStoreItem.EditValue = DefaultSettings.active_warehouse_id;
+            ((RepositoryItemLookUpEdit)preShopFromStoreItem.Edit).DataSource = dataSet.Tables[StringLookup.bu(1194143219)];
+            preShopFromStoreItem.EditValue = DefaultSettings.active_warehouse_id;
 
 
 
 
-            ((RepositoryItemLookUpEdit)extendedToStoreItem.Edit).DataSource = dataSet.Tables[StringLookup.bu(1194143219)];
-            extendedToStoreItem.EditValue = -1;
+            ((RepositoryItemLookUpEdit)preShopToStoreItem.Edit).DataSource = dataSet.Tables[StringLookup.bu(1194143219)];
+            preShopToStoreItem.EditValue = -1;
 
             DBRes.Fill(dataSet, StringLookup.bu(1194143209), StringLookup.bu(1194142956));
-            ((RepositoryItemLookUpEdit)extendedStatusItem.Edit).DataSource = dataSet.Tables[StringLookup.bu(1194142956)];
-            extendedStatusItem.EditValue = -1;
+            ((RepositoryItemLookUpEdit)preShopStatusItem.Edit).DataSource = dataSet.Tables[StringLookup.bu(1194142956)];
+            preShopStatusItem.EditValue = -1;
 
-            ReloadMainData();
+            ReloadOrders();
 
-            LoadDetailRows();
+            LoadOrderLines();
 
             UpdateButtonStates();
 
@@ -418,7 +418,7 @@ namespace Sto_Move_Belletra
         private void OnGridMouseClick(object sender, MouseEventArgs e)
         {
 
-            if (!_static._MouseCheck(e, summaryGridView))
+            if (!_static._MouseCheck(e, ordersGridView))
                 return;
 
             OnEditItemClick(null, null);
@@ -440,12 +440,12 @@ namespace Sto_Move_Belletra
 
             if (frmManage.IsDBChanged)
             {
-                ReloadMainData();
+                ReloadOrders();
 
                 //行カーソル移動
-                SetFocusNewRow_OnGrid(summaryGridView, dataSet.Tables[primaryProcedure], frmManage.full_id, StringLookup.bu(1194135794), true);
+                SetFocusNewRow_OnGrid(ordersGridView, dataSet.Tables[ordersProcedure], frmManage.full_id, StringLookup.bu(1194135794), true);
 
-                LoadDetailRows();
+                LoadOrderLines();
 
                 UpdateButtonStates();
 
@@ -465,7 +465,7 @@ namespace Sto_Move_Belletra
 
             try
             {
-                full_id = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
+                full_id = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
             }
             catch
             {
@@ -473,30 +473,30 @@ namespace Sto_Move_Belletra
             }
 
             int created_user_id = -1;
-            try { created_user_id = Convert.ToInt32(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194142875)]); }
+            try { created_user_id = Convert.ToInt32(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194142875)]); }
             catch { return; }
 
-            bool M_OBJ_DONE = false;
-            bool M_OBJ_ACTIVE = false;
-            if (!NULL.Contains(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135871)]))
-                M_OBJ_DONE = Convert.ToBoolean(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135871)]);
+            bool NOT_DONE = false;
+            bool IS_ACTIVE = false;
+            if (!NULL.Contains(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135871)]))
+                NOT_DONE = Convert.ToBoolean(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135871)]);
 
-            if (!NULL.Contains(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194142857)]))
-                M_OBJ_ACTIVE = Convert.ToBoolean(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194142857)]);
+            if (!NULL.Contains(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194142857)]))
+                IS_ACTIVE = Convert.ToBoolean(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194142857)]);
 
             bool is_done = false;
-            if (summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194132156)].ToString().Length > 0)
+            if (ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194132156)].ToString().Length > 0)
             {
                 is_done = true;
             }
 
             Manage frmManage = new Manage()
             {
-                isBatlah = isBatlah & M_OBJ_ACTIVE & !is_done,
+                isBatlah = isBatlah & IS_ACTIVE & !is_done,
 
-                isEditable = isEditable & M_OBJ_DONE & !is_done,
+                isEditable = isEditable & NOT_DONE & !is_done,
 
-                isDeletable = isEditable & M_OBJ_DONE & !is_done,
+                isDeletable = isEditable & NOT_DONE & !is_done,
 
                 is_can_see_cost = is_can_see_cost,
 
@@ -512,9 +512,9 @@ namespace Sto_Move_Belletra
 
             if (frmManage.IsDBChanged)
             {
-                ReloadMainData();
+                ReloadOrders();
 
-                LoadDetailRows();
+                LoadOrderLines();
 
                 UpdateButtonStates();
 
@@ -537,7 +537,7 @@ namespace Sto_Move_Belletra
 
             try
             {
-                full_code = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
+                full_code = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
             }
             catch
             {
@@ -545,7 +545,7 @@ namespace Sto_Move_Belletra
             }
 
             int created_user_id = -1;
-            try { created_user_id = Convert.ToInt32(summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194142875)]); }
+            try { created_user_id = Convert.ToInt32(ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194142875)]); }
             catch { return; }
             if (!is_can_repair_others && created_user_id != UserID)
             {
@@ -576,9 +576,9 @@ namespace Sto_Move_Belletra
 
             IsDBChanged = true;
 
-            ReloadMainData();
+            ReloadOrders();
 
-            LoadDetailRows();
+            LoadOrderLines();
 
             UpdateButtonStates();
 
@@ -608,7 +608,7 @@ namespace Sto_Move_Belletra
             if (isLoading)
                 return;
 
-            LoadDetailRows();
+            LoadOrderLines();
 
             UpdateButtonStates();
         }
@@ -624,7 +624,7 @@ namespace Sto_Move_Belletra
             string full_code = string.Empty;
             try
             {
-                full_code = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
+                full_code = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
             }
             catch
             {
@@ -633,7 +633,7 @@ namespace Sto_Move_Belletra
 
             bool OBJ_DONE = false;
             bool IsKindAuto = false;
-            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
+            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
             if (dataSet.Tables[StringLookup.bu(1194150201)].Rows.Count > 0)
             {
                 if (!NULL.Contains(dataSet.Tables[StringLookup.bu(1194150201)].Rows[0][StringLookup.bu(1194152802)]))
@@ -655,7 +655,7 @@ namespace Sto_Move_Belletra
             string full_code = string.Empty;
             try
             {
-                full_code = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
+                full_code = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
             }
             catch
             {
@@ -664,7 +664,7 @@ namespace Sto_Move_Belletra
 
             bool OBJ_DONE = false;
             bool IsKindAuto = false;
-            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
+            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
             if (dataSet.Tables[StringLookup.bu(1194150201)].Rows.Count > 0)
             {
                 if (!NULL.Contains(dataSet.Tables[StringLookup.bu(1194150201)].Rows[0][StringLookup.bu(1194152802)]))
@@ -685,7 +685,7 @@ namespace Sto_Move_Belletra
             string full_code = string.Empty;
             try
             {
-                full_code = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
+                full_code = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
             }
             catch
             {
@@ -694,7 +694,7 @@ namespace Sto_Move_Belletra
 
             bool OBJ_DONE = false;
             bool IsKindAuto = false;
-            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
+            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
             if (dataSet.Tables[StringLookup.bu(1194150201)].Rows.Count > 0)
             {
                 if (!NULL.Contains(dataSet.Tables[StringLookup.bu(1194150201)].Rows[0][StringLookup.bu(1194152802)]))
@@ -715,7 +715,7 @@ namespace Sto_Move_Belletra
             string full_code = string.Empty;
             try
             {
-                full_code = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
+                full_code = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
             }
             catch
             {
@@ -724,7 +724,7 @@ namespace Sto_Move_Belletra
 
             bool OBJ_DONE = false;
             bool IsKindAuto = false;
-            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
+            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
             if (dataSet.Tables[StringLookup.bu(1194150201)].Rows.Count > 0)
             {
                 if (!NULL.Contains(dataSet.Tables[StringLookup.bu(1194150201)].Rows[0][StringLookup.bu(1194152802)]))
@@ -745,7 +745,7 @@ namespace Sto_Move_Belletra
             string full_code = string.Empty;
             try
             {
-                full_code = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
+                full_code = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
             }
             catch
             {
@@ -754,7 +754,7 @@ namespace Sto_Move_Belletra
 
             bool OBJ_DONE = false;
             bool IsKindAuto = false;
-            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
+            DBRes.Fill(dataSet, StringLookup.bu(1194143563) + ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194148839)].ToString(), StringLookup.bu(1194150201));
             if (dataSet.Tables[StringLookup.bu(1194150201)].Rows.Count > 0)
             {
                 if (!NULL.Contains(dataSet.Tables[StringLookup.bu(1194150201)].Rows[0][StringLookup.bu(1194152802)]))
@@ -779,7 +779,7 @@ namespace Sto_Move_Belletra
             string full_code = string.Empty;
             try
             {
-                full_code = summaryGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
+                full_code = ordersGridView.GetFocusedDataRow()[StringLookup.bu(1194135794)].ToString();
             }
             catch
             {
@@ -790,7 +790,7 @@ namespace Sto_Move_Belletra
             param[0] = full_code;
             param[1] = UserID;
 
-            if ((object[])ShowModule(StringLookup.bu(1194143454), param).resultList == null)
+            if (ShowModule(StringLookup.bu(1194143454), param).resultList == null)
             {
                 SetOrShowErrMsg(StringLookup.bu(1194143463));
                 return;
@@ -809,9 +809,9 @@ namespace Sto_Move_Belletra
 
         private void OnRefreshAllClick(object sender, ItemClickEventArgs e)
         {
-            ReloadMainData();
+            ReloadOrders();
 
-            LoadDetailRows();
+            LoadOrderLines();
 
             UpdateButtonStates();
         }
@@ -821,16 +821,16 @@ namespace Sto_Move_Belletra
         #region << 一覧読み込み >>
         private void OnLoadListClick(object sender, ItemClickEventArgs e)
         {
-            ShowLoading(FillSummaryData);
+            ShowLoading(FillAccountReport);
 
-            stockGrid.DataSource = dataSet.Tables[summaryProcedure];
+            accountGrid.DataSource = dataSet.Tables[accountProcedure];
         }
 
 
 
         private void OnRefreshClick(object sender, ItemClickEventArgs e)
         {
-            ReloadRightGrid();
+            ReloadVcGrid();
         }
 
 
@@ -843,29 +843,29 @@ namespace Sto_Move_Belletra
                 return;
             }
 
-            ReloadLeftGrid();
+            ReloadSalesGrid();
         }
 
 
 
         private void OnLoadRowsClick(object sender, ItemClickEventArgs e)
         {
-            if (NULL.Contains(extendedFromStoreItem.EditValue) || Convert.ToInt32(extendedFromStoreItem.EditValue) < 0)
+            if (NULL.Contains(preShopFromStoreItem.EditValue) || Convert.ToInt32(preShopFromStoreItem.EditValue) < 0)
             {
                 SetOrShowErrMsg(StringLookup.bu(1194143354));
                 return;
             }
 
-            int focused_row_handle = issueGridView.FocusedRowHandle;
+            int focused_row_handle = preShopGridView.FocusedRowHandle;
 
-            ShowLoading(FillExtendedData);
+            ShowLoading(FillPreShopReport);
 
-            issueGrid.DataSource = dataSet.Tables[extendedProcedure];
+            preShopGrid.DataSource = dataSet.Tables[preShopProcedure];
 
             if (focused_row_handle > -1)
             {
-                if (issueGridView.RowCount > focused_row_handle) issueGridView.FocusedRowHandle = focused_row_handle;
-                else issueGridView.FocusedRowHandle = issueGridView.RowCount - 1;
+                if (preShopGridView.RowCount > focused_row_handle) preShopGridView.FocusedRowHandle = focused_row_handle;
+                else preShopGridView.FocusedRowHandle = preShopGridView.RowCount - 1;
             }
         }
 

@@ -20,7 +20,7 @@ namespace Sto_Move_Belletra.Tests
         public PMainTests(Server db) { this.db = db; }
 
         internal static readonly DateTime Dec1 = new DateTime(2026, 12, 1);
-        static readonly string[] Grids = { "overviewGrid", "stockGrid", "detailGrid", "transferGrid", "issueGrid" };
+        static readonly string[] Grids = { "ordersGrid", "accountGrid", "vcGrid", "salesGrid", "preShopGrid" };
 
         internal static void Click(PMain m, string item) { Ui.Field<BarButtonItem>(m, item).PerformClick(); }
         internal static GridControl Grid(PMain m, string grid) { return Ui.Field<GridControl>(m, grid); }
@@ -38,11 +38,11 @@ namespace Sto_Move_Belletra.Tests
         /// the sales tab from warehouse 1 to 3, the pre-shop tab from warehouse 1 to any, any state.</summary>
         internal static void LoadTabs(PMain m)
         {
-            Set(m, "summaryStartItem", Dec1, "summaryEndItem", Dec1.AddDays(27), "fromDateEdit", Dec1, "reportEndItem", Dec1.AddDays(30),
-                "detailStartItem", Dec1.AddDays(-1), "detailEndItem", Dec1.AddDays(29), "fromStoreItem", 1, "toStoreItem", 3,
-                "extendedStartItem", Dec1.AddDays(-2), "extendedEndItem", Dec1.AddDays(28), "extendedFromStoreItem", 1,
-                "extendedToStoreItem", -1, "extendedStatusItem", -1);
-            foreach (string b in new[] { "loadListButton", "reportLoadButton", "salesLoadButton", "preShopLoadButton" }) Click(m, b);
+            Set(m, "accountStartItem", Dec1, "accountEndItem", Dec1.AddDays(27), "vcStartItem", Dec1, "vcEndItem", Dec1.AddDays(30),
+                "salesStartItem", Dec1.AddDays(-1), "salesEndItem", Dec1.AddDays(29), "fromStoreItem", 1, "toStoreItem", 3,
+                "preShopStartItem", Dec1.AddDays(-2), "preShopEndItem", Dec1.AddDays(28), "preShopFromStoreItem", 1,
+                "preShopToStoreItem", -1, "preShopStatusItem", -1);
+            foreach (string b in new[] { "loadListButton", "vcLoadButton", "salesLoadButton", "preShopLoadButton" }) Click(m, b);
         }
 
         [Fact]
@@ -55,7 +55,7 @@ namespace Sto_Move_Belletra.Tests
                 Dialogs.On<Manage>(m => { Ui.Pump(); number = m.full_id; m.Close(); });
                 try { Ui.Field<BarButtonItem>(main, "newButton").PerformClick(); } catch (System.ArgumentException) { /* focusing the new order needs a hidden column */ }
                 Assert.False(string.IsNullOrEmpty(number));
-                var list = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(main, "overviewGrid").DataSource;
+                var list = (DataTable)Ui.Field<DevExpress.XtraGrid.GridControl>(main, "ordersGrid").DataSource;
                 Assert.Contains(list.Rows.Cast<DataRow>(), r => (string)r["ck_c_No"] == number);
                 main.Close();
             });
@@ -68,19 +68,19 @@ namespace Sto_Move_Belletra.Tests
             {
                 var main = db.OpenMain();
                 // The two sales tabs need a from-warehouse: a message, and nothing loads.
-                Set(main, "fromStoreItem", -1, "extendedFromStoreItem", null);
+                Set(main, "fromStoreItem", -1, "preShopFromStoreItem", null);
                 int shown = Dialogs.Messages.Count;
                 Click(main, "salesLoadButton");
                 Click(main, "preShopLoadButton");
                 Assert.Equal(shown + 2, Dialogs.Messages.Count);
-                Assert.Null(Grid(main, "transferGrid").DataSource);
-                Assert.Null(Grid(main, "issueGrid").DataSource);
+                Assert.Null(Grid(main, "salesGrid").DataSource);
+                Assert.Null(Grid(main, "preShopGrid").DataSource);
 
                 LoadTabs(main);
-                Assert.Equal("SM000002/5/60/AM000001", Rows(main, "stockGrid", "ck_c_No", "TotalQuantity", "TotalCost", "VoucherNo"));
-                Assert.Equal("P002/Silk fabric/5/60/100", Rows(main, "detailGrid", "Code", "Name", "Quantity", "CostAmount", "SaleAmount"));
-                Assert.Equal("SM000002/Main warehouse/Shop South/P002/5", Rows(main, "transferGrid", "ck_c_No", "FromWarehouse", "ToWarehouse", "Code", "Quantity"));
-                Assert.Equal("SM000001/Shop North/P001,SM000001/Shop North/P003,SM000002/Shop South/P002", Rows(main, "issueGrid", "ck_c_No", "ToWarehouse", "Code"));
+                Assert.Equal("SM000002/5/60/AM000001", Rows(main, "accountGrid", "ck_c_No", "TotalQuantity", "TotalCost", "VoucherNo"));
+                Assert.Equal("P002/Silk fabric/5/60/100", Rows(main, "vcGrid", "Code", "Name", "Quantity", "CostAmount", "SaleAmount"));
+                Assert.Equal("SM000002/Main warehouse/Shop South/P002/5", Rows(main, "salesGrid", "ck_c_No", "FromWarehouse", "ToWarehouse", "Code", "Quantity"));
+                Assert.Equal("SM000001/Shop North/P001,SM000001/Shop North/P003,SM000002/Shop South/P002", Rows(main, "preShopGrid", "ck_c_No", "ToWarehouse", "Code"));
 
                 // Each grid binds the columns its procedure returns (the lines grid: Stock_BelletraLine_s's).
                 foreach (string g in Grids)
@@ -89,8 +89,8 @@ namespace Sto_Move_Belletra.Tests
                 Assert.All(((GridView)Grid(main, "lineGrid").MainView).Columns, c => Assert.True(lines.Columns.Contains(c.FieldName), c.FieldName));
 
                 // Each tab sends its own dates: a start after both orders leaves its grid empty.
-                Set(main, "summaryStartItem", Dec1.AddDays(2), "fromDateEdit", Dec1.AddDays(2), "detailStartItem", Dec1.AddDays(2), "extendedStartItem", Dec1.AddDays(2));
-                foreach (string b in new[] { "loadListButton", "reportLoadButton", "salesLoadButton", "preShopLoadButton" }) Click(main, b);
+                Set(main, "accountStartItem", Dec1.AddDays(2), "vcStartItem", Dec1.AddDays(2), "salesStartItem", Dec1.AddDays(2), "preShopStartItem", Dec1.AddDays(2));
+                foreach (string b in new[] { "loadListButton", "vcLoadButton", "salesLoadButton", "preShopLoadButton" }) Click(main, b);
                 Assert.All(Grids.Skip(1), g => Assert.Equal(0, ((GridView)Grid(main, g).MainView).RowCount));
                 main.Close();
             });
@@ -111,7 +111,7 @@ namespace Sto_Move_Belletra.Tests
             {
                 var main = db.OpenMain();
                 LoadTabs(main);
-                string[] items = { "exportOverviewItem", "exportStockItem", "exportDetailItem", "exportTransferItem", "exportIssueItem" };
+                string[] items = { "exportOrdersItem", "exportAccountItem", "exportVcItem", "exportSalesItem", "exportPreShopItem" };
                 for (int i = 0; i < items.Length; i++)
                 {
                     string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
@@ -134,7 +134,7 @@ namespace Sto_Move_Belletra.Tests
         {
             // (column, its save item, its reset item): main list and lines, accounting tab, VC tab.
             string[,] layouts = { { "ordDescColumn", "saveLayoutItem", "resetLayoutItem" }, { "lineDescColumn", "saveLayoutItem", "resetLayoutItem" },
-                { "accCodeColumn", "saveStockLayoutItem", "resetStockLayoutItem" }, { "vcNameColumn", "saveDetailLayoutItem", "resetDetailLayoutItem" } };
+                { "accCodeColumn", "saveAccountLayoutItem", "resetAccountLayoutItem" }, { "vcNameColumn", "saveVcLayoutItem", "resetVcLayoutItem" } };
             Func<PMain, bool[]> shown = m => Enumerable.Range(0, 4).Select(i => Ui.Field<GridColumn>(m, layouts[i, 0]).Visible).ToArray();
             Ui.Run(() =>
             {
@@ -175,7 +175,7 @@ namespace Sto_Move_Belletra.Tests
                     Type msg = wf.GetType("System.Windows.Forms.Msg");
                     wf.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic,
                         null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-                        .Invoke(null, new object[] { Ui.Field<Control>(Grid(main, "overviewGrid"), "Box").Handle, Enum.ToObject(msg, 0x100), (IntPtr)Keys.Escape, IntPtr.Zero });
+                        .Invoke(null, new object[] { Ui.Field<Control>(Grid(main, "ordersGrid"), "Box").Handle, Enum.ToObject(msg, 0x100), (IntPtr)Keys.Escape, IntPtr.Zero });
                     fallback.Start();
                 };
                 DialogResult result = main.ShowDialog();

@@ -20,10 +20,10 @@ namespace Sto_Move_Belletra.Tests
             // (print item, its tab's grid, the tab's date items, the columns the report prints per row)
             var cases = new[]
             {
-                new { Item = "totalsPrintItem", Grid = "detailGrid", Dates = new[] { "fromDateEdit", "reportEndItem" }, Cols = new[] { "Code", "Name" } },
-                new { Item = "transferPrintItem", Grid = "transferGrid", Dates = new[] { "detailStartItem", "detailEndItem" }, Cols = new[] { "ck_c_No", "FromWarehouse", "ToWarehouse", "Code", "Name" } },
-                new { Item = "transferSummaryPrintItem", Grid = "transferGrid", Dates = new[] { "detailStartItem", "detailEndItem" }, Cols = new[] { "Code", "Name" } },
-                new { Item = "issuePrintItem", Grid = "issueGrid", Dates = new[] { "extendedStartItem", "extendedEndItem" }, Cols = new[] { "ck_c_No", "FromWarehouse", "ToWarehouse", "Code", "Name" } },
+                new { Item = "totalsPrintItem", Grid = "vcGrid", Dates = new[] { "vcStartItem", "vcEndItem" }, Cols = new[] { "Code", "Name" } },
+                new { Item = "salesPrintItem", Grid = "salesGrid", Dates = new[] { "salesStartItem", "salesEndItem" }, Cols = new[] { "ck_c_No", "FromWarehouse", "ToWarehouse", "Code", "Name" } },
+                new { Item = "salesSummaryPrintItem", Grid = "salesGrid", Dates = new[] { "salesStartItem", "salesEndItem" }, Cols = new[] { "Code", "Name" } },
+                new { Item = "preShopPrintItem", Grid = "preShopGrid", Dates = new[] { "preShopStartItem", "preShopEndItem" }, Cols = new[] { "ck_c_No", "FromWarehouse", "ToWarehouse", "Code", "Name" } },
             };
             Ui.Run(() =>
             {
@@ -47,11 +47,11 @@ namespace Sto_Move_Belletra.Tests
                         Assert.All(c.Cols, col => Assert.Contains(Convert.ToString(r[col]), texts));
                 }
                 // The tab's rows only: the sales tab was loaded for warehouse 1 to 3, the pre-shop tab for 1 to any.
-                Assert.DoesNotContain("SM000001", printed["transferPrintItem"]);
-                Assert.Contains("SM000001", printed["issuePrintItem"]);
+                Assert.DoesNotContain("SM000001", printed["salesPrintItem"]);
+                Assert.Contains("SM000001", printed["preShopPrintItem"]);
                 // The summary prints one row per product with its sums, not the lines' orders.
-                Assert.DoesNotContain("SM000002", printed["transferSummaryPrintItem"]);
-                Assert.Equal(2, printed["transferSummaryPrintItem"].Count(t => t == "100.00"));   // P002's sale amount, and the total
+                Assert.DoesNotContain("SM000002", printed["salesSummaryPrintItem"]);
+                Assert.Equal(2, printed["salesSummaryPrintItem"].Count(t => t == "100.00"));   // P002's sale amount, and the total
                 main.Close();
             });
         }
