@@ -211,8 +211,8 @@ namespace Sto_Move_Belletra
             this.Name = StringLookup.bu(1194149686);
             this.ShowIcon = false;
             this.Text = StringLookup.bu(1194149665);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FCommunityEntry_FormClosing);
-            this.Load += new System.EventHandler(this.FReadXml_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FReadExcel_FormClosing);
+            this.Load += new System.EventHandler(this.FReadExcel_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.tbSheetName.Properties)).EndInit();

@@ -19,8 +19,8 @@ namespace Sto_Move_Belletra
         bool backgroundWorker1CancelPending;
         bool bExistnotCorrect; //Oruulahad bas zov bga nestei eseh.
         
-        DataSet DSXml = new DataSet();
-        string sWorkBook = string.Empty;
+        DataSet dsExcel = new DataSet();
+        string sSheetName = string.Empty;
 
         string excelfile = string.Empty;
 
@@ -40,12 +40,12 @@ namespace Sto_Move_Belletra
             btnPrint.Image = (Image)PluginInterface._static.rm.GetObject("Zoom16x16");
         }
 
-        private void FReadXml_Load(object sender, EventArgs e)
+        private void FReadExcel_Load(object sender, EventArgs e)
         {
             btnSubmit.Enabled = isEditable;
         }
 
-        void FCommunityEntry_FormClosing(object sender, FormClosingEventArgs e)
+        void FReadExcel_FormClosing(object sender, FormClosingEventArgs e)
         {
             formClosed = true;
             if (this.DialogResult != System.Windows.Forms.DialogResult.OK)
@@ -87,19 +87,19 @@ namespace Sto_Move_Belletra
                 return;
             }
 
-            sWorkBook = this.tbSheetName.Text.Trim();
+            sSheetName = this.tbSheetName.Text.Trim();
 
             OleDbConnection excelConnection = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;Extended Properties=""Excel 8.0;IMEX=1;"";data source=" + excelfile + StringLookup.bu(1194150949));
-            OleDbCommand cmdOleDB = new OleDbCommand("SELECT * FROM [" + sWorkBook.Replace("]", string.Empty) + "$]", excelConnection);
+            OleDbCommand cmdOleDB = new OleDbCommand("SELECT * FROM [" + sSheetName.Replace("]", string.Empty) + "$]", excelConnection);
             OleDbDataAdapter adapterOleDB = new OleDbDataAdapter(cmdOleDB);
 
-            if (DSXml.Tables.Contains("ExelData"))
-                DSXml.Tables.Remove("ExelData");
+            if (dsExcel.Tables.Contains("ExelData"))
+                dsExcel.Tables.Remove("ExelData");
 
             try
             {
                 excelConnection.Open();
-                adapterOleDB.Fill(DSXml, "ExelData");
+                adapterOleDB.Fill(dsExcel, "ExelData");
             }
             catch (Exception ex)
             {
@@ -112,9 +112,9 @@ namespace Sto_Move_Belletra
             adapterOleDB.Dispose();
             excelConnection.Dispose();
 
-            DSXml.Tables["ExelData"].Columns.Add("EMessage", typeof(string));
-            DSXml.Tables["ExelData"].Columns["EMessage"].Caption = "Алдаа";
-            this.gridControl1.DataSource = DSXml.Tables["ExelData"];
+            dsExcel.Tables["ExelData"].Columns.Add("EMessage", typeof(string));
+            dsExcel.Tables["ExelData"].Columns["EMessage"].Caption = "Алдаа";
+            this.gridControl1.DataSource = dsExcel.Tables["ExelData"];
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace Sto_Move_Belletra
         {
             CurrencyDataController.DisableThreadingProblemsDetection = true;
 
-            if (!DSXml.Tables.Contains("ExelData"))
+            if (!dsExcel.Tables.Contains("ExelData"))
             {
                 SetOrShowErrMsg("Excel oruulna uu!");
                 return;
@@ -134,7 +134,7 @@ namespace Sto_Move_Belletra
 
             bExistnotCorrect = false;
             progressBar1.Value = 0;
-            progressBar1.Maximum = DSXml.Tables["ExelData"].Rows.Count;
+            progressBar1.Maximum = dsExcel.Tables["ExelData"].Rows.Count;
 
             btnBrowse.Enabled = false;
             btnViewExcel.Enabled = false;
@@ -172,7 +172,7 @@ namespace Sto_Move_Belletra
             }
             if (backgroundWorker1CancelPending == true) 
                 return;
-            foreach (DataRow oRow in DSXml.Tables["ExelData"].Rows)
+            foreach (DataRow oRow in dsExcel.Tables["ExelData"].Rows)
             {
                 bal03_uuid = string.Empty;
                 this.Invoke(new MethodInvoker(this.progressBar1.PerformStep));
@@ -182,13 +182,13 @@ namespace Sto_Move_Belletra
                 if (oRow[0].ToString().Trim().Length == 0)//dugaar
                 {
                     bExistnotCorrect = true;
-                    oRow[DSXml.Tables["ExelData"].Columns.Count - 1] = "Шинэ код хоосон байна.";                   
+                    oRow[dsExcel.Tables["ExelData"].Columns.Count - 1] = "Шинэ код хоосон байна.";                   
                 }
 
                 else if (oRow[1].ToString().Trim().Length == 0 || MiniFunc.isFloat(oRow[1].ToString().Trim()) == false)//dugaar
                 {
                     bExistnotCorrect = true;
-                    oRow[DSXml.Tables["ExelData"].Columns.Count - 1] = "Үнийн хэмжээ хоосон эсвэл тоо биш байна.";
+                    oRow[dsExcel.Tables["ExelData"].Columns.Count - 1] = "Үнийн хэмжээ хоосон эсвэл тоо биш байна.";
                     continue;
                 }
 
@@ -204,12 +204,12 @@ namespace Sto_Move_Belletra
                         bal03_uuid = base.ConvertAsciiToUnicode(oRow[0].ToString().Trim());
 
                         DBRes.AddParam(new SqlParameter("@new_nomenclature_code", SqlDbType.NVarChar, 200)).Value = bal03_uuid;
-                        DBRes.Fill(DSXml, "check_exist", "dobuur", CommandType.Text, false, this.Conn, trans);
+                        DBRes.Fill(dsExcel, "check_exist", "dobuur", CommandType.Text, false, this.Conn, trans);
 
-                        if (DSXml.Tables["dobuur"].Rows.Count > 0)
+                        if (dsExcel.Tables["dobuur"].Rows.Count > 0)
                         {
 
-                            Convert.ToInt32(DSXml.Tables["dobuur"].Rows[0][0]);
+                            Convert.ToInt32(dsExcel.Tables["dobuur"].Rows[0][0]);
                         }
                     }
 
