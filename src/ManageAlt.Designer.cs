@@ -28,8 +28,8 @@ namespace Sto_Move_Belletra
             this.bariAdd = new DevExpress.XtraBars.BarButtonItem();
             this.bariEdit = new DevExpress.XtraBars.BarButtonItem();
             this.bariDel = new DevExpress.XtraBars.BarButtonItem();
-            this.bariBuild3 = new DevExpress.XtraBars.BarButtonItem();
-            this.bariBuild2 = new DevExpress.XtraBars.BarButtonItem();
+            this.bariReadExcel = new DevExpress.XtraBars.BarButtonItem();
+            this.bariCodeBag = new DevExpress.XtraBars.BarButtonItem();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -62,7 +62,7 @@ namespace Sto_Move_Belletra
             this.gcolExtra2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.btnConfirm = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
-            this.barbtnSave = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             this.lConfirmed = new DevExpress.XtraEditors.LabelControl();
             this.deDate = new DevExpress.XtraEditors.DateEdit();
             this.lblFromWH = new DevExpress.XtraEditors.LabelControl();
@@ -105,7 +105,7 @@ namespace Sto_Move_Belletra
             this.pnlBottom.Controls.Add(this.ddbPrint);
             this.pnlBottom.Controls.Add(this.btnConfirm);
             this.pnlBottom.Controls.Add(this.btnCancel);
-            this.pnlBottom.Controls.Add(this.barbtnSave);
+            this.pnlBottom.Controls.Add(this.btnSave);
             this.pnlBottom.Controls.Add(this.lConfirmed);
             this.pnlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnlBottom.Location = new System.Drawing.Point(0, 552);
@@ -141,7 +141,7 @@ namespace Sto_Move_Belletra
             this.bariPrint1.Id = 11;
             this.bariPrint1.Name = StringLookup.bu(1194158799);
             this.bariPrint1.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.bariPrint1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tssiBuild1_Click);
+            this.bariPrint1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariPrint1_ItemClick);
             // 
             // bariPrint2
             // 
@@ -149,7 +149,7 @@ namespace Sto_Move_Belletra
             this.bariPrint2.Id = 12;
             this.bariPrint2.Name = StringLookup.bu(1194158766);
             this.bariPrint2.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.bariPrint2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tssiBuild2_Click);
+            this.bariPrint2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariPrint2_ItemClick);
             // 
             // bariPrint3
             // 
@@ -157,7 +157,7 @@ namespace Sto_Move_Belletra
             this.bariPrint3.Id = 13;
             this.bariPrint3.Name = StringLookup.bu(1194158595);
             this.bariPrint3.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.bariPrint3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tssiBuild3_Click);
+            this.bariPrint3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariPrint3_ItemClick);
             // 
             // bariPrint4
             // 
@@ -165,7 +165,7 @@ namespace Sto_Move_Belletra
             this.bariPrint4.Id = 14;
             this.bariPrint4.Name = StringLookup.bu(1194157543);
             this.bariPrint4.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.bariPrint4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tssiBuild4_Click);
+            this.bariPrint4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariPrint4_ItemClick);
             // 
             // barManager1
             // 
@@ -185,8 +185,8 @@ namespace Sto_Move_Belletra
             this.bariPrint2,
             this.bariPrint3,
             this.bariPrint4,
-            this.bariBuild2,
-            this.bariBuild3});
+            this.bariCodeBag,
+            this.bariReadExcel});
             this.barManager1.MainMenu = this.barMain;
             this.barManager1.MaxItemId = 17;
             this.barManager1.MdiMenuMergeStyle = DevExpress.XtraBars.BarMdiMenuMergeStyle.Never;
@@ -203,8 +203,8 @@ namespace Sto_Move_Belletra
             new DevExpress.XtraBars.LinkPersistInfo(this.bariAdd),
             new DevExpress.XtraBars.LinkPersistInfo(this.bariEdit),
             new DevExpress.XtraBars.LinkPersistInfo(this.bariDel),
-            new DevExpress.XtraBars.LinkPersistInfo(this.bariBuild3),
-            new DevExpress.XtraBars.LinkPersistInfo(this.bariBuild2)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.bariReadExcel),
+            new DevExpress.XtraBars.LinkPersistInfo(this.bariCodeBag)});
             this.barMain.OptionsBar.AllowQuickCustomization = false;
             this.barMain.OptionsBar.DisableClose = true;
             this.barMain.OptionsBar.DisableCustomization = true;
@@ -239,21 +239,21 @@ namespace Sto_Move_Belletra
             this.bariDel.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
             this.bariDel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariDel_ItemClick);
             // 
-            // bariBuild3
+            // bariReadExcel
             // 
-            this.bariBuild3.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
-            this.bariBuild3.Caption = StringLookup.bu(1194157411);
-            this.bariBuild3.Id = 16;
-            this.bariBuild3.Name = StringLookup.bu(1194157324);
-            this.bariBuild3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariBuild3_ItemClick);
+            this.bariReadExcel.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
+            this.bariReadExcel.Caption = StringLookup.bu(1194157411);
+            this.bariReadExcel.Id = 16;
+            this.bariReadExcel.Name = StringLookup.bu(1194157324);
+            this.bariReadExcel.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariReadExcel_ItemClick);
             // 
-            // bariBuild2
+            // bariCodeBag
             // 
-            this.bariBuild2.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
-            this.bariBuild2.Caption = StringLookup.bu(1194157350);
-            this.bariBuild2.Id = 15;
-            this.bariBuild2.Name = StringLookup.bu(1194157253);
-            this.bariBuild2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariBuild2_ItemClick);
+            this.bariCodeBag.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
+            this.bariCodeBag.Caption = StringLookup.bu(1194157350);
+            this.bariCodeBag.Id = 15;
+            this.bariCodeBag.Name = StringLookup.bu(1194157253);
+            this.bariCodeBag.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bariCodeBag_ItemClick);
             // 
             // barDockControlTop
             // 
@@ -657,15 +657,15 @@ namespace Sto_Move_Belletra
             this.btnCancel.TabIndex = 3;
             this.btnCancel.Text = StringLookup.bu(1194156723);
             // 
-            // barbtnSave
+            // btnSave
             // 
-            this.barbtnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.barbtnSave.Location = new System.Drawing.Point(561, 9);
-            this.barbtnSave.Name = StringLookup.bu(1194151249);
-            this.barbtnSave.Size = new System.Drawing.Size(91, 23);
-            this.barbtnSave.TabIndex = 2;
-            this.barbtnSave.Text = StringLookup.bu(1194156706);
-            this.barbtnSave.Click += new System.EventHandler(this.barbtnSave_Click);
+            this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSave.Location = new System.Drawing.Point(561, 9);
+            this.btnSave.Name = StringLookup.bu(1194151249);
+            this.btnSave.Size = new System.Drawing.Size(91, 23);
+            this.btnSave.TabIndex = 2;
+            this.btnSave.Text = StringLookup.bu(1194156706);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // lConfirmed
             // 
@@ -894,9 +894,9 @@ namespace Sto_Move_Belletra
             this.gbExtra.VisibleIndex = 3;
             this.gbExtra.Width = 425;
             // 
-            // Manage
+            // ManageAlt
             // 
-            this.AcceptButton = this.barbtnSave;
+            this.AcceptButton = this.btnSave;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
@@ -918,8 +918,8 @@ namespace Sto_Move_Belletra
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = StringLookup.bu(1194164056);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Manage_FormClosed);
-            this.Load += new System.EventHandler(this.Manage_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ManageAlt_FormClosed);
+            this.Load += new System.EventHandler(this.ManageAlt_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pnlBottom)).EndInit();
             this.pnlBottom.ResumeLayout(false);
             this.pnlBottom.PerformLayout();
@@ -943,7 +943,7 @@ namespace Sto_Move_Belletra
 
         private DevExpress.XtraEditors.PanelControl pnlBottom;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
-        private DevExpress.XtraEditors.SimpleButton barbtnSave;
+        private DevExpress.XtraEditors.SimpleButton btnSave;
         private DevExpress.XtraEditors.LabelControl lConfirmed;
         private DevExpress.XtraEditors.LabelControl lblDescription;
         private DevExpress.XtraEditors.MemoEdit teDescription;
@@ -996,9 +996,9 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraBars.BarButtonItem bariPrint2;
         private DevExpress.XtraBars.BarButtonItem bariPrint3;
         private DevExpress.XtraBars.BarButtonItem bariPrint4;
-        private DevExpress.XtraBars.BarButtonItem bariBuild2;
+        private DevExpress.XtraBars.BarButtonItem bariCodeBag;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn gcolCost;
-        private DevExpress.XtraBars.BarButtonItem bariBuild3;
+        private DevExpress.XtraBars.BarButtonItem bariReadExcel;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gbMain;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gbCost;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gbCostOwn;

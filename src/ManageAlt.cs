@@ -25,14 +25,14 @@ namespace Sto_Move_Belletra
         {
             InitializeComponent();
 
-            barbtnSave.Image = (Image)_static.rm.GetObject("save");
+            btnSave.Image = (Image)_static.rm.GetObject("save");
             btnCancel.Image = (Image)_static.rm.GetObject("exit");
             btnConfirm.Image = (Image)_static.rm.GetObject("confirm");
             bariAdd.Glyph = (Image)_static.rm.GetObject("new");
             bariEdit.Glyph = (Image)_static.rm.GetObject("edit");
             bariDel.Glyph = (Image)_static.rm.GetObject("delete");
-            bariBuild2.Glyph = (Image)_static.rm.GetObject(StringLookup.bu(1194149497));
-            bariBuild3.Glyph = (Image)_static.rm.GetObject("repair");
+            bariCodeBag.Glyph = (Image)_static.rm.GetObject(StringLookup.bu(1194149497));
+            bariReadExcel.Glyph = (Image)_static.rm.GetObject("repair");
             tssiEdit.Image = (Image)_static.rm.GetObject("edit");
             tssiDel.Image = (Image)_static.rm.GetObject("delete");
             ddbPrint.Image = (Image)_static.rm.GetObject("print");
@@ -44,12 +44,12 @@ namespace Sto_Move_Belletra
             bteFromWH._moduleName = "Барааны бүртгэл";
             bteFromWH._sSQL = "SELECT WarehouseId [ID], Name [NAME] FROM dbo.warehouses ORDER BY [NAME] ASC";
             bteFromWH._sViewValue = "NAME";
-            bteFromWH._topmost += new PluginInterface._btnEdit.topmost(_topmost);
+            bteFromWH._topmost += new PluginInterface._btnEdit.topmost(bteWH_topmost);
 
             ToWarehouseEdit._moduleName = "Барааны бүртгэл";
             ToWarehouseEdit._sSQL = "SELECT WarehouseId [ID], Name [NAME] FROM dbo.warehouses ORDER BY [NAME] ASC";
             ToWarehouseEdit._sViewValue = "NAME";
-            ToWarehouseEdit._topmost += new PluginInterface._btnEdit.topmost(_topmost);
+            ToWarehouseEdit._topmost += new PluginInterface._btnEdit.topmost(bteWH_topmost);
 
             gvGridLines.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gv_RowCellStyle);
             gvGridLines.KeyDown += new KeyEventHandler(gv_KeyDown);
@@ -75,9 +75,9 @@ namespace Sto_Move_Belletra
                     this.bariAdd.Enabled = false;
                     this.bariDel.Enabled = false;
                     this.tssiDel.Enabled = false;
-                    this.barbtnSave.Enabled = false;
-                    this.bariBuild2.Enabled = false;
-                    this.bariBuild3.Enabled = false;
+                    this.btnSave.Enabled = false;
+                    this.bariCodeBag.Enabled = false;
+                    this.bariReadExcel.Enabled = false;
                 }
                 else
                 {
@@ -89,9 +89,9 @@ namespace Sto_Move_Belletra
                     this.bariAdd.Enabled = isEditable;
                     this.bariDel.Enabled = isEditable;
                     this.tssiDel.Enabled = isEditable;
-                    this.barbtnSave.Enabled = isEditable;
-                    this.bariBuild2.Enabled = isEditable;
-                    this.bariBuild3.Enabled = isEditable;
+                    this.btnSave.Enabled = isEditable;
+                    this.bariCodeBag.Enabled = isEditable;
+                    this.bariReadExcel.Enabled = isEditable;
                 }
             }
         }
@@ -143,7 +143,7 @@ namespace Sto_Move_Belletra
                 this.bariEdit_ItemClick(null, null);
             }
         }
-        private void _topmost()
+        private void bteWH_topmost()
         {
             this.TopMost = false;
         }
@@ -187,7 +187,7 @@ namespace Sto_Move_Belletra
             }
         }
 
-        private void Manage_Load(object sender, EventArgs e)
+        private void ManageAlt_Load(object sender, EventArgs e)
         {
             if (paramList != null && paramList.Length > 0)
             {
@@ -251,16 +251,16 @@ namespace Sto_Move_Belletra
 
             if (!isEditable)
             {
-                this.barbtnSave.Enabled = false;
+                this.btnSave.Enabled = false;
                 this.bariDel.Enabled = false;
                 this.bariAdd.Enabled = false;
                 this.tssiDel.Enabled = false;
-                this.bariBuild3.Enabled = false;
+                this.bariReadExcel.Enabled = false;
             }
             if (!isBatlah) this.btnConfirm.Enabled = false;
         }
 
-        private void Manage_FormClosed(object sender, FormClosedEventArgs e)
+        private void ManageAlt_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (resultList != null && resultList.Length > 1)
             {
@@ -285,7 +285,7 @@ namespace Sto_Move_Belletra
             }
         }
 
-        private void barbtnSave_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             if (full_id != string.Empty && !is_can_repair_others && CreatedUserID != UserID)
             {
@@ -550,7 +550,7 @@ namespace Sto_Move_Belletra
             this.bariEdit_ItemClick(null, null);
         }
 
-        private void tssiBuild1_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bariPrint1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (full_id == string.Empty)
             {
@@ -570,7 +570,7 @@ namespace Sto_Move_Belletra
                 ShowPrint(new repBarimt2() { full_id = this.full_id, price_type = "cost" });
             }
         }
-        private void tssiBuild2_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bariPrint2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (full_id == string.Empty)
             {
@@ -591,7 +591,7 @@ namespace Sto_Move_Belletra
             }
         }
 
-        private void tssiBuild3_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bariPrint3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (full_id == string.Empty)
             {
@@ -613,7 +613,7 @@ namespace Sto_Move_Belletra
 
         }
 
-        private void tssiBuild4_Click(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bariPrint4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (full_id == string.Empty)
             {
@@ -634,7 +634,7 @@ namespace Sto_Move_Belletra
             }
         }
 
-        private void bariBuild2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bariCodeBag_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (bteFromWH._choosed_id == -1)
             {
@@ -720,7 +720,7 @@ namespace Sto_Move_Belletra
             }
         }
 
-        private void bariBuild3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void bariReadExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (bteFromWH._choosed_id == -1 || ToWarehouseEdit._choosed_id == -1)
             {
@@ -751,10 +751,10 @@ namespace Sto_Move_Belletra
 
         private bool save_confirmed(SqlTransaction tr)
         {
-            bool b = false;
-            if (tr != null && tr.Connection != null) b = true;
+            bool has_outer_transaction = false;
+            if (tr != null && tr.Connection != null) has_outer_transaction = true;
 
-            if (!b)
+            if (!has_outer_transaction)
             {
                 tr = Conn.BeginTransaction();
             }
@@ -783,7 +783,7 @@ namespace Sto_Move_Belletra
             }
             cmd.Dispose();
 
-            if (!b)
+            if (!has_outer_transaction)
             {
                 tr.Commit();
             }
@@ -792,10 +792,10 @@ namespace Sto_Move_Belletra
         }
         private bool save_removed(SqlTransaction tr)
         {
-            bool b = false;
-            if (tr != null && tr.Connection != null) b = true;
+            bool has_outer_transaction = false;
+            if (tr != null && tr.Connection != null) has_outer_transaction = true;
 
-            if (!b)
+            if (!has_outer_transaction)
             {
                 tr = Conn.BeginTransaction();
             }
@@ -823,7 +823,7 @@ namespace Sto_Move_Belletra
             }
             cmd.Dispose();
 
-            if (!b)
+            if (!has_outer_transaction)
             {
                 tr.Commit();
             }
