@@ -63,14 +63,14 @@ namespace Sto_Move_Belletra
         /// </summary>
         private string tAccMove = "AccMove";
         /// <summary>
-        /// Last source and destination ids that Manage_Load loaded or UpdateDB and UpdateDB1 wrote
-        /// successfully; the failure paths put the editor back to these values.
+        /// Last source and destination ids that Manage_Load loaded or bteFromWH_ValueChanged and
+        /// bteToWH_ValueChanged wrote successfully; the failure paths put the editor back to these values.
         /// </summary>
         private int nWarehouseID = -1;
         private int nToWarehouseID = -1;
         /// <summary>
-        /// Cleared only while a failed UpdateDB or UpdateDB1 writes the old id back into its
-        /// editor. If that assignment raises the value-changed event again, the handler returns at
+        /// Cleared only while a failed bteFromWH_ValueChanged or bteToWH_ValueChanged writes the old id
+        /// back into its editor. If that assignment raises the value-changed event again, the handler returns at
         /// once instead of trying another write.
         /// </summary>
         private bool cAllowOnValueChange = true;
@@ -78,7 +78,7 @@ namespace Sto_Move_Belletra
         #region ____Designer
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.PanelControl panelControl1;
-        private DevExpress.XtraEditors.SimpleButton btnComfirm;
+        private DevExpress.XtraEditors.SimpleButton btnConfirm;
         private DevExpress.XtraEditors.SimpleButton btnOk;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl1;
@@ -92,13 +92,13 @@ namespace Sto_Move_Belletra
         public PluginInterface._btnEdit bteFromWH;
         public DevExpress.XtraEditors.DateEdit deDate;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_i_ID;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bteGoods_c_Name_id;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_Goods_c_Name_id;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_c_Name;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_c_Code;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_f_OrderTotal;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_c_Unit;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn f_OrderQuantity;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn f_OrderPick;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_f_Desc;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_import_batch;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_Warehouse_Ordinary;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn FromDate;
@@ -133,9 +133,9 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraEditors.PanelControl panel2;
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
         private DevExpress.XtraEditors.SimpleButton btAccGJCapNhat;
-        private System.Windows.Forms.ContextMenuStrip cmsMode;
-        private System.Windows.Forms.ToolStripMenuItem hightlightRows;
-        private System.Windows.Forms.ToolStripMenuItem hightlightCell;
+        private System.Windows.Forms.ContextMenuStrip cmsGridLines;
+        private System.Windows.Forms.ToolStripMenuItem mnuEditLine;
+        private System.Windows.Forms.ToolStripMenuItem mnuDeleteLine;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn f_NumQty1;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn f_NumQty2;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn f_NumQty3;
@@ -147,7 +147,7 @@ namespace Sto_Move_Belletra
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn f_NumQty9;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn f_NumQty10;
         private DevExpress.XtraBars.BarButtonItem ibcode_bag;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn GoodsArrivalDate;
+        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Guile_the_bag_date_sell;
         private DevExpress.XtraBars.BarButtonItem ibReadExcel;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.TextEdit tbCode;
@@ -180,14 +180,14 @@ namespace Sto_Move_Belletra
 
             btnCancel.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("button_close");
             btnOk.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("button_save");
-            btnComfirm.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("Found");
+            btnConfirm.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("Found");
             ItemAdd.Glyph = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("layout-add");
             ItemUpdate.Glyph = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("layout-make-standard");
             ItemDelete.Glyph = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("layout-delete");
             ibReadExcel.Glyph = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("cell-colors");
             ibcode_bag.Glyph = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("Add");          
-            hightlightRows.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("layout-make-standard");
-            hightlightCell.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("layout-delete");
+            mnuEditLine.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("layout-make-standard");
+            mnuDeleteLine.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("layout-delete");
 
             bteFromWH._moduleName = "WH";
             // The picker list puts one placeholder row first (i_ID 0, empty code and name, sort
@@ -215,10 +215,10 @@ namespace Sto_Move_Belletra
             gvGridLines.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gvGridLines_RowCellStyle);
             gvGridLines.KeyDown += new System.Windows.Forms.KeyEventHandler(gvGridLines_KeyDown);
             
-            // Changing either warehouse writes the header to the database at once through UpdateDB
-            // or UpdateDB1, without waiting for the Save button.
-            bteFromWH._valuechanged += new PluginInterface._btnEdit.valuechanged(UpdateDB);
-            bteToWH._valuechanged += new PluginInterface._btnEdit.valuechanged(UpdateDB1);
+            // Changing either warehouse writes the header to the database at once through
+            // bteFromWH_ValueChanged or bteToWH_ValueChanged, without waiting for the Save button.
+            bteFromWH._valuechanged += new PluginInterface._btnEdit.valuechanged(bteFromWH_ValueChanged);
+            bteToWH._valuechanged += new PluginInterface._btnEdit.valuechanged(bteToWH_ValueChanged);
         }
 
         /// <summary>
@@ -242,12 +242,12 @@ namespace Sto_Move_Belletra
                         IsConfirmed = false;
                         return;
                     }
-                    btnComfirm.Text = "Bỏ duyệt (&E)";
-                    btnComfirm.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("lock");
+                    btnConfirm.Text = "Bỏ duyệt (&E)";
+                    btnConfirm.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("lock");
                     label22.Text = "Phiếu điều chuyển đã chuyển duyệt";
                     ItemAdd.Enabled = false;
                     ItemDelete.Enabled = false;
-                    hightlightCell.Enabled = false;
+                    mnuDeleteLine.Enabled = false;
                     btnOk.Enabled = false;
                     ibcode_bag.Enabled = false;
                     ibReadExcel.Enabled = false;
@@ -258,12 +258,12 @@ namespace Sto_Move_Belletra
                 // changes the flag alone and leaves the controls as they are.
                 if (full_id != string.Empty)
                 {
-                    btnComfirm.Text = "Xác nhận (&F)";
-                    btnComfirm.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("Found");
+                    btnConfirm.Text = "Xác nhận (&F)";
+                    btnConfirm.Image = (global::System.Drawing.Image)PluginInterface._static.rm.GetObject("Found");
                     label22.Text = "Phiếu điều chuyển chưa chuyển duyệt";
                     ItemAdd.Enabled = this.isEditable;
                     ItemDelete.Enabled = this.isEditable;
-                    hightlightCell.Enabled = this.isEditable;
+                    mnuDeleteLine.Enabled = this.isEditable;
                     btnOk.Enabled = this.isEditable;
                     ibcode_bag.Enabled = this.isEditable;
                     ibReadExcel.Enabled = this.isEditable;
@@ -275,17 +275,17 @@ namespace Sto_Move_Belletra
         /// Cell-select mode does not recolour selected cells on its own, so every selected cell is
         /// painted white on blue here. The same selection is what OnCopy reads.
         /// </summary>
-        private void gvGridLines_RowCellStyle(object e, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs arg)
+        private void gvGridLines_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
-            if ((e as DevExpress.XtraGrid.Views.Grid.GridView).IsCellSelected(arg.RowHandle, arg.Column))
+            if ((sender as DevExpress.XtraGrid.Views.Grid.GridView).IsCellSelected(e.RowHandle, e.Column))
             {
-                arg.Appearance.BackColor = System.Drawing.Color.Blue;
-                arg.Appearance.ForeColor = System.Drawing.Color.White;
+                e.Appearance.BackColor = System.Drawing.Color.Blue;
+                e.Appearance.ForeColor = System.Drawing.Color.White;
             }
         }
 
         /// <summary>
-        /// Coppy Paste
+        /// Copy
         /// </summary>
         /// <param name="view"></param>
         /// <returns></returns>
@@ -295,25 +295,25 @@ namespace Sto_Move_Belletra
             // text so that formatting such as "n0" is kept. Cells in a row are joined by tabs and
             // rows by newlines. For example, with cells a and b picked in one row and c in a later
             // one, the result is "a\tb\nc"; with nothing selected it returns an empty string.
-            string str, str1;
-            int aa;
-            string strValue;
-            string col = "	";
-            string line = "\n";
+            string result;
+            int i;
+            string rowText;
+            string cellSeparator = "	";
+            string rowSeparator = "\n";
 
-            str = string.Empty;
-            for (aa = 0; aa < view.SelectedRowsCount; aa++)
+            result = string.Empty;
+            for (i = 0; i < view.SelectedRowsCount; i++)
             {
-                int row = view.GetSelectedRows()[aa];
-                strValue = string.Empty;
+                int row = view.GetSelectedRows()[i];
+                rowText = string.Empty;
                 foreach (DevExpress.XtraGrid.Columns.GridColumn gridColumn in view.GetSelectedCells(row))
                 {
-                    strValue = strValue + (strValue != string.Empty ? col : string.Empty)
+                    rowText = rowText + (rowText != string.Empty ? cellSeparator : string.Empty)
                        + view.GetRowCellDisplayText(row, gridColumn);
                 }
-                str = str + (str != string.Empty ? line : string.Empty) + strValue;
+                result = result + (result != string.Empty ? rowSeparator : string.Empty) + rowText;
             }
-            return str;
+            return result;
         }
 
         /// <summary>
@@ -321,24 +321,24 @@ namespace Sto_Move_Belletra
         /// copying inside an editor still works normally. Enter opens the focused line exactly as
         /// the edit toolbar button does.
         /// </summary>
-        private void gvGridLines_KeyDown(object e, System.Windows.Forms.KeyEventArgs arg)
+        private void gvGridLines_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            DevExpress.XtraGrid.Views.Grid.GridView view = e as DevExpress.XtraGrid.Views.Grid.GridView;
-            if (arg.Control)
+            DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
+            if (e.Control)
             {
-                if (arg.KeyCode == Keys.C || arg.KeyCode == Keys.Insert)
+                if (e.KeyCode == Keys.C || e.KeyCode == Keys.Insert)
                 {
                     if (!view.IsEditing)
                     {
                         Clipboard.SetDataObject(OnCopy(view));
-                        arg.Handled = true;
+                        e.Handled = true;
                         return;
                     }
                 }
             }
             // ItemUpdate_ItemClick receives null sender and args; it reads only the focused row,
             // so this works.
-            if (arg.KeyCode == System.Windows.Forms.Keys.Return)
+            if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 ItemUpdate_ItemClick(null, null);
             }
@@ -579,13 +579,13 @@ namespace Sto_Move_Belletra
                 ItemDelete.Enabled = false;
                 ibReadExcel.Enabled = false;
                 btnOk.Enabled = false;
-                hightlightCell.Enabled = false;
+                mnuDeleteLine.Enabled = false;
             }
 
             // Confirming and unconfirming both need the isBatlah right.
             if (!this.isBatlah)
             {
-                btnComfirm.Enabled = false;
+                btnConfirm.Enabled = false;
             }
 
             if (DefaultSettings.is_OF_DB && PluginInterface.FormPlugin.program_code == FormPlugin.ProgramCode.Ken)
@@ -593,8 +593,8 @@ namespace Sto_Move_Belletra
                 simpleButton2.Enabled = this.isEditable;
                 btAccGJCapNhat.Enabled = this.isEditable;
             }
-            // isLoading is cleared only here. Until then, UpdateDB and UpdateDB1 ignore the picker
-            // value changes that Manage_Load itself causes.
+            // isLoading is cleared only here. Until then, bteFromWH_ValueChanged and
+            // bteToWH_ValueChanged ignore the picker value changes that Manage_Load itself causes.
             isLoading = false;
         }
 
@@ -648,7 +648,7 @@ namespace Sto_Move_Belletra
         /// <summary>
         /// Button_Confirm Click
         /// </summary>
-        private void btnComfirm_Click(object sender, System.EventArgs e)
+        private void btnConfirm_Click(object sender, System.EventArgs e)
         {
             // The same ownership rule as Save applies before the order is confirmed or
             // unconfirmed.
@@ -998,7 +998,7 @@ namespace Sto_Move_Belletra
         /// Runs when the source warehouse changes. It writes the header at once, so a new order
         /// gets its number as soon as both warehouses are chosen.
         /// </summary>
-        private void UpdateDB(object[] paras)
+        private void bteFromWH_ValueChanged(object[] paras)
         {
             // Three guards come first: a write-back from a failure in progress, the load still
             // running, or either warehouse unset. In any of these cases nothing is written.
@@ -1068,10 +1068,10 @@ namespace Sto_Move_Belletra
         }
 
         /// <summary>
-        /// Mirrors UpdateDB for the destination picker. It tracks and restores nToWarehouseID
-        /// instead of nWarehouseID.
+        /// Mirrors bteFromWH_ValueChanged for the destination picker. It tracks and restores
+        /// nToWarehouseID instead of nWarehouseID.
         /// </summary>
-        private void UpdateDB1(object[] paras)
+        private void bteToWH_ValueChanged(object[] paras)
         {
             if (!cAllowOnValueChange)
             {
@@ -1268,7 +1268,7 @@ namespace Sto_Move_Belletra
         /// <summary>
         /// Context-menu edit item; it reuses the toolbar edit handler.
         /// </summary>
-        private void btnFormManage_ItemClick(object sender, System.EventArgs e)
+        private void mnuEditLine_Click(object sender, System.EventArgs e)
         {
             ItemUpdate_ItemClick(null, null);
         }
@@ -1277,7 +1277,7 @@ namespace Sto_Move_Belletra
         /// Context-menu delete item; it reuses the toolbar delete handler, confirmation prompt
         /// included.
         /// </summary>
-        private void cediếtToolStripMenuItem_Click(object sender, System.EventArgs e)
+        private void mnuDeleteLine_Click(object sender, System.EventArgs e)
         {
             ItemDelete_ItemClick(null, null);
         }
@@ -1286,7 +1286,7 @@ namespace Sto_Move_Belletra
         /// On a double click, the line opens only when PluginInterface._static._MouseCheck accepts
         /// the click position on the grid view.
         /// </summary>
-        private void MnuGrid_Popup(object sender, MouseEventArgs e)
+        private void grdGridLines_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             if (!PluginInterface._static._MouseCheck(e, gvGridLines))
             {
@@ -1491,33 +1491,33 @@ namespace Sto_Move_Belletra
                     return;
                 }
                 //Kiem Tra da su dung xong(hoac chua) de ket luan mua hay khong?
-                DateTime dt = DateTime.Now;//Ngày mua
+                DateTime buyDate = DateTime.Now;//Ngày mua
                 // Both dates default to now, so a missing buy or sell date never fails the checks
                 // below.
-                DateTime dt1 = DateTime.Now;//Ngày bán
+                DateTime sellDate = DateTime.Now;//Ngày bán
                 if (!NULL.Contains(ds.Tables["Que_Bag_Cbo_s"].Rows[0]["the_bag_date_buy"]))
                 {
-                    dt = Convert.ToDateTime(ds.Tables["Que_Bag_Cbo_s"].Rows[0]["the_bag_date_buy"]);
+                    buyDate = Convert.ToDateTime(ds.Tables["Que_Bag_Cbo_s"].Rows[0]["the_bag_date_buy"]);
                 }
 
                 if (!NULL.Contains(ds.Tables["Que_Bag_Cbo_s"].Rows[0]["the_bag_date_sell"]))
                 {
-                    dt1 = Convert.ToDateTime(ds.Tables["Que_Bag_Cbo_s"].Rows[0]["the_bag_date_sell"]);
+                    sellDate = Convert.ToDateTime(ds.Tables["Que_Bag_Cbo_s"].Rows[0]["the_bag_date_sell"]);
                 }
                 // Both checks compare with the current time, not with the order date, and Days
                 // truncates toward zero. A buy date 12 hours ahead gives Days 0 and passes; only
                 // one at least a full day ahead is rejected.
-                if ((System.DateTime.Now - dt).Days < 0)
+                if ((System.DateTime.Now - buyDate).Days < 0)
                 {
-                    System.Windows.Forms.MessageBox.Show("Cuộn chọn được có ngày mua lớn hơn ngày nghiệp vụ: " + string.Format("{0:dd/MM/yyyy}", dt));
+                    System.Windows.Forms.MessageBox.Show("Cuộn chọn được có ngày mua lớn hơn ngày nghiệp vụ: " + string.Format("{0:dd/MM/yyyy}", buyDate));
                     return;
                 }
 
                 // In the same way, a sell date is rejected only when it lies at least a full day
                 // before now. A sell date earlier today still passes.
-                if ((dt1 - System.DateTime.Now).Days < 0)
+                if ((sellDate - System.DateTime.Now).Days < 0)
                 {
-                    System.Windows.Forms.MessageBox.Show("Cuộn chọn được có ngày bán nhỏ hơn ngày nghiệp vụ: " + string.Format("{0:dd/MM/yyyy}", dt1));
+                    System.Windows.Forms.MessageBox.Show("Cuộn chọn được có ngày bán nhỏ hơn ngày nghiệp vụ: " + string.Format("{0:dd/MM/yyyy}", sellDate));
                     return;
                 }
 
@@ -1631,7 +1631,7 @@ namespace Sto_Move_Belletra
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Manage));
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
-            this.btnComfirm = new DevExpress.XtraEditors.SimpleButton();
+            this.btnConfirm = new DevExpress.XtraEditors.SimpleButton();
             this.btnOk = new DevExpress.XtraEditors.SimpleButton();
             this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
             this.label22 = new DevExpress.XtraEditors.LabelControl();
@@ -1650,9 +1650,9 @@ namespace Sto_Move_Belletra
             this.barRightDock = new DevExpress.XtraBars.BarDockControl();
             this.xtraTabPage_MainInfo = new DevExpress.XtraTab.XtraTabPage();
             this.grdGridLines = new DevExpress.XtraGrid.GridControl();
-            this.cmsMode = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.hightlightRows = new System.Windows.Forms.ToolStripMenuItem();
-            this.hightlightCell = new System.Windows.Forms.ToolStripMenuItem();
+            this.cmsGridLines = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.mnuEditLine = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuDeleteLine = new System.Windows.Forms.ToolStripMenuItem();
             this.gvGridLines = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.gridBand1 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.Guile_i_ID = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
@@ -1663,7 +1663,7 @@ namespace Sto_Move_Belletra
             this.VirtualWH = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.gridBand4 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.gridBand3 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.bteGoods_c_Name_id = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.Guile_Goods_c_Name_id = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.Guile_FromToWarehouseQuantity = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.gridBand7 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.Guile_c_Name = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
@@ -1678,8 +1678,8 @@ namespace Sto_Move_Belletra
             this.Guile_f_CostUnit = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.Guile_f_CostTotal = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.gridBand8 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
-            this.f_OrderPick = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
-            this.GoodsArrivalDate = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.Guile_f_Desc = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
+            this.Guile_the_bag_date_sell = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.gridBand9 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.f_NumQty1 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.f_NumQty2 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
@@ -1726,7 +1726,7 @@ namespace Sto_Move_Belletra
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             this.xtraTabPage_MainInfo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdGridLines)).BeginInit();
-            this.cmsMode.SuspendLayout();
+            this.cmsGridLines.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLines)).BeginInit();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControl1)).BeginInit();
@@ -1747,7 +1747,7 @@ namespace Sto_Move_Belletra
             // panelControl1
             // 
             this.panelControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.panelControl1.Controls.Add(this.btnComfirm);
+            this.panelControl1.Controls.Add(this.btnConfirm);
             this.panelControl1.Controls.Add(this.btnCancel);
             this.panelControl1.Controls.Add(this.btnOk);
             this.panelControl1.Controls.Add(this.label22);
@@ -1757,15 +1757,15 @@ namespace Sto_Move_Belletra
             this.panelControl1.Size = new System.Drawing.Size(759, 39);
             this.panelControl1.TabIndex = 0;
             // 
-            // btnComfirm
+            // btnConfirm
             // 
-            this.btnComfirm.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.btnComfirm.Location = new System.Drawing.Point(8, 8);
-            this.btnComfirm.Name = "btnComfirm";
-            this.btnComfirm.Size = new System.Drawing.Size(108, 23);
-            this.btnComfirm.TabIndex = 46;
-            this.btnComfirm.Text = "Xác nhận (&F)";
-            this.btnComfirm.Click += new System.EventHandler(this.btnComfirm_Click);
+            this.btnConfirm.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnConfirm.Location = new System.Drawing.Point(8, 8);
+            this.btnConfirm.Name = "btnConfirm";
+            this.btnConfirm.Size = new System.Drawing.Size(108, 23);
+            this.btnConfirm.TabIndex = 46;
+            this.btnConfirm.Text = "Xác nhận (&F)";
+            this.btnConfirm.Click += new System.EventHandler(this.btnConfirm_Click);
             // 
             // btnOk
             // 
@@ -1938,7 +1938,7 @@ namespace Sto_Move_Belletra
             // 
             // grdGridLines
             // 
-            this.grdGridLines.ContextMenuStrip = this.cmsMode;
+            this.grdGridLines.ContextMenuStrip = this.cmsGridLines;
             this.grdGridLines.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdGridLines.Location = new System.Drawing.Point(0, 22);
             this.grdGridLines.MainView = this.gvGridLines;
@@ -1947,29 +1947,29 @@ namespace Sto_Move_Belletra
             this.grdGridLines.TabIndex = 13;
             this.grdGridLines.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvGridLines});
-            this.grdGridLines.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.MnuGrid_Popup);
+            this.grdGridLines.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.grdGridLines_MouseDoubleClick);
             // 
-            // cmsMode
+            // cmsGridLines
             // 
-            this.cmsMode.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.hightlightRows,
-            this.hightlightCell});
-            this.cmsMode.Name = "cmsMode";
-            this.cmsMode.Size = new System.Drawing.Size(109, 48);
+            this.cmsGridLines.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuEditLine,
+            this.mnuDeleteLine});
+            this.cmsGridLines.Name = "cmsGridLines";
+            this.cmsGridLines.Size = new System.Drawing.Size(109, 48);
             // 
-            // hightlightRows
+            // mnuEditLine
             // 
-            this.hightlightRows.Name = "hightlightRows";
-            this.hightlightRows.Size = new System.Drawing.Size(108, 22);
-            this.hightlightRows.Text = "Sửa";
-            this.hightlightRows.Click += new System.EventHandler(this.btnFormManage_ItemClick);
+            this.mnuEditLine.Name = "mnuEditLine";
+            this.mnuEditLine.Size = new System.Drawing.Size(108, 22);
+            this.mnuEditLine.Text = "Sửa";
+            this.mnuEditLine.Click += new System.EventHandler(this.mnuEditLine_Click);
             // 
-            // hightlightCell
+            // mnuDeleteLine
             // 
-            this.hightlightCell.Name = "hightlightCell";
-            this.hightlightCell.Size = new System.Drawing.Size(108, 22);
-            this.hightlightCell.Text = "Xóa";
-            this.hightlightCell.Click += new System.EventHandler(this.cediếtToolStripMenuItem_Click);
+            this.mnuDeleteLine.Name = "mnuDeleteLine";
+            this.mnuDeleteLine.Size = new System.Drawing.Size(108, 22);
+            this.mnuDeleteLine.Text = "Xóa";
+            this.mnuDeleteLine.Click += new System.EventHandler(this.mnuDeleteLine_Click);
             // 
             // gvGridLines
             // 
@@ -1990,7 +1990,7 @@ namespace Sto_Move_Belletra
             this.Guile_import_batch,
             this.FromDate,
             this.VirtualWH,
-            this.bteGoods_c_Name_id,
+            this.Guile_Goods_c_Name_id,
             this.Guile_FromToWarehouseQuantity,
             this.Guile_c_Name,
             this.f_OrderQuantity,
@@ -2002,8 +2002,8 @@ namespace Sto_Move_Belletra
             this.Guile_f_CostTotal,
             this.Guile_c_Desc,
             this.Guile_c_NoName,
-            this.f_OrderPick,
-            this.GoodsArrivalDate,
+            this.Guile_f_Desc,
+            this.Guile_the_bag_date_sell,
             this.f_NumQty1,
             this.f_NumQty2,
             this.f_NumQty3,
@@ -2127,24 +2127,24 @@ namespace Sto_Move_Belletra
             this.gridBand3.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.gridBand3.Caption = "Nhập liệu";
-            this.gridBand3.Columns.Add(this.bteGoods_c_Name_id);
+            this.gridBand3.Columns.Add(this.Guile_Goods_c_Name_id);
             this.gridBand3.Columns.Add(this.Guile_FromToWarehouseQuantity);
             this.gridBand3.Name = "gridBand3";
             this.gridBand3.VisibleIndex = 0;
             this.gridBand3.Width = 180;
             // 
-            // bteGoods_c_Name_id
+            // Guile_Goods_c_Name_id
             // 
-            this.bteGoods_c_Name_id.AppearanceHeader.Options.UseTextOptions = true;
-            this.bteGoods_c_Name_id.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.bteGoods_c_Name_id.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.bteGoods_c_Name_id.Caption = "Sản phẩm";
-            this.bteGoods_c_Name_id.DisplayFormat.FormatString = "n0";
-            this.bteGoods_c_Name_id.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.bteGoods_c_Name_id.FieldName = "Guile_Goods_c_Name_id";
-            this.bteGoods_c_Name_id.Name = "bteGoods_c_Name_id";
-            this.bteGoods_c_Name_id.Visible = true;
-            this.bteGoods_c_Name_id.Width = 80;
+            this.Guile_Goods_c_Name_id.AppearanceHeader.Options.UseTextOptions = true;
+            this.Guile_Goods_c_Name_id.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.Guile_Goods_c_Name_id.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.Guile_Goods_c_Name_id.Caption = "Sản phẩm";
+            this.Guile_Goods_c_Name_id.DisplayFormat.FormatString = "n0";
+            this.Guile_Goods_c_Name_id.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.Guile_Goods_c_Name_id.FieldName = "Guile_Goods_c_Name_id";
+            this.Guile_Goods_c_Name_id.Name = "Guile_Goods_c_Name_id";
+            this.Guile_Goods_c_Name_id.Visible = true;
+            this.Guile_Goods_c_Name_id.Width = 80;
             // 
             // Guile_FromToWarehouseQuantity
             // 
@@ -2329,34 +2329,34 @@ namespace Sto_Move_Belletra
             // 
             this.gridBand8.AppearanceHeader.Options.UseTextOptions = true;
             this.gridBand8.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gridBand8.Columns.Add(this.f_OrderPick);
-            this.gridBand8.Columns.Add(this.GoodsArrivalDate);
+            this.gridBand8.Columns.Add(this.Guile_f_Desc);
+            this.gridBand8.Columns.Add(this.Guile_the_bag_date_sell);
             this.gridBand8.Name = "gridBand8";
             this.gridBand8.VisibleIndex = 3;
             this.gridBand8.Width = 175;
             // 
-            // f_OrderPick
+            // Guile_f_Desc
             // 
-            this.f_OrderPick.AppearanceHeader.Options.UseTextOptions = true;
-            this.f_OrderPick.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.f_OrderPick.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.f_OrderPick.Caption = "Ghi chú";
-            this.f_OrderPick.FieldName = "f_Desc";
-            this.f_OrderPick.Name = "f_OrderPick";
-            this.f_OrderPick.Visible = true;
-            this.f_OrderPick.Width = 100;
+            this.Guile_f_Desc.AppearanceHeader.Options.UseTextOptions = true;
+            this.Guile_f_Desc.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.Guile_f_Desc.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.Guile_f_Desc.Caption = "Ghi chú";
+            this.Guile_f_Desc.FieldName = "f_Desc";
+            this.Guile_f_Desc.Name = "Guile_f_Desc";
+            this.Guile_f_Desc.Visible = true;
+            this.Guile_f_Desc.Width = 100;
             // 
-            // GoodsArrivalDate
+            // Guile_the_bag_date_sell
             // 
-            this.GoodsArrivalDate.AppearanceHeader.Options.UseTextOptions = true;
-            this.GoodsArrivalDate.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.GoodsArrivalDate.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.GoodsArrivalDate.Caption = "Cột 1";
-            this.GoodsArrivalDate.DisplayFormat.FormatString = "dd/MM/yyyy";
-            this.GoodsArrivalDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.GoodsArrivalDate.FieldName = "the_bag_date_sell";
-            this.GoodsArrivalDate.Name = "GoodsArrivalDate";
-            this.GoodsArrivalDate.Visible = true;
+            this.Guile_the_bag_date_sell.AppearanceHeader.Options.UseTextOptions = true;
+            this.Guile_the_bag_date_sell.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.Guile_the_bag_date_sell.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.Guile_the_bag_date_sell.Caption = "Cột 1";
+            this.Guile_the_bag_date_sell.DisplayFormat.FormatString = "dd/MM/yyyy";
+            this.Guile_the_bag_date_sell.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.Guile_the_bag_date_sell.FieldName = "the_bag_date_sell";
+            this.Guile_the_bag_date_sell.Name = "Guile_the_bag_date_sell";
+            this.Guile_the_bag_date_sell.Visible = true;
             // 
             // gridBand9
             // 
@@ -2905,7 +2905,7 @@ namespace Sto_Move_Belletra
             this.xtraTabPage_MainInfo.ResumeLayout(false);
             this.xtraTabPage_MainInfo.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdGridLines)).EndInit();
-            this.cmsMode.ResumeLayout(false);
+            this.cmsGridLines.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLines)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

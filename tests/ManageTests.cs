@@ -207,13 +207,13 @@ namespace Sto_Move_Belletra.Tests
                 string no = Order("T00005", 1, "P003");
                 Open(main, no, m =>
                 {
-                    Click(m, "btnComfirm");
+                    Click(m, "btnConfirm");
                     Assert.Equal(1, H("f_State", no));
                     Assert.Equal(1, Count("AccMove where c_IdDoc = @p0 and c_No is not null", no));
                     Assert.True(m.is_confirmed && !F<SimpleButton>(m, "btnOk").Enabled);
                     Assert.Equal(1, m.ds.Tables["AccMove"].Rows.Count);
                     Assert.Equal(1, Count("ProductCost where ProductID = 3 and WarehouseID = 2"));
-                    Click(m, "btnComfirm");
+                    Click(m, "btnConfirm");
                     Assert.Equal(0, H("f_State", no));
                     Assert.Equal(0, Count("AccMove where c_IdDoc = @p0", no));
                     Assert.True(!m.is_confirmed && F<SimpleButton>(m, "btnOk").Enabled);
@@ -235,7 +235,7 @@ namespace Sto_Move_Belletra.Tests
                 Open(main, empty, m =>
                 {
                     F<MemoEdit>(m, "tbDesc").Text = "Rolled back";
-                    Click(m, "btnComfirm");
+                    Click(m, "btnConfirm");
                     Assert.False(m.is_confirmed);
                 });
                 Assert.Contains("Lỗi khi xác nhận", Msgs());
@@ -245,7 +245,7 @@ namespace Sto_Move_Belletra.Tests
                 Open(main, nov, m =>
                 {
                     db.Query("alter table AccMove rename to AccMove_off");
-                    try { Click(m, "btnComfirm"); } finally { db.Query("alter table AccMove_off rename to AccMove"); }
+                    try { Click(m, "btnConfirm"); } finally { db.Query("alter table AccMove_off rename to AccMove"); }
                     Assert.False(m.is_confirmed);
                 });
                 Assert.Contains("Lỗi khi tạo chứng từ", Msgs());
@@ -255,17 +255,17 @@ namespace Sto_Move_Belletra.Tests
                 string no = Order("T00052", 1, "P001");
                 Open(main, no, m =>
                 {
-                    Click(m, "btnComfirm");
+                    Click(m, "btnConfirm");
                     Assert.True(m.is_confirmed);
                     Dialogs.Messages.Clear();
                     db.Query("update Stock_Doto set f_State = 0 where ck_c_No = @p0", no);
-                    Click(m, "btnComfirm");
+                    Click(m, "btnConfirm");
                     Assert.Contains("Lỗi khi bỏ xác nhận", Msgs());
                     Assert.Equal(1, Count("AccMove where c_IdDoc = @p0", no));
                     db.Query("update Stock_Doto set f_State = 1 where ck_c_No = @p0", no);
                     Dialogs.Messages.Clear();
                     db.Query("alter table AccMove rename to AccMove_off");
-                    try { Click(m, "btnComfirm"); } finally { db.Query("alter table AccMove_off rename to AccMove"); }
+                    try { Click(m, "btnConfirm"); } finally { db.Query("alter table AccMove_off rename to AccMove"); }
                     Assert.Contains("Lỗi khi xóa chứng từ", Msgs());
                     Assert.True(m.is_confirmed);
                 });
@@ -284,7 +284,7 @@ namespace Sto_Move_Belletra.Tests
                 {
                     F<MemoEdit>(m, "tbDesc").Text = "Changed by user 2";
                     Click(m, "btnOk");
-                    Click(m, "btnComfirm");
+                    Click(m, "btnConfirm");
                     m.gvGridLines.FocusedRowHandle = 0;
                     Item(m, "ItemDelete");
                     Item(m, "ItemAdd");
@@ -430,7 +430,7 @@ namespace Sto_Move_Belletra.Tests
                 Open(main, no, m =>
                 {
                     Assert.False(F<DevExpress.XtraTab.XtraTabPage>(m, "tp_Accgj").PageVisible);
-                    Click(m, "btnComfirm");
+                    Click(m, "btnConfirm");
                     Assert.True(m.is_confirmed);
                 });
                 Assert.Equal(0, Count("AccMove where c_IdDoc = @p0", no));
@@ -447,7 +447,7 @@ namespace Sto_Move_Belletra.Tests
                     Click(m, "simpleButton2");
                     Click(m, "simpleButton2");
                     Assert.Contains("đã có chứng từ", Msgs());
-                    Click(m, "btnComfirm");
+                    Click(m, "btnConfirm");
                     Assert.True(m.is_confirmed);
                 });
                 Assert.Equal(1, Count("AccMove where c_IdDoc = @p0", no));
