@@ -179,7 +179,7 @@ namespace Sto_Move_Belletra
             this.calcEdit4.Size = new System.Drawing.Size(91, 20);
             this.calcEdit4.TabIndex = 4;
             this.calcEdit4.TabStop = false;
-            this.calcEdit4.EditValueChanged += new System.EventHandler(this.refreshsum51);
+            this.calcEdit4.EditValueChanged += new System.EventHandler(this.calcEdit4_EditValueChanged);
             // 
             // calcEdit5
             // 
@@ -564,6 +564,6 @@ namespace Sto_Move_Belletra
         private CalcEdit calcEdit7;
         private SimpleButton simpleButton3;
         private string prods = "IVProd";
-        private bool first_time = true;
+        private bool can_sync_lookups = true;
     }
 }

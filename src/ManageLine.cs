@@ -40,7 +40,7 @@ namespace Sto_Move_Belletra
         #endregion
         #region MarkFunctions
 
-        private void lueProductName_Marked()
+        private void lueProduct_topmost()
         {
             this.TopMost = false;
         }
@@ -69,11 +69,11 @@ namespace Sto_Move_Belletra
                                       + ", @FullNumber = N'" + full_id.Replace("'", "''")
                                       + "'";
                 _lueProductCode._sViewValue = "case when @fields_type = 0 then Code  when @fields_type = 1 then Name else '' end as Field" + view_fields;
-                _lueProductCode._topmost += new _btnEdit.topmost(lueProductName_Marked);
+                _lueProductCode._topmost += new _btnEdit.topmost(lueProduct_topmost);
                 _lueProductName._moduleName = "Sto_Product";
                 _lueProductName.SetWithoutLoad(_lueProductCode.ds.Tables[0], _lueProductCode._sSQL);
                 _lueProductName._sViewValue = "case when @fields_type = 1 then Name when @fields_type = 0 then Name + ' ' + Code else '' end as Field" + view_fields;
-                _lueProductName._topmost += new _btnEdit.topmost(lueProductName_Marked);
+                _lueProductName._topmost += new _btnEdit.topmost(lueProduct_topmost);
                 LoadBarcodes();
                 calcEdit4.Value = decimal.Zero;
                 calcEdit6.Value = decimal.Zero;
@@ -93,12 +93,12 @@ namespace Sto_Move_Belletra
                                       + ", @ToWarehouseID = " + parent_form.bteToWH._choosed_id.ToString()
                                       + ", @DocumentID = " + ds.Tables["LineTable"].Rows[0]["DocumentID"].ToString();
                 _lueProductCode._sViewValue = "case when @fields_type = 0 then Code  when @fields_type = 1 then Name else '' end as Field";
-                _lueProductCode._topmost += new _btnEdit.topmost(lueProductName_Marked);
+                _lueProductCode._topmost += new _btnEdit.topmost(lueProduct_topmost);
 
                 _lueProductName._moduleName = "Sto_Product";
                 _lueProductName.SetWithoutLoad(_lueProductCode.ds.Tables[0], _lueProductCode._sSQL);
                 _lueProductName._sViewValue = "case when @fields_type = 1 then Name when @fields_type = 0 then Name + ' ' + Code else '' end as Field";
-                _lueProductName._topmost += new _btnEdit.topmost(lueProductName_Marked);
+                _lueProductName._topmost += new _btnEdit.topmost(lueProduct_topmost);
 
                 calcEdit3.EditValue = ds.Tables["LineTable"].Rows[0]["Quantity"];
                 calcEdit2.EditValue = ds.Tables["LineTable"].Rows[0]["DeliveryPrice"];
@@ -178,13 +178,13 @@ namespace Sto_Move_Belletra
 
         private void _lueProductCode_EditValueChanged(object sender, EventArgs e)
         {
-            if (!first_time)
+            if (!can_sync_lookups)
             {
                 return;
             }
-            first_time = false;
+            can_sync_lookups = false;
             _lueProductName._choosed_id = _lueProductCode._choosed_id;
-            first_time = true;
+            can_sync_lookups = true;
             if (i_ID == -1) 
             {
                 ProductChanged();
@@ -193,13 +193,13 @@ namespace Sto_Move_Belletra
 
         private void _lueProductName_EditValueChanged(object sender, EventArgs e)
         {
-            if (!first_time)
+            if (!can_sync_lookups)
             {
                 return;
             }
-            first_time = false;
+            can_sync_lookups = false;
             _lueProductCode._choosed_id = _lueProductName._choosed_id;
-            first_time = true;
+            can_sync_lookups = true;
             if (i_ID == -1) 
             {
                 ProductChanged();
@@ -289,22 +289,22 @@ namespace Sto_Move_Belletra
             {
                 return;
             }
-            FChooseSeriesNo FChooseSeriesNo = new FChooseSeriesNo();
-            FChooseSeriesNo.Conn = Conn;
-            FChooseSeriesNo.group_num = _lueProductName._GetColumnValue("Code").ToString();
-            FChooseSeriesNo.warehouse_id = warehouse_id;
-            FChooseSeriesNo.date_end = parent_form.deDate.DateTime;
-            if (FChooseSeriesNo.ShowDialog() == DialogResult.OK)
+            FChooseSeriesNo fChooseSeriesNo = new FChooseSeriesNo();
+            fChooseSeriesNo.Conn = Conn;
+            fChooseSeriesNo.group_num = _lueProductName._GetColumnValue("Code").ToString();
+            fChooseSeriesNo.warehouse_id = warehouse_id;
+            fChooseSeriesNo.date_end = parent_form.deDate.DateTime;
+            if (fChooseSeriesNo.ShowDialog() == DialogResult.OK)
             {
-                textEdit2.EditValue = FChooseSeriesNo.gvSeries.GetFocusedDataRow()["SeriesNo"];
-                calcEdit2.EditValue = FChooseSeriesNo.gvSeries.GetFocusedDataRow()["DeliveryPrice"];
-                dateEdit1.EditValue = FChooseSeriesNo.gvSeries.GetFocusedDataRow()["DeliveryDate"];
+                textEdit2.EditValue = fChooseSeriesNo.gvSeries.GetFocusedDataRow()["SeriesNo"];
+                calcEdit2.EditValue = fChooseSeriesNo.gvSeries.GetFocusedDataRow()["DeliveryPrice"];
+                dateEdit1.EditValue = fChooseSeriesNo.gvSeries.GetFocusedDataRow()["DeliveryDate"];
                 if (!NULL.Contains(parent_form.bteFromWH._GetColumnValue("IsBySeries")) && Convert.ToBoolean(parent_form.bteFromWH._GetColumnValue("IsBySeries")) && warehouse_id == parent_form.bteFromWH._choosed_id)
                 {
                     is_series_selected = true;
-                    if (!NULL.Contains(FChooseSeriesNo.gvSeries.GetFocusedDataRow()["StockQuantity"]))
+                    if (!NULL.Contains(fChooseSeriesNo.gvSeries.GetFocusedDataRow()["StockQuantity"]))
                     {
-                        series_quantity = System.Convert.ToDecimal(FChooseSeriesNo.gvSeries.GetFocusedDataRow()["StockQuantity"]);
+                        series_quantity = System.Convert.ToDecimal(fChooseSeriesNo.gvSeries.GetFocusedDataRow()["StockQuantity"]);
                     }
                     else
                     {
@@ -314,10 +314,10 @@ namespace Sto_Move_Belletra
             }
             else
             {
-                FChooseSeriesNo.Dispose();
+                fChooseSeriesNo.Dispose();
                 return;
             }
-            FChooseSeriesNo.Dispose();
+            fChooseSeriesNo.Dispose();
         }
 
         private void okButton_Click(object sender, EventArgs e)
@@ -338,14 +338,14 @@ namespace Sto_Move_Belletra
             }
             SqlCommand command;
             SqlTransaction transaction;
-            string check_for_errors = string.Empty;
+            string error_messages = string.Empty;
             if (_lueProductName._choosed_id == -1)
             {
-                check_for_errors += "Не е избран продукт!\n";
+                error_messages += "Не е избран продукт!\n";
             }
             if (calcEdit3.Value == decimal.Zero)
             {
-                check_for_errors += "Не е въведено количество!\n";
+                error_messages += "Не е въведено количество!\n";
             }
             if (System.Convert.ToBoolean(parent_form.bteFromWH._GetColumnValue("IsCheckStock")))
             {
@@ -380,7 +380,7 @@ namespace Sto_Move_Belletra
                     }
                     if (Math.Round(stock_quantity - quantity_in_document, 2) < Math.Round(calcEdit3.Value, 2))
                     {
-                        check_for_errors = check_for_errors + "'" + _lueProductName.Text + "' - няма достатъчна наличност. Налично: " + string.Format("{0:n2}", stock_quantity - quantity_in_document) + "\n";
+                        error_messages = error_messages + "'" + _lueProductName.Text + "' - няма достатъчна наличност. Налично: " + string.Format("{0:n2}", stock_quantity - quantity_in_document) + "\n";
                     }
                 }
                 else if (i_ID == -1)
@@ -403,13 +403,13 @@ namespace Sto_Move_Belletra
                     }
                     if (Math.Round(series_quantity - quantity_in_document, 2) < Math.Round(calcEdit3.Value, 2))
                     {
-                        check_for_errors = check_for_errors + "'" + _lueProductName.Text + "' серия '" + textEdit2.Text + "' - няма достатъчна наличност. Налично: " + string.Format("{0:n2}", series_quantity - quantity_in_document) + "\n";
+                        error_messages = error_messages + "'" + _lueProductName.Text + "' серия '" + textEdit2.Text + "' - няма достатъчна наличност. Налично: " + string.Format("{0:n2}", series_quantity - quantity_in_document) + "\n";
                     }
                 }
             }
-            if (check_for_errors != string.Empty)
+            if (error_messages != string.Empty)
             {
-                SetOrShowErrMsg(check_for_errors);
+                SetOrShowErrMsg(error_messages);
                 return;
             }
             if (i_ID == -1)
@@ -667,9 +667,9 @@ namespace Sto_Move_Belletra
                 if ((_lueProductCode.ds.Tables[0].Select("Code = '" + EscapeEqualOperator(_lueProductCode.Text.Trim()) + "'").Length == 0) && (_lueProductCode.Text.Trim().Length > 0))
                 {
                     select_product(_lueProductCode.Text.Trim(), string.Empty);
-                    string __check = _lueProductCode.Text.Trim();
+                    string typed_text = _lueProductCode.Text.Trim();
                     _lueProductCode._choosed_id = -1;
-                    _lueProductCode.Text = __check;
+                    _lueProductCode.Text = typed_text;
                     return;
                 }
                 calcEdit3.Value = decimal.One;
@@ -695,22 +695,22 @@ namespace Sto_Move_Belletra
                 {
                     if (!select_product(string.Empty, _lueProductName.Text.Trim()) && MessageBox.Show(_lueProductName.Text.Trim() + " не съществува. Да бъде ли създаден нов продукт?", "Потвърждение", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
-                        FCreateProduct FCreateProduct = new FCreateProduct();
-                        FCreateProduct.Conn = Conn;
-                        FCreateProduct.isEditable = isEditable;
-                        FCreateProduct.warehouse_id = parent_form.bteFromWH._choosed_id;
-                        FCreateProduct.tbName.Text = _lueProductName.Text.Trim();
-                        FCreateProduct.tbName.Properties.ReadOnly = true;
-                        FCreateProduct.tbName.TabStop = false;
-                        FCreateProduct.tbBarCode.Select();
-                        FCreateProduct.tbBarCode.SelectAll();
-                        if (FCreateProduct.ShowDialog() == DialogResult.OK)
+                        FCreateProduct fCreateProduct = new FCreateProduct();
+                        fCreateProduct.Conn = Conn;
+                        fCreateProduct.isEditable = isEditable;
+                        fCreateProduct.warehouse_id = parent_form.bteFromWH._choosed_id;
+                        fCreateProduct.tbName.Text = _lueProductName.Text.Trim();
+                        fCreateProduct.tbName.Properties.ReadOnly = true;
+                        fCreateProduct.tbName.TabStop = false;
+                        fCreateProduct.tbBarCode.Select();
+                        fCreateProduct.tbBarCode.SelectAll();
+                        if (fCreateProduct.ShowDialog() == DialogResult.OK)
                         {
                             LoadBarcodes();
                             RefreshNameLookup();
                             RefreshCodeLookup();
-                            string product_name = FCreateProduct.tbName.Text.Trim();
-                            FCreateProduct.Dispose();
+                            string product_name = fCreateProduct.tbName.Text.Trim();
+                            fCreateProduct.Dispose();
                             if (_lueProductName.ds.Tables[0].Select("Name = '" + EscapeEqualOperator(product_name) + "'").Length != 0)
                             {
                                 _lueProductName._choosed_id = System.Convert.ToInt32(_lueProductName.ds.Tables[0].Select("Name = '" + EscapeEqualOperator(product_name) + "'")[0]["ID"]);
@@ -718,17 +718,17 @@ namespace Sto_Move_Belletra
                         }
                         else
                         {
-                            string __check = _lueProductName.Text.Trim();
+                            string typed_text = _lueProductName.Text.Trim();
                             _lueProductName._choosed_id = -1;
-                            _lueProductName.Text = __check;
-                            FCreateProduct.Dispose();
+                            _lueProductName.Text = typed_text;
+                            fCreateProduct.Dispose();
                         }
                     }
                     else
                     {
-                        string __check = _lueProductName.Text.Trim();
+                        string typed_text = _lueProductName.Text.Trim();
                         _lueProductName._choosed_id = -1;
-                        _lueProductName.Text = __check;
+                        _lueProductName.Text = typed_text;
                         return;
                     }
                 }
@@ -769,7 +769,7 @@ namespace Sto_Move_Belletra
 
         private void textEdit1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (((int)(last_key_pressed) >= 48) && ((int)(last_key_pressed) <= 57))
+            if ((last_key_pressed >= Keys.D0) && (last_key_pressed <= Keys.D9))
             {
                 switch (last_key_pressed)
                 {
@@ -856,14 +856,14 @@ namespace Sto_Move_Belletra
             string prefill_bcode = textEdit1.EditValue.ToString().Trim();
             _lueProductName._choosed_id = -1;
             textEdit1.EditValue = prefill_bcode;
-            FD1 FD1 = new FD1();
-            if (FD1.ShowDialog() != DialogResult.OK)
+            FD1 fD1 = new FD1();
+            if (fD1.ShowDialog() != DialogResult.OK)
             {
-                FD1.Dispose();
+                fD1.Dispose();
                 return;
             }
-            int answer_is = FD1.answer_is;
-            FD1.Dispose();
+            int answer_is = fD1.answer_is;
+            fD1.Dispose();
             if (answer_is == 1)
             {
                 DBRes.Fill(ds, "select new_bkode = dbo.Sto_CalcNewBarcode()", "newbkodtable");
@@ -872,46 +872,45 @@ namespace Sto_Move_Belletra
                     SetOrShowErrMsg("Може да се избира само продукт с цена!");
                     return;
                 }
-                FAddBarcode FAddBarcode = new FAddBarcode();
-                FAddBarcode.Conn = Conn;
-                FAddBarcode.tbBarcode.Text = prefill_bcode;
-                DataTable tmp_table = new DataTable();
-                tmp_table = _lueProductCode.ds.Tables[0].Copy();
-                FAddBarcode.lueProductCode.Properties.DataSource = tmp_table;
-                FAddBarcode.lueProductName.Properties.DataSource = tmp_table;
-                if (FAddBarcode.ShowDialog() == DialogResult.OK)
+                FAddBarcode fAddBarcode = new FAddBarcode();
+                fAddBarcode.Conn = Conn;
+                fAddBarcode.tbBarcode.Text = prefill_bcode;
+                DataTable products_copy = _lueProductCode.ds.Tables[0].Copy();
+                fAddBarcode.lueProductCode.Properties.DataSource = products_copy;
+                fAddBarcode.lueProductName.Properties.DataSource = products_copy;
+                if (fAddBarcode.ShowDialog() == DialogResult.OK)
                 {
                     LoadBarcodes();
                     RefreshNameLookup();
                     RefreshCodeLookup();
-                    FAddBarcode.Dispose();
+                    fAddBarcode.Dispose();
                     simpleButton1_Click(null, null);
                 }
                 else
                 {
-                    FAddBarcode.Dispose();
+                    fAddBarcode.Dispose();
                 }
             }
             if (answer_is == 2)
             {
-                FCreateProduct FCreateProduct = new FCreateProduct();
-                FCreateProduct.Conn = Conn;
-                FCreateProduct.isEditable = isEditable;
-                FCreateProduct.warehouse_id = parent_form.bteFromWH._choosed_id;
-                FCreateProduct.tbBarCode.Text = prefill_bcode;
-                FCreateProduct.tbBarCode.Properties.ReadOnly = true;
-                FCreateProduct.tbName.Select();
-                FCreateProduct.tbName.SelectAll();
-                if (FCreateProduct.ShowDialog() == DialogResult.OK)
+                FCreateProduct fCreateProduct = new FCreateProduct();
+                fCreateProduct.Conn = Conn;
+                fCreateProduct.isEditable = isEditable;
+                fCreateProduct.warehouse_id = parent_form.bteFromWH._choosed_id;
+                fCreateProduct.tbBarCode.Text = prefill_bcode;
+                fCreateProduct.tbBarCode.Properties.ReadOnly = true;
+                fCreateProduct.tbName.Select();
+                fCreateProduct.tbName.SelectAll();
+                if (fCreateProduct.ShowDialog() == DialogResult.OK)
                 {
                     LoadBarcodes();
                     RefreshNameLookup();
                     RefreshCodeLookup();
-                    FCreateProduct.Dispose();
+                    fCreateProduct.Dispose();
                     simpleButton1_Click(null, null);
                     return;
                 }
-                FCreateProduct.Dispose();
+                fCreateProduct.Dispose();
             }
         }
 
@@ -969,7 +968,7 @@ namespace Sto_Move_Belletra
             this.calcEdit7.Value = calcEdit3.Value * calcEdit6.Value;
         }
 
-        private void refreshsum51(object sender, EventArgs e)
+        private void calcEdit4_EditValueChanged(object sender, EventArgs e)
         {
             this.calcEdit5.Value = calcEdit3.Value * calcEdit4.Value;
         }
