@@ -90,7 +90,7 @@ namespace Sto_Move_Belletra
             InitializeComponent();
         }
 
-        private void repBarimtB_BeforePrint(object sender, PrintEventArgs e)
+        private void repBarimt2_BeforePrint(object sender, PrintEventArgs e)
         {
             if (FormPlugin.DefaultSettings.is_OF_DB)
             {
@@ -169,11 +169,11 @@ namespace Sto_Move_Belletra
             FormPlugin.DBRes.AddParam(new SqlParameter(StringLookup.bu(1194181655), SqlDbType.NVarChar, 50)).Value = price_type;
             FormPlugin.DBRes.Fill(ds, StringLookup.bu(1194181633), StringLookup.bu(1194150201));
 
-            int sermer = 1;
+            int row_number = 1;
             foreach (DataRow dr1 in ds.Tables[StringLookup.bu(1194150201)].Rows)
             {
-                dr1[StringLookup.bu(1194145349)] = sermer;
-                sermer++;
+                dr1[StringLookup.bu(1194145349)] = row_number;
+                row_number++;
             }
 
             DataSource = ds;
@@ -236,7 +236,7 @@ namespace Sto_Move_Belletra
             totalCell.Summary = new XRSummary(SummaryRunning.Report, SummaryFunc.Sum, StringLookup.bu(1194157571));
         }
 
-        private void xrTableCell16_PreviewClick(object sender, PreviewMouseEventArgs e)
+        private void xrLabel18_PreviewClick(object sender, PreviewMouseEventArgs e)
         {
             using (ManageCashRep mcr = new ManageCashRep())
             {
@@ -275,12 +275,12 @@ namespace Sto_Move_Belletra
             }
         }
 
-        private void xrTableCell16_PreviewMouseMove(object sender, PreviewMouseEventArgs e)
+        private void xrLabel18_PreviewMouseMove(object sender, PreviewMouseEventArgs e)
         {
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Hand;
         }
 
-        private void xrTableCell16_PreviewMouseUp(object sender, PreviewMouseEventArgs e)
+        private void xrLabel18_PreviewMouseUp(object sender, PreviewMouseEventArgs e)
         {
             System.Windows.Forms.Cursor.Current = Cursors.Default;
         }
@@ -997,9 +997,9 @@ namespace Sto_Move_Belletra
             xrLabel18.Text = StringLookup.bu(1194188788);
             xrLabel18.TextAlignment = TextAlignment.MiddleLeft;
             xrLabel18.Weight = 1.6534504894528494D;
-            xrLabel18.PreviewMouseMove += new PreviewMouseEventHandler(xrTableCell16_PreviewMouseMove);
-            xrLabel18.PreviewMouseUp += new PreviewMouseEventHandler(xrTableCell16_PreviewMouseUp);
-            xrLabel18.PreviewClick += new PreviewMouseEventHandler(xrTableCell16_PreviewClick);
+            xrLabel18.PreviewMouseMove += new PreviewMouseEventHandler(xrLabel18_PreviewMouseMove);
+            xrLabel18.PreviewMouseUp += new PreviewMouseEventHandler(xrLabel18_PreviewMouseUp);
+            xrLabel18.PreviewClick += new PreviewMouseEventHandler(xrLabel18_PreviewClick);
             // 
             // repBarimt2
             // 
@@ -1009,7 +1009,7 @@ namespace Sto_Move_Belletra
             PageWidth = 827;
             PaperKind = PaperKind.A4;
             Version = StringLookup.bu(1194185932);
-            BeforePrint += new PrintEventHandler(repBarimtB_BeforePrint);
+            BeforePrint += new PrintEventHandler(repBarimt2_BeforePrint);
             ((ISupportInitialize)detailTable).EndInit();
             ((ISupportInitialize)headerTable).EndInit();
             ((ISupportInitialize)footerTable2).EndInit();
