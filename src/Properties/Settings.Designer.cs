@@ -7,9 +7,12 @@ namespace Sto_Move_Belletra.Properties
         {
         }
         private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
-        public static Settings GetDefaultInstance()
+        public static Settings Default
         {
-            return defaultInstance;
+            get
+            {
+                return defaultInstance;
+            }
         }
     }
 }
