@@ -26,22 +26,22 @@ namespace Sto_Move_Belletra
             string SelCont;
             int row_loop;
             int row;
-            string tmp_txt;
+            string row_text;
 
             SelCont = string.Empty;
             for (row_loop = 0; row_loop < xgv.SelectedRowsCount; row_loop++)
             {
                 row = xgv.GetSelectedRows()[row_loop];
-                tmp_txt = string.Empty;
+                row_text = string.Empty;
                 foreach (GridColumn col in xgv.GetSelectedCells(row))
                 {
-                    tmp_txt +=
-                        (tmp_txt != string.Empty ? colsep : string.Empty) +
+                    row_text +=
+                        (row_text != string.Empty ? colsep : string.Empty) +
                         xgv.GetRowCellDisplayText(row, col);
                 }
                 SelCont +=
                     (SelCont != string.Empty ? rowsep : string.Empty) +
-                    tmp_txt;
+                    row_text;
             }
 
             return SelCont;
